@@ -1,0 +1,20 @@
+using NorreRio.Screens;
+using ZENNENOData;
+
+namespace NorreRio.EventInterfaces
+{
+    /// <summary>
+    /// Events raised by the material picker screen.
+    /// </summary>
+    public interface IMaterialPickerEvents
+    {
+        void OnLoad();
+        void OnTimeOut();
+        void OnUnload();
+        void OnTextWarehouseScanned(string whCode);
+        void OnWarehouseCFLClicked();
+        void OnCancelPressed();
+        void OnAddPressed(string itemCode);
+        void OnMaterialSelect(ZENNENOData.Item material);
+    }
+}

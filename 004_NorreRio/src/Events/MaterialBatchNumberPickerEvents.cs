@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using AppLogicBaseCustomization;
+using NorreRio.EventInterfaces;
+using NorreRio.Screens;
+
+namespace NorreRio.Events
+{
+    /// <summary>
+    /// Event handler behind the material batch picker. Each batch carries a SelectedQuantity, and
+    /// the sum of these quantities must match the material's required quantity.
+    /// </summary>
+    public class MaterialBatchNumberPickerEvents : EventsBase, IMaterialBatchNumberPickerEvents
+    {
+
+        protected new IMaterialBatchNumberPickerScreen Screen
+        {
+            get { return (IMaterialBatchNumberPickerScreen)base.Screen; }
+        }
+
+        [CustomExposedProperty("SelectedBatch")]
+        private ZENNENOData.SerialBatchNumber SelectedBatchNumber { get; set; }
+
+        #region Constructors
+
+        public MaterialBatchNumberPickerEvents(IMaterialBatchNumberPickerScreen screen)
+            : base(screen)
+        {
+
+        }
+        #endregion
+        #region Operation's interface implementation
+
+        public override void OnLoad()
+        {
+            try
+            {
+                base.OnLoad();
+                Screen.UpdateQuantityFields(this.OnSelectedBatchItemsQuantity, AL.SerialBatchPickerCurrentMaterial.Quantity, AL.SerialBatchPickerCurrentMaterial.InventoryUoM);
+                // The picker's batch list and the material's existing batch lines are handed over
+                // together, so the screen can show both.
+                Screen.SetListDataSource(AL.SerialBatchItems, AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
+                Screen.SetInformationTextBoxes(AL.SerialBatchPickerCurrentMaterial);
+                if (AL.CurrenJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public override void OnUnload()
+        {
+            try
+            {
+                base.OnUnload();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+        #endregion
+
+        #region Screen's event implementation
+        public void OnProcessSelectedNumbers()
+        {
+            try
+            {
+                if (AL.CurrenJobBookingMode != BookingMode.View)
+                {
+                    // A required quantity of 0 accepts any total, and that total is then stored as
+                    // the required quantity.
+                    if (this.OnSelectedBatchItemsQuantity != AL.SerialBatchPickerCurrentMaterial.Quantity && AL.SerialBatchPickerCurrentMaterial.Quantity != 0)
+                    {
+                        ShowErrorMessage("SerialBatchQuantityError", AL.SerialBatchPickerCurrentMaterial.ItemCode);
+                        return;
+                    }
+                    if (AL.SerialBatchPickerCurrentMaterial.Quantity == 0) AL.SerialBatchPickerCurrentMaterial.Quantity = this.OnSelectedBatchItemsQuantity;
+
+                    List<ZENNENOData.JobSerialBatch> itemsToRemove = new List<ZENNENOData.JobSerialBatch>(AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
+                    Dictionary<string, ZENNENOData.JobSerialBatch> allManualItems = new Dictionary<string, ZENNENOData.JobSerialBatch>();
+                    foreach (var item in AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers)
+                    {
+                        // Duplicate batch numbers among the existing lines make Dictionary.Add
+                        // throw, which aborts processing.
+                        allManualItems.Add(item.SerialBatchNumber, item);
+                    }
+                    // Batches with a selected quantity of 0 are skipped. Their existing lines stay
+                    // in itemsToRemove and are deleted.
+                    foreach (ZENNENOData.SerialBatchNumber item in AL.SerialBatchItems)
+                        if (item.SelectedQuantity > 0)
+                        {
+                            if (allManualItems.ContainsKey(item.Number))
+                            {
+                                itemsToRemove.Remove(allManualItems[item.Number]);
+                                // An existing line keeps its identity and only gets the new
+                                // quantity, so it is not recreated as new.
+                                allManualItems[item.Number].Quantity = item.SelectedQuantity;
+                            }
+                            else
+                                AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers.Add(new ZENNENOData.JobSerialBatch { IsNew = true, Quantity = item.SelectedQuantity, IsSerial = false, SerialBatchNumber = item.Number });
+                        }
+                    foreach (var item in itemsToRemove)
+                    {
+                        AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers.Remove(item);
+                    }
+                }
+                Screen.CloseScreen();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public void OnBatchNumberScanned(string batchNumber)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(batchNumber)) return;
+                foreach (ZENNENOData.SerialBatchNumber serialEntity in AL.SerialBatchItems)
+                {
+                    // The comparison is exact and case-sensitive. Unlike the serial picker, an
+                    // unknown batch is rejected and not looked up on the server.
+                    if (serialEntity.Number == batchNumber)
+                    {
+                        Screen.SelectSerialBatchItem(serialEntity);                        
+                        Screen.ClearBatchNumberField();
+                        Screen.ClearBatchQuantityField();
+                        // Focus moves to the quantity field so the next entry applies to the batch
+                        // just scanned.
+                        Screen.FocusOnBatchQuantityField();
+                        return;
+                    }
+                }
+
+                ShowErrorMessage("NoBatchNumberFoundForNumber", batchNumber);
+                Screen.ClearBatchNumberField();
+                Screen.FocusOnBatchNumberField();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Sum of SelectedQuantity over all picker batches. It is recomputed on every read.
+        /// </summary>
+        private decimal OnSelectedBatchItemsQuantity
+        {
+            get
+            {
+                decimal qty = 0;
+
+                foreach (ZENNENOData.SerialBatchNumber item in AL.SerialBatchItems)
+                {
+                    qty += item.SelectedQuantity;
+                }
+
+                return qty;
+            }
+        }
+
+        public void OnSelectBatchNumber(ZENNENOData.SerialBatchNumber serialBatchItem)
+        {
+            try
+            {
+                AL.SelectedSerialBatchItem = serialBatchItem;
+                SelectedBatchNumber = serialBatchItem;
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public void OnCancelPressed()
+        {
+            try
+            {
+                Screen.CloseScreen();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+        #endregion
+
+        public void OnAddQuantity(decimal quantity)
+        {
+            RefreshQuantity(quantity, false);
+        }
+
+        public void OnUpdateQuantity(decimal quantity)
+        {
+            RefreshQuantity(quantity, true);
+        }
+
+        private void RefreshQuantity(decimal quantity, bool isForUpdate)
+        {
+            try
+            {
+                if (AL.SelectedSerialBatchItem == null)
+                {
+                    ShowErrorMessage("YouShouldPickABatchNumberFirst");
+                    return;
+                }
+                // Add mode adds to the current selection. For example, 5 already selected plus 3
+                // entered gives 8. Update mode replaces the selection with the entered value.
+                decimal newQuantity = (isForUpdate) ? quantity : quantity + AL.SelectedSerialBatchItem.SelectedQuantity;
+
+                // The upper bound is checked before the value is stored. A negative result is not
+                // rejected here; it is clamped to 0 below.
+                if (newQuantity > AL.SelectedSerialBatchItem.AvailableQuantity)
+                {
+                    ShowErrorMessage("QuantityMustBeNonNegativeAndNotGreaterThanAvailableQuantity");
+                    return;
+                }
+
+                AL.SelectedSerialBatchItem.SelectedQuantity = newQuantity;
+                if (AL.SelectedSerialBatchItem.SelectedQuantity < 0) AL.SelectedSerialBatchItem.SelectedQuantity = 0;
+                // The selection is captured before the list is rebound, so it can be selected
+                // again afterwards.
+                ZENNENOData.SerialBatchNumber bn = AL.SelectedSerialBatchItem;
+                Screen.UpdateQuantityFields(this.OnSelectedBatchItemsQuantity, AL.SerialBatchPickerCurrentMaterial.Quantity, AL.SerialBatchPickerCurrentMaterial.InventoryUoM);
+                Screen.SetListDataSource(AL.SerialBatchItems, AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
+                Screen.SelectSerialBatchItem(bn);
+                Screen.ClearBatchQuantityField();
+                Screen.FocusOnBatchNumberField();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+    }
+}

@@ -1,0 +1,327 @@
+using System;
+using AppLogicBaseCustomization;
+using NorreRio.EventInterfaces;
+using NorreRio.Screens;
+
+namespace NorreRio.Events
+{
+    /// <summary>
+    /// Event handler for assigning batch numbers to a produced item. Lines are added to
+    /// AL.SerialBatchPickerCurrentProduct, and their total must equal
+    /// AL.SerialBatchPickerCurrentProductQuantity.
+    /// </summary>
+    public class ProductBatchNumbersEvents : EventsBase, IProductBatchNumbersEvents
+    {
+        protected new IProductBatchNumbersScreen Screen
+        {
+            get { return (IProductBatchNumbersScreen)base.Screen; }
+        }
+
+        [CustomExposedProperty("SelectedBatch")]
+        private ZENNENOData.JobSerialBatch SelectedBatchNumber { get; set; }
+
+        #region Constructors
+
+        public ProductBatchNumbersEvents(IProductBatchNumbersScreen screen)
+            : base(screen)
+        {
+
+        }
+        #endregion
+        #region Operation's interface implementation
+
+        public override void OnLoad()
+        {
+            try
+            {
+                base.OnLoad();
+                UpdateQuantities();
+                if (AL.CurrenJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
+                Screen.SetListDataSource(AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers);
+                Screen.SetInformationTextBoxes(AL.CurrentJob);
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public override void OnUnload()
+        {
+            try
+            {
+                base.OnUnload();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Sums the line quantities and shows them against the target. For example, lines of 4 and
+        /// 6 with a target of 10 show 10 of 10.
+        /// </summary>
+        private void UpdateQuantities()
+        {
+            decimal selectedQuantity = 0;
+
+            foreach (var item in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
+            {
+                selectedQuantity += item.Quantity;
+            }
+            Screen.UpdateQuantityFields(selectedQuantity, AL.SerialBatchPickerCurrentProductQuantity, AL.SerialBatchPickerCurrentProduct.InventoryUoM);
+        }
+        #region Screen's event implementation
+
+        public void OnBatchNumberScanned(string batchNumber)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(batchNumber)) return;
+                // Scanning a number that already exists only selects it, so repeated scans never
+                // create duplicate lines.
+                foreach (ZENNENOData.JobSerialBatch serialEntity in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
+                    if (serialEntity.SerialBatchNumber == batchNumber)
+                    {
+                        Screen.ClearBatchNumberField();
+                        Screen.SelectSerialBatchItem(serialEntity);
+                        Screen.FocusOnBatchNumberField();
+                        return;
+                    }
+
+                // An unknown number becomes a new line with quantity 0. The user fills in its
+                // quantity next, in the quantity field.
+                ZENNENOData.JobSerialBatch newBatchNumber = new ZENNENOData.JobSerialBatch();
+                newBatchNumber.IsNew = true;
+                newBatchNumber.IsSerial = false;
+                newBatchNumber.Quantity = 0;
+                newBatchNumber.SerialBatchNumber = batchNumber;
+                AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Add(newBatchNumber);
+                Screen.AddBatchNumberItem(newBatchNumber);
+                Screen.SelectSerialBatchItem(newBatchNumber);
+                Screen.ClearBatchNumberField();
+                Screen.ClearBatchQuantityField();
+                Screen.FocusOnBatchQuantityField();
+                UpdateQuantities();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public void OnAddPressed(decimal quantity)
+        {
+            RefreshQuantity(quantity, false);
+        }
+
+        public void OnUpdatePressed(decimal quantity)
+        {
+            RefreshQuantity(quantity, true);
+        }
+
+        private void RefreshQuantity(decimal quantity, bool isForUpdate)
+        {
+            try
+            {
+                if (AL.SelectedJobSerialBatch == null)
+                {
+                    ShowErrorMessage("YouShouldPickABatchNumberFirst");
+                    Screen.ClearBatchQuantityField();
+                    Screen.FocusOnBatchQuantityField();
+                    return;
+                }
+                // Add mode accumulates, update mode replaces, and the result is clamped to a
+                // minimum of 0. There is no upper bound here.
+                if (isForUpdate) AL.SelectedJobSerialBatch.Quantity = quantity;
+                else AL.SelectedJobSerialBatch.Quantity += quantity;
+                if (AL.SelectedJobSerialBatch.Quantity < 0) AL.SelectedJobSerialBatch.Quantity = 0;
+                Screen.RefreshBatchNumberItem(AL.SelectedJobSerialBatch);
+                Screen.ClearBatchQuantityField();
+                Screen.FocusOnBatchNumberField();
+                UpdateQuantities();
+
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public void OnAutopickPressed()
+        {  
+            System.Collections.Generic.List<ZENNENOData.SerialBatchNumber> batches;
+            // The service is called outside the try block, so its exceptions are not routed to
+            // UI.HandleException. The planned quantity of the main product is passed as the amount
+            // to cover.
+            using(BLServices.MWService server = new BLServices.MWService() )
+            {
+                batches = server.Instance.QueryBatchNumbersAutomatically(BLRequestCtx,AL.CurrentJob.MainProduct.PlannedQuantity);
+            }
+
+            try
+            {
+                if (batches == null || !(batches.Count > 0))
+                {
+                    ShowErrorMessage("NoBatchNumberFoundForProduct", AL.CurrentJob.ProductName);
+                }
+                else
+                {                    
+                    foreach (var batch in batches)
+                    {
+                        bool exists = false;
+                        foreach (var batchNumber in AL.CurrentJob.MainProduct.SerialBatchNumbers)
+                        {
+                            // A returned batch counts as existing only when both its number and
+                            // the main product's warehouse match. Otherwise a new line is added.
+                            if (batchNumber.SerialBatchNumber == batch.Number && AL.CurrentJob.MainProduct.Warehouse == batch.Warehouse)
+                            {
+                                exists = true;
+                                // An existing line is overwritten with the returned quantity, not
+                                // added to, and the screen refreshes only when the value actually
+                                // changes.
+                                if (batchNumber.Quantity != batch.SelectedQuantity)
+                                {
+                                    batchNumber.Quantity = batch.SelectedQuantity;
+                                    Screen.RefreshBatchNumberItem(batchNumber);
+                                }
+                            }
+                        }
+
+                        if (!exists)
+                        {
+                            var newBatchNumber = new ZENNENOData.JobSerialBatch()
+                            {
+                                IsNew = true,
+                                IsSerial = false,
+                                IsBatch = true,
+                                Quantity = batch.SelectedQuantity,
+                                SerialBatchNumber = batch.Number
+                            };
+                            AL.CurrentJob.MainProduct.SerialBatchNumbers.Add(newBatchNumber);
+                            Screen.AddBatchNumberItem(newBatchNumber);
+                        }
+
+                        UpdateQuantities();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+
+        }
+
+        /// <summary>
+        /// Outside view mode, the total of the lines must equal the target exactly, or the booking
+        /// is refused. For example, lines of 3 and 4 against a target of 8 fail.
+        /// </summary>
+        public void OnDonePressed()
+        {
+            try
+            {
+                if (AL.CurrenJobBookingMode != BookingMode.View)
+                {
+                    decimal totalQuantity = 0;
+
+                    foreach (var item in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
+                    {
+                        totalQuantity += item.Quantity;
+                    }
+                    if (totalQuantity != AL.SerialBatchPickerCurrentProductQuantity)
+                    {
+                        ShowErrorMessage("SerialBatchQuantityError", AL.SerialBatchPickerCurrentProduct.ProductCode);
+                        return;
+                    }
+                    AL.SerialBatchPickerCurrentProductQuantity = totalQuantity;
+                }
+
+                AL.PerformBookingForCurrentByProducts();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public void OnSetSelectedItem(ZENNENOData.JobSerialBatch item)
+        {
+            try
+            {
+                AL.SelectedJobSerialBatch = item;
+                SelectedBatchNumber = item;
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public void OnCancelPressed()
+        {
+            try
+            {
+                Screen.CloseScreen();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+
+        public void OnDeletePressed()
+        {
+            try
+            {
+                if (AL.SelectedJobSerialBatch == null)
+                {
+                    ShowErrorMessage("YouShouldPickABatchNumberFirst");
+                    return;
+                }
+                // The line is removed from the data and from the screen. AL.SelectedJobSerialBatch
+                // still points at the removed line afterwards.
+                AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Remove(AL.SelectedJobSerialBatch);
+                Screen.RemoveBatchNumberItem(AL.SelectedJobSerialBatch);
+                UpdateQuantities();
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+        #endregion
+
+        /// <summary>
+        /// Button 0 keeps everything unchanged. Button 1 makes the number of batch lines the new
+        /// quantity, rebuilds the job with that quantity, copies the lines onto its main product
+        /// and then books.
+        /// </summary>
+        public void OnUpdateBatchQty(int button)
+        {
+            try
+            {
+                switch (button)
+                {
+                    case 0: //Yes
+                        break;
+                    case 1: //No
+                        // The number of lines is used, not the sum of their quantities. Three
+                        // lines give a quantity of 3 whatever their individual amounts.
+                        int qty = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Count;
+                        AL.SerialBatchPickerCurrentProductQuantity = qty;
+                        AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, qty, AL.CurrentJob.CompletedResourceQty, true, AL.SelectedResource.JobPlannedQuantity, AL.SelectedResource.SetupPlannedQuantity, AL.CurrentJob.IsNew, AL.CurrentJob.IsFinished);
+                        AL.CurrentJob.MainProduct.SerialBatchNumbers = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers;
+                        this.OnDonePressed();
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                UI.HandleException(ex);
+            }
+        }
+    }
+}
