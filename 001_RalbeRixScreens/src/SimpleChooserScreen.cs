@@ -3,7 +3,7 @@ using AppLogicBaseInterfaces;
 using NorreRio;
 using NorreRio.Screens;
 using NorreRio.EventInterfaces;
-using QualeTro.Application;
+using QualeTro.UI;
 using QualeTro.UI;
 using QualeTro.Controls;
 using System.Collections;
@@ -60,12 +60,12 @@ namespace RalbeRix.Screens
         {
             switch (kind)
             {
-                case SimpleChooserKind.WorkCenter:
+                case SimpleChooserKind.Asset:
                     Caption = ElmeBex.L.AssetPicker;
                     DataItems.Visualizer = PanelSimpleCodeName;
                     DataItems.DefaultImage = RalbeRix.Properties.Resources.PickerWorkCenter;
                     break;
-                case SimpleChooserKind.Employee:
+                case SimpleChooserKind.Labor:
                     Caption = ElmeBex.L.LaborPicker;
                     DataItems.Visualizer = PanelSimpleCodeName;
                     DataItems.DefaultImage = RalbeRix.Properties.Resources.PickerEmployee;
@@ -75,7 +75,7 @@ namespace RalbeRix.Screens
                     DataItems.Visualizer = PanelSimpleCodeName;
                     DataItems.DefaultImage = RalbeRix.Properties.Resources.PickerResource;
                     break;
-                case SimpleChooserKind.WarehouseLocation:
+                case SimpleChooserKind.Warehouse:
                     Caption = ElmeBex.L.WarehousePicker;
                     DataItems.Visualizer = PanelSimpleCodeName;
                     DataItems.DefaultImage = RalbeRix.Properties.Resources.PickerWarehouse;

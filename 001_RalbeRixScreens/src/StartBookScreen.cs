@@ -140,17 +140,17 @@ namespace RalbeRix.Screens
             // Store resources and unknown types hide it.
             switch (resType)
             {
-                case ResourceTypes.r_Machine:
+                case ResourceTypes.FixedAsset:
                     TextAsset.Visible = true;
                     TextAssetDetails.Visible = true;
                     TextAsset.Caption = ElmeBex.L.Machine;
                     break;
-                case ResourceTypes.r_Employee:
+                case ResourceTypes.Labor:
                     TextAsset.Visible = true;
                     TextAssetDetails.Visible = true;
                     TextAsset.Caption = ElmeBex.L.Labor;
                     break;
-                case ResourceTypes.r_Store:
+                case ResourceTypes.None:
                 default:
                     TextAsset.Visible = false;
                     TextAssetDetails.Visible = false;

@@ -194,12 +194,12 @@ namespace RalbeRix.Screens
 		{
 			switch (resType)
 			{
-				case ResourceTypes.rtMachine:
+				case ResourceTypes.MachineCenter:
 					TextAsset.Visible = true;
 					TextAssetDetails.Visible = true;
 					TextAsset.Caption = L.Machine;
 					break;
-				case ResourceTypes.rtLabor:
+				case ResourceTypes.Labor:
 					TextAsset.Visible = true;
 					TextAssetDetails.Visible = true;
 					TextAsset.Caption = L.Labor;

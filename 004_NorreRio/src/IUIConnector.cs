@@ -1,6 +1,6 @@
 using BLServicesBaseInterfaces;
 using NorreRio.Screens;
-using ZENNENOData;
+using BXMWData;
 using BxServiceCommon.Data;
 using System;
 using System.Collections;
@@ -100,7 +100,7 @@ namespace NorreRio
         /// Builds the server service client from URL, token, context, user credentials and
         /// language.
         /// </summary>
-        ZENNENOServices.IMWServices GetOnlineServerServices(Uri serverURL, string accessToken, string serviceContext, string contextUser, string contextPassword, string language);
+        BXMWServices.IMWServices GetOnlineServerServices(Uri serverURL, string accessToken, string serviceContext, string contextUser, string contextPassword, string language);
 
         void ShowInformationMessageBox(string message);
         void ShowInformationMessageBox(string message, Action innerDelegate);

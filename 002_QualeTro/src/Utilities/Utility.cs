@@ -8,7 +8,7 @@ using BxServiceCommon.Data;
 
 namespace QualeTro.Utilities
 {
-    public class Utility
+    public static class Utility
     {
         public static string TimeFormatString { get; private set; }
         public static string DateFormatString { get; private set; }
@@ -74,7 +74,7 @@ namespace QualeTro.Utilities
         /// Formats by runtime type; null gives an empty string and unknown types use their own
         /// ToString.
         /// </summary>
-        public static string ToUIString(object value)
+        public static string ToUIString(this object value)
         {
             if (value == null) return "";
             if (value is string) return value.ToString();
@@ -90,7 +90,7 @@ namespace QualeTro.Utilities
         /// <summary>
         /// Same as the overload below with the default unit for percent and price turned on.
         /// </summary>
-        public static string ToUIString(object value, Types valueType, UoMAlignment uomAlignment, string uom)
+        public static string ToUIString(this object value, Types valueType, UoMAlignment uomAlignment, string uom)
         {
             return ToUIString(value, valueType, uomAlignment, uom, true);
         }

@@ -8,7 +8,7 @@ namespace NorreRio.EventInterfaces
         void OnAddSelectedItem(decimal quantity);
         void OnCancelPressed();
         void OnDonePressed();
-        void OnFocusedProductChanged(ZENNENOData.JobProduct product);
+        void OnFocusedProductChanged(BXMWData.JobProduct product);
         void OnLoad();
         void OnSerialBatchPressed();
         void OnTextProductScanned(string productCode);

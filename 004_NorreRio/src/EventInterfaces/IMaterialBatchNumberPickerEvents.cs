@@ -1,5 +1,5 @@
 using NorreRio.Screens;
-using ZENNENOData;
+using BXMWData;
 
 namespace NorreRio.EventInterfaces
 {

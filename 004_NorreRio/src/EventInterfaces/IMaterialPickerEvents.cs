@@ -1,5 +1,5 @@
 using NorreRio.Screens;
-using ZENNENOData;
+using BXMWData;
 
 namespace NorreRio.EventInterfaces
 {
@@ -15,6 +15,6 @@ namespace NorreRio.EventInterfaces
         void OnWarehouseCFLClicked();
         void OnCancelPressed();
         void OnAddPressed(string itemCode);
-        void OnMaterialSelect(ZENNENOData.Item material);
+        void OnMaterialSelect(BXMWData.Item material);
     }
 }

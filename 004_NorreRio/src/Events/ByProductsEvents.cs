@@ -18,7 +18,7 @@ namespace NorreRio.Events
         }
 
         [CustomExposedProperty("SelectedProduct")]
-        private ZENNENOData.JobProduct SelectedProduct { get; set; }
+        private BXMWData.JobProduct SelectedProduct { get; set; }
 
         #region Constructors
 
@@ -124,7 +124,7 @@ namespace NorreRio.Events
                 // An empty scan does nothing and shows no error.
                 if (!string.IsNullOrEmpty(itemCodeOrBarcode))
                 {
-                    foreach (ZENNENOData.JobProduct item in AL.CurrentJob.ByProducts)
+                    foreach (BXMWData.JobProduct item in AL.CurrentJob.ByProducts)
                     {
                         // The product code is compared exactly and case-sensitively. When nothing
                         // matches, the barcode list is also checked if it is present.
@@ -145,7 +145,7 @@ namespace NorreRio.Events
             }
         }
 
-        public void OnFocusedProductChanged(ZENNENOData.JobProduct product)
+        public void OnFocusedProductChanged(BXMWData.JobProduct product)
         {
             try
             {

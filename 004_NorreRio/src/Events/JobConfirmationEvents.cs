@@ -1,8 +1,7 @@
 using System;
 using NorreRio.EventInterfaces;
 using NorreRio.Screens;
-using ZENNENOData;
-using BLServicesBase.Helpers;
+using BXMWData;
 
 namespace NorreRio.Events
 {

@@ -1,5 +1,5 @@
 using NorreRio.Screens;
-using ZENNENOData;
+using BXMWData;
 using System;
 
 namespace NorreRio.Events

@@ -19,7 +19,7 @@ namespace NorreRio.Events
         }
 
         [CustomExposedProperty("SelectedBatch")]
-        private ZENNENOData.SerialBatchNumber SelectedBatchNumber { get; set; }
+        private BXMWData.SerialBatchNumber SelectedBatchNumber { get; set; }
 
         #region Constructors
 
@@ -78,8 +78,8 @@ namespace NorreRio.Events
                     }
                     if (AL.SerialBatchPickerCurrentMaterial.Quantity == 0) AL.SerialBatchPickerCurrentMaterial.Quantity = this.OnSelectedBatchItemsQuantity;
 
-                    List<ZENNENOData.JobSerialBatch> itemsToRemove = new List<ZENNENOData.JobSerialBatch>(AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
-                    Dictionary<string, ZENNENOData.JobSerialBatch> allManualItems = new Dictionary<string, ZENNENOData.JobSerialBatch>();
+                    List<BXMWData.JobSerialBatch> itemsToRemove = new List<BXMWData.JobSerialBatch>(AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
+                    Dictionary<string, BXMWData.JobSerialBatch> allManualItems = new Dictionary<string, BXMWData.JobSerialBatch>();
                     foreach (var item in AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers)
                     {
                         // Duplicate batch numbers among the existing lines make Dictionary.Add
@@ -88,7 +88,7 @@ namespace NorreRio.Events
                     }
                     // Batches with a selected quantity of 0 are skipped. Their existing lines stay
                     // in itemsToRemove and are deleted.
-                    foreach (ZENNENOData.SerialBatchNumber item in AL.SerialBatchItems)
+                    foreach (BXMWData.SerialBatchNumber item in AL.SerialBatchItems)
                         if (item.SelectedQuantity > 0)
                         {
                             if (allManualItems.ContainsKey(item.Number))
@@ -99,7 +99,7 @@ namespace NorreRio.Events
                                 allManualItems[item.Number].Quantity = item.SelectedQuantity;
                             }
                             else
-                                AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers.Add(new ZENNENOData.JobSerialBatch { IsNew = true, Quantity = item.SelectedQuantity, IsSerial = false, SerialBatchNumber = item.Number });
+                                AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers.Add(new BXMWData.JobSerialBatch { IsNew = true, Quantity = item.SelectedQuantity, IsSerial = false, SerialBatchNumber = item.Number });
                         }
                     foreach (var item in itemsToRemove)
                     {
@@ -119,7 +119,7 @@ namespace NorreRio.Events
             try
             {
                 if (string.IsNullOrEmpty(batchNumber)) return;
-                foreach (ZENNENOData.SerialBatchNumber serialEntity in AL.SerialBatchItems)
+                foreach (BXMWData.SerialBatchNumber serialEntity in AL.SerialBatchItems)
                 {
                     // The comparison is exact and case-sensitive. Unlike the serial picker, an
                     // unknown batch is rejected and not looked up on the server.
@@ -154,7 +154,7 @@ namespace NorreRio.Events
             {
                 decimal qty = 0;
 
-                foreach (ZENNENOData.SerialBatchNumber item in AL.SerialBatchItems)
+                foreach (BXMWData.SerialBatchNumber item in AL.SerialBatchItems)
                 {
                     qty += item.SelectedQuantity;
                 }
@@ -163,7 +163,7 @@ namespace NorreRio.Events
             }
         }
 
-        public void OnSelectBatchNumber(ZENNENOData.SerialBatchNumber serialBatchItem)
+        public void OnSelectBatchNumber(BXMWData.SerialBatchNumber serialBatchItem)
         {
             try
             {
@@ -224,7 +224,7 @@ namespace NorreRio.Events
                 if (AL.SelectedSerialBatchItem.SelectedQuantity < 0) AL.SelectedSerialBatchItem.SelectedQuantity = 0;
                 // The selection is captured before the list is rebound, so it can be selected
                 // again afterwards.
-                ZENNENOData.SerialBatchNumber bn = AL.SelectedSerialBatchItem;
+                BXMWData.SerialBatchNumber bn = AL.SelectedSerialBatchItem;
                 Screen.UpdateQuantityFields(this.OnSelectedBatchItemsQuantity, AL.SerialBatchPickerCurrentMaterial.Quantity, AL.SerialBatchPickerCurrentMaterial.InventoryUoM);
                 Screen.SetListDataSource(AL.SerialBatchItems, AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
                 Screen.SelectSerialBatchItem(bn);

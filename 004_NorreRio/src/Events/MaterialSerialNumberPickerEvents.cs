@@ -19,7 +19,7 @@ namespace NorreRio.Events
         }
 
         [CustomExposedProperty("SelectedSerial")]
-        private ZENNENOData.SerialBatchNumber SelectedSerialNumber { get; set; }
+        private BXMWData.SerialBatchNumber SelectedSerialNumber { get; set; }
 
         #region Constructors
 
@@ -83,7 +83,7 @@ namespace NorreRio.Events
             {
                 // A null or empty scan is ignored, with no message and no change to the fields.
                 if (string.IsNullOrEmpty(serialNumber)) return;
-                foreach (ZENNENOData.SerialBatchNumber serialEntity in AL.SerialBatchItems)
+                foreach (BXMWData.SerialBatchNumber serialEntity in AL.SerialBatchItems)
                 {
                     // Matching is case-insensitive under the current culture. A serial already in
                     // the list is only selected again, never added twice.
@@ -98,9 +98,9 @@ namespace NorreRio.Events
 
                 // A serial that is not yet in the list is looked up for this item in the
                 // material's warehouse.
-                using (BLServices.MWService service = new BLServices.MWService())
+                using (MWService service = new MWService())
                 {
-                    ZENNENOData.SerialBatchNumber serialBatchItem = service.Instance.GetSerialNumberForItem(BLRequestCtx, AL.SerialBatchPickerCurrentMaterial.ItemCode, serialNumber, AL.SerialBatchPickerCurrentMaterial.WarehouseCode);
+                    BXMWData.SerialBatchNumber serialBatchItem = service.Instance.GetSerialNumberForItem(BLRequestCtx, AL.SerialBatchPickerCurrentMaterial.ItemCode, serialNumber, AL.SerialBatchPickerCurrentMaterial.WarehouseCode);
                     // When no serial is found, the error is shown but the field is still cleared
                     // and focused below, so the user can scan again at once.
                     if (serialBatchItem == null)
@@ -144,8 +144,8 @@ namespace NorreRio.Events
                     // The lines start out all marked for removal. Each one still present in the
                     // picked list is then unmarked, so only the lines the user deleted are removed
                     // at the end.
-                    List<ZENNENOData.JobSerialBatch> itemsToRemove = new List<ZENNENOData.JobSerialBatch>(AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
-                    Dictionary<string, ZENNENOData.JobSerialBatch> allManualItems = new Dictionary<string, ZENNENOData.JobSerialBatch>();
+                    List<BXMWData.JobSerialBatch> itemsToRemove = new List<BXMWData.JobSerialBatch>(AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
+                    Dictionary<string, BXMWData.JobSerialBatch> allManualItems = new Dictionary<string, BXMWData.JobSerialBatch>();
                     foreach (var item in AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers)
                     {
                         // Dictionary.Add throws on a duplicate number. Existing lines must
@@ -166,7 +166,7 @@ namespace NorreRio.Events
                             // A new serial line always has quantity 1 and keeps the SystemSerial
                             // from the lookup.
                             AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers.Add(
-                                new ZENNENOData.JobSerialBatch
+                                new BXMWData.JobSerialBatch
                                     {
                                         IsNew = true,
                                         Quantity = 1,
@@ -192,7 +192,7 @@ namespace NorreRio.Events
             }
         }
 
-        public void OnSerialNumberSelect(ZENNENOData.SerialBatchNumber serialBatchItem)
+        public void OnSerialNumberSelect(BXMWData.SerialBatchNumber serialBatchItem)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace NorreRio.Events
         }
 
         [CustomExposedProperty("SelectedBatch")]
-        private ZENNENOData.JobSerialBatch SelectedBatchNumber { get; set; }
+        private BXMWData.JobSerialBatch SelectedBatchNumber { get; set; }
 
         #region Constructors
 
@@ -82,7 +82,7 @@ namespace NorreRio.Events
                 if (string.IsNullOrEmpty(batchNumber)) return;
                 // Scanning a number that already exists only selects it, so repeated scans never
                 // create duplicate lines.
-                foreach (ZENNENOData.JobSerialBatch serialEntity in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
+                foreach (BXMWData.JobSerialBatch serialEntity in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
                     if (serialEntity.SerialBatchNumber == batchNumber)
                     {
                         Screen.ClearBatchNumberField();
@@ -93,7 +93,7 @@ namespace NorreRio.Events
 
                 // An unknown number becomes a new line with quantity 0. The user fills in its
                 // quantity next, in the quantity field.
-                ZENNENOData.JobSerialBatch newBatchNumber = new ZENNENOData.JobSerialBatch();
+                BXMWData.JobSerialBatch newBatchNumber = new BXMWData.JobSerialBatch();
                 newBatchNumber.IsNew = true;
                 newBatchNumber.IsSerial = false;
                 newBatchNumber.Quantity = 0;
@@ -152,11 +152,11 @@ namespace NorreRio.Events
 
         public void OnAutopickPressed()
         {  
-            System.Collections.Generic.List<ZENNENOData.SerialBatchNumber> batches;
+            System.Collections.Generic.List<BXMWData.SerialBatchNumber> batches;
             // The service is called outside the try block, so its exceptions are not routed to
             // UI.HandleException. The planned quantity of the main product is passed as the amount
             // to cover.
-            using(BLServices.MWService server = new BLServices.MWService() )
+            using(MWService server = new MWService() )
             {
                 batches = server.Instance.QueryBatchNumbersAutomatically(BLRequestCtx,AL.CurrentJob.MainProduct.PlannedQuantity);
             }
@@ -192,7 +192,7 @@ namespace NorreRio.Events
 
                         if (!exists)
                         {
-                            var newBatchNumber = new ZENNENOData.JobSerialBatch()
+                            var newBatchNumber = new BXMWData.JobSerialBatch()
                             {
                                 IsNew = true,
                                 IsSerial = false,
@@ -247,7 +247,7 @@ namespace NorreRio.Events
             }
         }
 
-        public void OnSetSelectedItem(ZENNENOData.JobSerialBatch item)
+        public void OnSetSelectedItem(BXMWData.JobSerialBatch item)
         {
             try
             {

@@ -4,10 +4,9 @@ using System.Linq;
 using NorreRio.EventInterfaces;
 using NorreRio.Screens;
 
-using ZENNENOData;
+using BXMWData;
 using BxServiceCommon.Data;
 using AppLogicBaseCustomization;
-using BLServicesBase.Helpers;
 
 namespace NorreRio.Events
 {

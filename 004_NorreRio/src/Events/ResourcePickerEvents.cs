@@ -5,7 +5,7 @@ using System.Linq;
 using AppLogicBaseCustomization;
 using NorreRio.EventInterfaces;
 using NorreRio.Screens;
-using ZENNENOData;
+using BXMWData;
 using BxServiceCommon.Data;
 
 namespace NorreRio.Events

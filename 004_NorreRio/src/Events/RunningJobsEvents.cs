@@ -1,6 +1,6 @@
 using AppLogicBaseCustomization;
 using NorreRio.Screens;
-using ZENNENOData;
+using BXMWData;
 using System;
 
 namespace NorreRio.Events

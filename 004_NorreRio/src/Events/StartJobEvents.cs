@@ -1,5 +1,5 @@
 using NorreRio.Screens;
-using ZENNENOData;
+using BXMWData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,7 +28,7 @@ namespace NorreRio.Events
         /// Operation from the last scan. It is null whenever no booking-enabled operation is
         /// loaded, and every start and picker action checks for that first.
         /// </summary>
-        private ZENNENOData.ProductionOrderResource ScannedResource { get; set; }
+        private BXMWData.ProductionOrderResource ScannedResource { get; set; }
         /// <summary>
         /// Filled on first need and then reused by the asset chooser and by asset code lookup.
         /// </summary>

@@ -188,7 +188,7 @@ namespace NorreRio.Events
                     // The warning's answer comes back through OnCancelAnswered, where only button
                     // 1 closes the screen.
                     UI.NewMessageBoxScreen(this.Screen, MessageType.Warning,
-                    UI.TranslateText("ThisWillCancelAllOfYourWork"), "Yes", "No");
+                    UI.TranslateText("ThisWillCancelAllOfYourWork"), "Yes", "No", null, null);
                 }
                 else
                     Screen.CloseScreen();

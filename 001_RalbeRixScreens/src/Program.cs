@@ -1,0 +1,12 @@
+using System;
+
+namespace RalbeRix
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using BxServiceCommon.Data;
+
+namespace AppLogicBaseCustomization
+{
+    public interface ICustomServiceFunctions
+    {
+        CustomizationData GetCustomizationDataFromServer();
+        UserQueryResults ExecuteUserQuery(UserQueryRequest uqparams);
+    }
+}

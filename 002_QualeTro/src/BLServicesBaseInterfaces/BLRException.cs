@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BLServicesBaseInterfaces
+{
+    public class BLRException : Exception
+    {
+        public BLResponseInfo ErrorInfo { get; set; }
+    }
+}

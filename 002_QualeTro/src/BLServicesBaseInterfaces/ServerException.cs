@@ -1,0 +1,10 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BLServicesBaseInterfaces
+{
+    public class ServerException : Exception { public ServerException(string message) : base(message) { } }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BxServiceCommon.Data
+{
+    public class UserQueryNamedParameter
+    {
+        public string Type { get; set; }
+        public string Value { get; set; }
+    }
+}

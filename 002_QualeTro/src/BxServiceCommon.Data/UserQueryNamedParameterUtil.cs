@@ -1,0 +1,13 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BxServiceCommon.Data
+{
+    public static class UserQueryNamedParameterUtil
+    {
+        public static UserQueryNamedParameter Serialize(string name, object value) { return null; }
+    }
+}

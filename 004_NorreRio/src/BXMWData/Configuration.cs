@@ -1,0 +1,28 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BXMWData
+{
+    public class Configuration
+    {
+        public bool SimpleWorkTimeMode { get; set; }
+        public bool SkipProductSerialBatchQuantitiesScreen { get; set; }
+        public bool SkipByProductQuantitiesScreen { get; set; }
+        public bool SkipMaterialQuantitiesScreen { get; set; }
+        public bool SkipMaterialSerialBatchQuantitiesScreen { get; set; }
+        public bool PreFillPlannedMaterialQuantities { get; set; }
+        public bool PreFillPlannedByProductQuantities { get; set; }
+        public int GlobalIdleTimeout { get; set; }
+        public int GlobalScreenTimeout { get; set; }
+        public bool LoginIsPasswordProtected { get; set; }
+        public bool ResourcePickingEnabled { get; set; }
+        public bool SetupBookingsEnabled { get; set; }
+        public bool LogoutAfterBooking { get; set; }
+        public bool EnforcePlannedSetups { get; set; }
+        public bool RFPForMainProduct { get; set; }
+        public bool CanInsertNewMaterialsIntoPOs { get; set; }
+    }
+}

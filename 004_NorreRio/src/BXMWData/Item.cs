@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BXMWData
+{
+    public class Item
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string UoM { get; set; }
+        public bool IsBatch { get; set; }
+        public bool IsSerial { get; set; }
+        public string DefaultWarehouseCode { get; set; }
+        public List<string> Barcodes { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BXMWData
+{
+    public class JobMaterial
+    {
+        public string ItemCode { get; set; }
+        public string ItemName { get; set; }
+        public decimal PlannedQuantity { get; set; }
+        public decimal Quantity { get; set; }
+        public bool IsNew { get; set; }
+        public bool IsSerial { get; set; }
+        public bool IsBatch { get; set; }
+        public string InventoryUoM { get; set; }
+        public string WarehouseCode { get; set; }
+        public List<string> Barcodes { get; set; }
+        public List<JobSerialBatch> SerialBatchNumbers { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BXMWData
+{
+    public class ProductionOrderResource
+    {
+        public string ID { get; set; }
+        public int ActivityCode { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string MainProductCode { get; set; }
+        public string MainProductName { get; set; }
+        public int ProductionOrderDocEntry { get; set; }
+        public int ProductionOrderDocNum { get; set; }
+        public int LineNum { get; set; }
+        public string MachineCode { get; set; }
+        public int LaborEmpNum { get; set; }
+        public int TimePerResUnit { get; set; }
+        public int ResUnitPerTime { get; set; }
+        public string UoM { get; set; }
+        public bool IsJobBookingEnabled { get; set; }
+        public string Notes { get; set; }
+        public ResourceTypes ResourceType { get; set; }
+        public decimal SetupPlannedQuantity { get; set; }
+        public decimal JobPlannedQuantity { get; set; }
+        public decimal BaseQuantity { get; set; }
+        public decimal PlannedQuantity { get; set; }
+        public JobTypes LastJobType { get; set; }
+        public DateTime LastJobDate { get; set; }
+        public TimeSpan LastJobTime { get; set; }
+    }
+}

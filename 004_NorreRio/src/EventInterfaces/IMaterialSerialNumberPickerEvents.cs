@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections;
+using BXMWData;
+using NorreRio.Screens;
+
+namespace NorreRio.EventInterfaces
+{
+    public interface IMaterialSerialNumberPickerEvents : IScreenEventsCommon
+    {
+        void OnCancelPressed(); void OnSerialNumberScanned(string serialNumber); void OnProcessSelectedNumbers();
+        void OnSerialNumberSelect(SerialBatchNumber serialBatchItem); void OnDeletePressed();
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Collections;
+using BXMWData;
+using NorreRio.Screens;
+
+namespace NorreRio.EventInterfaces
+{
+    public interface IStartJobEvents : IScreenEventsCommon
+    {
+        void OnLogout(); void OnResourceIDScanned(string operationID); void OnStartSetupPressed(); void OnStartJobPressed();
+        void OnAssetCFLClicked(); void OnAssetCodeScanned(string assetCode); void OnResourceCFLClicked();
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using BXMWData;
+
+namespace NorreRio.Screens
+{
+    public interface IChooserParent { void OnItemReceivedFromChooser(string id, object item); }
+}
