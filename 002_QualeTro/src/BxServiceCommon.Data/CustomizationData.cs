@@ -1,10 +1,17 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+
+using AppLogicBaseCustomization;
 
 namespace BxServiceCommon.Data
 {
-    public class CustomizationData { }
+    /// <summary>
+    /// The customization the server holds for an application: one entry per customized page.
+    /// </summary>
+    [Serializable]
+    public class CustomizationData
+    {
+        public string ApplicationName { get; set; }
+        public List<PageCustomizationInfo> Pages { get; set; }
+    }
 }

@@ -1,10 +1,17 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BxServiceCommon.Data
 {
-    public class UserQueryResults { }
+    /// <summary>
+    /// The answer of a user query: a result type (a name of CustomizationEventResultType), a
+    /// message, and the values it gives (for a list's internal events).
+    /// </summary>
+    [Serializable]
+    public class UserQueryResults
+    {
+        public string ResultType { get; set; }
+        public string Message { get; set; }
+        public List<string> Values { get; set; }
+    }
 }
