@@ -15,5 +15,7 @@ namespace BXMWData
         public bool IsSerial { get; set; }
         public string DefaultWarehouseCode { get; set; }
         public List<string> Barcodes { get; set; }
+        public string UICode { get { return Code; } }
+        public string UIName { get { return Name; } }
     }
 }

@@ -40,5 +40,8 @@ namespace BXMWServices
         List<SerialBatchNumber> QueryBatchNumbersAutomatically(BLRequestContext ctx, decimal quantity);
         Item GetItemByItemCodeOrBarcode(BLRequestContext ctx, string itemCodeOrBarcode);
         List<ProductionOrderResource> QueryResourcesByManyParameters(BLRequestContext ctx, UserQueryRequest request);
+        // the material picker's lists
+        List<Item> QueryItems(BLRequestContext ctx);
+        List<Warehouse> QueryWarehouses(BLRequestContext ctx);
     }
 }
