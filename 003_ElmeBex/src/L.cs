@@ -702,6 +702,12 @@ namespace ElmeBex {
             }
         }
         
+        public static string LanguageFrench {
+            get {
+                return ResourceManager.GetString("LanguageFrench", resourceCulture);
+            }
+        }
+        
         public static string LanguageGerman {
             get {
                 return ResourceManager.GetString("LanguageGerman", resourceCulture);
@@ -945,6 +951,12 @@ namespace ElmeBex {
         public static string NoSerialNumberFoundForNumber {
             get {
                 return ResourceManager.GetString("NoSerialNumberFoundForNumber", resourceCulture);
+            }
+        }
+        
+        public static string NoServersFound {
+            get {
+                return ResourceManager.GetString("NoServersFound", resourceCulture);
             }
         }
         
@@ -1254,6 +1266,12 @@ namespace ElmeBex {
             }
         }
         
+        public static string ResourceDetails {
+            get {
+                return ResourceManager.GetString("ResourceDetails", resourceCulture);
+            }
+        }
+        
         public static string ResourcePicker {
             get {
                 return ResourceManager.GetString("ResourcePicker", resourceCulture);
@@ -1467,6 +1485,12 @@ namespace ElmeBex {
         public static string Summary {
             get {
                 return ResourceManager.GetString("Summary", resourceCulture);
+            }
+        }
+        
+        public static string TesterMode {
+            get {
+                return ResourceManager.GetString("TesterMode", resourceCulture);
             }
         }
         
