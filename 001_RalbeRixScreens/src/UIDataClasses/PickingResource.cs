@@ -7,8 +7,9 @@ using QualeTro.Utilities;
 namespace RalbeRix.UIDataClasses
 {
     /// <summary>
-    /// A resource as a picker row shows it: a copy of the resource with the texts of the row's
-    /// value elements, so the list's focused item is still a ProductionOrderResource.
+    /// A resource as a list row shows it (resource picker, running jobs): a copy of the resource
+    /// with the texts of the row's value elements, so the focused item is still a
+    /// ProductionOrderResource.
     /// </summary>
     public class PickingResource : ProductionOrderResource
     {
@@ -60,6 +61,14 @@ namespace RalbeRix.UIDataClasses
         public string StartTimeInfo
         {
             get { return LastJobDate == default(DateTime) ? "" : Utility.ToUIString(LastJobDate) + " " + Utility.ToUIString(LastJobTime); }
+        }
+
+        /// <summary>
+        /// Setup or job, by the rule the stop screen applies to the last booking.
+        /// </summary>
+        public string JobTypeInfo
+        {
+            get { return LastJobType == JobTypes.Setup || LastJobType == JobTypes.None ? L.BookingTypeSetup : L.BookingTypeJob; }
         }
     }
 }
