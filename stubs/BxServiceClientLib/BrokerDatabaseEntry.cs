@@ -1,8 +1,9 @@
+// Stand-in for the Service Broker client library: one database the broker serves.
 using System;
-using System.Collections.Generic;
 
 namespace BxServiceBroker.Admin.Data
 {
+    [Serializable]
     public class BrokerDatabaseEntry
     {
         public string CompanyName { get; set; }
