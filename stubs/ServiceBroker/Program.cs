@@ -2,7 +2,6 @@
 // that serves the program's IMWServices from the XML databases in its Data folder.
 // Usage: ServiceBroker.exe [port (default 9870)] [dataFolder (default Data beside the program)]
 using System;
-using System.IO;
 using System.Threading;
 
 namespace ServiceBroker
