@@ -132,8 +132,9 @@ namespace RalbeRix.Screens
         {
             if (this.TextComment.Visible == false)
             {
-                int moveDiff = TextAsset.Top - TextComment.Top;
+                int moveDiff = TextComment.Top - TextAsset.Top;
                 TextAsset.Top = TextAsset.Top + moveDiff;
+                TextAssetDetails.Top = TextAssetDetails.Top + moveDiff;
             }
 
             // Only machine and employee resources show the asset field, with a caption to match.
@@ -217,7 +218,7 @@ namespace RalbeRix.Screens
 
         private void TextAsset_CFLClick(object sender, EventArgs e)
         {
-            ScreenEvents.OnResourceCFLClicked();
+            ScreenEvents.OnAssetCFLClicked();
         }
 
         private void ButtonBookHours_Click(object sender, EventArgs e)

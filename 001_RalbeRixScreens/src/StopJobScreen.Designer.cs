@@ -295,7 +295,7 @@ namespace RalbeRix.Screens
             TextThisDay.UoM = null;
             TextThisDay.UoMAlignment = UoMAlignment.BehindText;
             TextThisDay.Value = null;
-            TextThisDay.ValueType = Types.Time;
+            TextThisDay.ValueType = Types.Hours;
             // 
             // TextComment
             // 

@@ -15,7 +15,7 @@ namespace QualeTro.Utilities
                 Double = 14,
                 // the names the screens use for the same kinds of value
                 Amount = Quantity, FloatingPoint = Quantity, QuantityType = Quantity, NumericString = Quantity,
-                Percentage = Percent, Hours = Integer };
+                Percentage = Percent, Hours = Measurement };
     public enum MessageType { Error, Warning, Information }
     public enum ImageType { Image, Ellipse, Rectangle, CheckMark, Cross, Details }
     public enum DisplayTypes { None, Address, GPSCoordinate, LinkToWeb, Telephone, Email, Photo, Signature }
