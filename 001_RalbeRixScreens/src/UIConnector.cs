@@ -160,16 +160,15 @@ namespace RalbeRix
         }
 
         /// <summary>
-        /// One TCP channel per process: a client channel with binary formatting, unless a TCP
-        /// channel (such as an in-process broker's) is already registered.
+        /// One TCP channel per process, named "tcp": a client channel with binary formatting, unless
+        /// one (such as an in-process broker's, or the client library's) is already registered.
         /// </summary>
         private static void RegisterClientChannel()
         {
             lock (myChannelLock)
             {
-                foreach (IChannel channel in ChannelServices.RegisteredChannels)
-                    if (channel is TcpChannel || channel is TcpClientChannel) return;
-                ChannelServices.RegisterChannel(new TcpClientChannel("RalbeRix", new BinaryClientFormatterSinkProvider()), false);
+                if (ChannelServices.GetChannel("tcp") == null)
+                    ChannelServices.RegisterChannel(new TcpClientChannel("tcp", new BinaryClientFormatterSinkProvider()), false);
             }
         }
 
