@@ -1,17 +1,19 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
 using BXMWData;
-using NorreRio.Screens;
 
 namespace NorreRio.EventInterfaces
 {
-    public interface IMaterialSerialNumberPickerEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the material serial number picker.
+    /// </summary>
+    public interface IMaterialSerialNumberPickerEvents
     {
-        void OnCancelPressed(); void OnSerialNumberScanned(string serialNumber); void OnProcessSelectedNumbers();
-        void OnSerialNumberSelect(SerialBatchNumber serialBatchItem); void OnDeletePressed();
+        void OnLoad();
+        void OnUnload();
+        void OnTimeOut();
+        void OnCancelPressed();
+        void OnSerialNumberScanned(string serialNumber);
+        void OnProcessSelectedNumbers();
+        void OnSerialNumberSelect(SerialBatchNumber serialBatchItem);
+        void OnDeletePressed();
     }
 }

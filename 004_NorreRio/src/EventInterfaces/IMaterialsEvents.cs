@@ -1,18 +1,23 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
 using BXMWData;
-using NorreRio.Screens;
 
 namespace NorreRio.EventInterfaces
 {
-    public interface IMaterialsEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the materials screen.
+    /// </summary>
+    public interface IMaterialsEvents
     {
-        void OnActivate(); void OnAddSelectedItem(decimal quantity); void OnUpdateSelectedItem(decimal quantity);
-        void OnFocusedMaterialChanged(JobMaterial material); void OnCancelPressed(); void OnSerialBatchPressed();
-        void OnDonePressed(); void OnItemCFLClicked(); void OnTextItemScanned(string itemCodeOrBarcode);
+        void OnLoad();
+        void OnActivate();
+        void OnUnload();
+        void OnTimeOut();
+        void OnAddSelectedItem(decimal quantity);
+        void OnUpdateSelectedItem(decimal quantity);
+        void OnFocusedMaterialChanged(JobMaterial material);
+        void OnCancelPressed();
+        void OnSerialBatchPressed();
+        void OnDonePressed();
+        void OnItemCFLClicked();
+        void OnTextItemScanned(string itemCodeOrBarcode);
     }
 }

@@ -1,18 +1,23 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
 using BXMWData;
-using NorreRio.Screens;
 
 namespace NorreRio.EventInterfaces
 {
-    public interface IProductBatchNumbersEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the product batch numbers screen.
+    /// </summary>
+    public interface IProductBatchNumbersEvents
     {
-        void OnBatchNumberScanned(string batchNumber); void OnAddPressed(decimal quantity); void OnUpdatePressed(decimal quantity);
-        void OnAutopickPressed(); void OnDonePressed(); void OnSetSelectedItem(JobSerialBatch item); void OnCancelPressed();
-        void OnDeletePressed(); void OnUpdateBatchQty(int button);
+        void OnLoad();
+        void OnUnload();
+        void OnTimeOut();
+        void OnBatchNumberScanned(string batchNumber);
+        void OnAddPressed(decimal quantity);
+        void OnUpdatePressed(decimal quantity);
+        void OnAutopickPressed();
+        void OnDonePressed();
+        void OnSetSelectedItem(JobSerialBatch item);
+        void OnCancelPressed();
+        void OnDeletePressed();
+        void OnUpdateBatchQty(int button);
     }
 }

@@ -1,17 +1,20 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
 using BXMWData;
-using NorreRio.Screens;
 
 namespace NorreRio.EventInterfaces
 {
-    public interface IProductSerialNumbersEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the product serial numbers screen. OnUpdateSerialQty receives the pressed button's number.
+    /// </summary>
+    public interface IProductSerialNumbersEvents
     {
-        void OnSerialNumberScanned(string serialNumber); void OnSelectedSerialNumberChanged(JobSerialBatch serialItem);
-        void OnDeletePressed(); void OnDonePressed(); void OnCancelPressed(); void OnUpdateSerialQty(int button);
+        void OnLoad();
+        void OnUnload();
+        void OnTimeOut();
+        void OnSerialNumberScanned(string serialNumber);
+        void OnSelectedSerialNumberChanged(JobSerialBatch serialItem);
+        void OnDeletePressed();
+        void OnDonePressed();
+        void OnCancelPressed();
+        void OnUpdateSerialQty(int button);
     }
 }

@@ -1,17 +1,19 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
-using BXMWData;
-using NorreRio.Screens;
-
 namespace NorreRio.EventInterfaces
 {
-    public interface IRunningJobsEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the running jobs screen.
+    /// </summary>
+    public interface IRunningJobsEvents
     {
-        void OnLogout(); void OnActivate(); void OnResourceIDScanned(string resourceID); void OnResourceSelect(string resourceID);
-        void OnStartClick(); void OnStopSelectedJob(); void OnBreakSelectedJob();
+        void OnLoad();
+        void OnUnload();
+        void OnTimeOut();
+        void OnLogout();
+        void OnActivate();
+        void OnResourceIDScanned(string resourceID);
+        void OnResourceSelect(string resourceID);
+        void OnStartClick();
+        void OnStopSelectedJob();
+        void OnBreakSelectedJob();
     }
 }

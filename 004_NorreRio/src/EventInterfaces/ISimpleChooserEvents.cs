@@ -1,17 +1,20 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
-using BXMWData;
 using NorreRio.Screens;
 
 namespace NorreRio.EventInterfaces
 {
-    public interface ISimpleChooserEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the simple chooser. OnSetup must be called before the chooser loads.
+    /// </summary>
+    public interface ISimpleChooserEvents
     {
-        void OnActivate(); void OnCancelPressed(); void OnDataSelect(object item); void OnSearchTextChanged(string text);
+        void OnLoad();
+        void OnUnload();
+        void OnActivate();
+        void OnTimeOut();
+        void OnCancelPressed();
+        void OnDataSelect(object item);
+        void OnSearchTextChanged(string text);
         void OnSetup(IChooserParent parentScreen, IList dataSource, object focusedItem, SimpleChooserKind kind, string id);
     }
 }

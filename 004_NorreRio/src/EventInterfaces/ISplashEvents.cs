@@ -1,13 +1,12 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
-using BXMWData;
-using NorreRio.Screens;
-
 namespace NorreRio.EventInterfaces
 {
-    public interface ISplashEvents : IScreenEventsCommon { void OnFinished(); }
+    /// <summary>
+    /// Events raised by the splash screen.
+    /// </summary>
+    public interface ISplashEvents
+    {
+        void OnLoad();
+        void OnUnload();
+        void OnFinished();
+    }
 }

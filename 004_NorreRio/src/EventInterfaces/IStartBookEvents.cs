@@ -1,17 +1,18 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
-using BXMWData;
-using NorreRio.Screens;
-
 namespace NorreRio.EventInterfaces
 {
-    public interface IStartBookEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the start booking screen (simple work-time mode).
+    /// </summary>
+    public interface IStartBookEvents
     {
-        void OnLogout(); void OnResourceIDScanned(string operationID); void OnAssetCFLClicked(); void OnAssetCodeScanned(string assetCode);
-        void OnResourceCFLClicked(); void OnBookHoursPressed();
+        void OnLoad();
+        void OnUnload();
+        void OnTimeOut();
+        void OnLogout();
+        void OnResourceIDScanned(string operationID);
+        void OnAssetCFLClicked();
+        void OnAssetCodeScanned(string assetCode);
+        void OnResourceCFLClicked();
+        void OnBookHoursPressed();
     }
 }

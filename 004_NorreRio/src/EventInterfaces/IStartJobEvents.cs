@@ -1,17 +1,19 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
-using BXMWData;
-using NorreRio.Screens;
-
 namespace NorreRio.EventInterfaces
 {
-    public interface IStartJobEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the start job screen.
+    /// </summary>
+    public interface IStartJobEvents
     {
-        void OnLogout(); void OnResourceIDScanned(string operationID); void OnStartSetupPressed(); void OnStartJobPressed();
-        void OnAssetCFLClicked(); void OnAssetCodeScanned(string assetCode); void OnResourceCFLClicked();
+        void OnLoad();
+        void OnUnload();
+        void OnTimeOut();
+        void OnLogout();
+        void OnResourceIDScanned(string operationID);
+        void OnStartSetupPressed();
+        void OnStartJobPressed();
+        void OnAssetCFLClicked();
+        void OnAssetCodeScanned(string assetCode);
+        void OnResourceCFLClicked();
     }
 }

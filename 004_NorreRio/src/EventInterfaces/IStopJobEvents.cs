@@ -1,17 +1,15 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Collections;
-using BXMWData;
-using NorreRio.Screens;
-
 namespace NorreRio.EventInterfaces
 {
-    public interface IStopJobEvents : IScreenEventsCommon
+    /// <summary>
+    /// Events raised by the stop job screen. OnCancelAnswered receives the pressed button's number.
+    /// </summary>
+    public interface IStopJobEvents
     {
-        void OnProductQtyValidating(decimal productQty); void OnCancelPressed();
+        void OnLoad();
+        void OnUnload();
+        void OnTimeOut();
+        void OnProductQtyValidating(decimal productQty);
+        void OnCancelPressed();
         void OnDoneClick(decimal resourceQuantity, decimal productQuantity, decimal completion, bool isFinished, string comment);
         void OnCancelAnswered(int button);
     }

@@ -1,12 +1,7 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using BXMWData;
-
 namespace NorreRio.Screens
 {
-    // Info and Warning are used; Error and Question are placeholders. Not QualeTro.Utilities.MessageType.
+    /// <summary>
+    /// The kind of question a message box asks; it sets the box's look.
+    /// </summary>
     public enum MessageType { Info, Warning, Error, Question }
 }
