@@ -1,18 +1,23 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace NorreRio
 {
-    // Unqualified "new MWService()" at 29 sites in 004; BLServices.MWService at 2 sites (gaps-004-logic.md 1.0 c).
+    /// <summary>
+    /// One use of the middleware server: Instance is the service of the current server
+    /// configuration (null in demo mode). Use it in a using block.
+    /// </summary>
     public class MWService : IDisposable
     {
-        // Inferred wiring (AppLogic.cs:37-38, class BLServicesFactory):
-        // Instance = BLServicesFactory.GetCurrentService(AppLogic.Me.BLServerCfg, AppLogic.Me.UIConnector.DemoMode);
-        public MWService() { }
+        public MWService()
+        {
+            Instance = BLServicesFactory.GetCurrentService(AppLogic.Me.BLServerCfg, AppLogic.Me.UIConnector.DemoMode);
+        }
+
         public BXMWServices.IMWServices Instance { get; private set; }
-        public void Dispose() { }
+
+        public void Dispose()
+        {
+            Instance = null;
+        }
     }
 }

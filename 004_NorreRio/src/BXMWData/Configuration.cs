@@ -1,11 +1,11 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// The terminal settings kept on the server: which screens are shown or skipped, prefills, timeouts and booking rules.
+    /// </summary>
+    [Serializable]
     public class Configuration
     {
         public bool SimpleWorkTimeMode { get; set; }

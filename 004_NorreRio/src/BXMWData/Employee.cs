@@ -1,11 +1,11 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// An employee, as the login and the labor chooser see it.
+    /// </summary>
+    [Serializable]
     public class Employee
     {
         public int EmpNumber { get; set; }

@@ -1,11 +1,12 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// An item: a material to consume or a fixed asset to work on.
+    /// </summary>
+    [Serializable]
     public class Item
     {
         public string Code { get; set; }

@@ -1,11 +1,12 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// A booking on a production-order operation: times, quantities, products and materials.
+    /// </summary>
+    [Serializable]
     public class Job
     {
         public int ID { get; set; }
@@ -33,14 +34,14 @@ namespace BXMWData
         public int LaborEmpNum { get; set; }
         public int TimePerResource { get; set; }
         public int ResourcePerTime { get; set; }
-        public string ResoureUoM { get; set; }   // sic, spelled this way in 004 and 001
+        public string ResoureUoM { get; set; }
         public bool IsFinished { get; set; }
         public bool IsSimpleWorkTimeMode { get; set; }
         public decimal CompletionRatio { get; set; }
         public string Comment { get; set; }
         public JobProduct MainProduct { get; set; }
-        public List<JobProduct> ByProducts { get; set; }
-        public List<JobMaterial> Materials { get; set; }
-        public JobUserFields UserFields { get; set; }
+        public List<JobProduct> ByProducts { get; set; } = new List<JobProduct>();
+        public List<JobMaterial> Materials { get; set; } = new List<JobMaterial>();
+        public JobUserFields UserFields { get; set; } = new JobUserFields();
     }
 }

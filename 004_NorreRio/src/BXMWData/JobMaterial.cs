@@ -1,11 +1,12 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// A material consumed by a job, with its serial or batch lines.
+    /// </summary>
+    [Serializable]
     public class JobMaterial
     {
         public string ItemCode { get; set; }
@@ -18,6 +19,6 @@ namespace BXMWData
         public string InventoryUoM { get; set; }
         public string WarehouseCode { get; set; }
         public List<string> Barcodes { get; set; }
-        public List<JobSerialBatch> SerialBatchNumbers { get; set; }
+        public List<JobSerialBatch> SerialBatchNumbers { get; set; } = new List<JobSerialBatch>();
     }
 }

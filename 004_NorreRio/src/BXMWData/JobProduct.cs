@@ -1,11 +1,12 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// A product of a job (main product or by-product), with its serial or batch lines.
+    /// </summary>
+    [Serializable]
     public class JobProduct
     {
         public string ProductCode { get; set; }
@@ -16,6 +17,6 @@ namespace BXMWData
         public string InventoryUoM { get; set; }
         public string Warehouse { get; set; }
         public List<string> Barcodes { get; set; }
-        public List<JobSerialBatch> SerialBatchNumbers { get; set; }
+        public List<JobSerialBatch> SerialBatchNumbers { get; set; } = new List<JobSerialBatch>();
     }
 }

@@ -1,11 +1,11 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// One serial or batch line of a job product or material.
+    /// </summary>
+    [Serializable]
     public class JobSerialBatch
     {
         public string SerialBatchNumber { get; set; }

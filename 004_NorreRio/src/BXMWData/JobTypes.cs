@@ -1,11 +1,10 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
-    // Names matter: JobConfirmationEvents.cs:58,64 test JobType.ToString().Contains("Setup").
+    /// <summary>
+    /// The kind of a booking. Callers test the names (ToString().Contains("Setup")), so keep them.
+    /// </summary>
+    [Serializable]
     public enum JobTypes { None, Start, Setup, StopSetup, PartialJob, Job, Labor }
 }

@@ -1,15 +1,15 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
-    // The real name of this type is unknown; it is the type of Job.UserFields.
+    /// <summary>
+    /// The custom field values saved with a job: names and values, added pairwise.
+    /// </summary>
+    [Serializable]
     public class JobUserFields
     {
-        public List<string> Names { get; set; }
-        public List<object> Values { get; set; }
+        public List<string> Names { get; set; } = new List<string>();
+        public List<object> Values { get; set; } = new List<object>();
     }
 }

@@ -1,11 +1,11 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// An operation (resource line) of a production order that jobs are booked on.
+    /// </summary>
+    [Serializable]
     public class ProductionOrderResource
     {
         public string ID { get; set; }
@@ -28,7 +28,10 @@ namespace BXMWData
         public decimal SetupPlannedQuantity { get; set; }
         public decimal JobPlannedQuantity { get; set; }
         public decimal BaseQuantity { get; set; }
-        public decimal PlannedQuantity { get; set; }
+        /// <summary>
+        /// The planned quantity of the operation's job, as the screens show it beside BaseQuantity.
+        /// </summary>
+        public decimal PlannedQuantity { get { return JobPlannedQuantity; } }
         public JobTypes LastJobType { get; set; }
         public DateTime LastJobDate { get; set; }
         public TimeSpan LastJobTime { get; set; }

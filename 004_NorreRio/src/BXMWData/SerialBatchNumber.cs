@@ -1,11 +1,11 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BXMWData
 {
+    /// <summary>
+    /// A serial or batch number in stock, as the pickers list it.
+    /// </summary>
+    [Serializable]
     public class SerialBatchNumber
     {
         public string Number { get; set; }
