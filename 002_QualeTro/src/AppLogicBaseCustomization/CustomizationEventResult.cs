@@ -1,12 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using BxServiceCommon.Data;
-
 namespace AppLogicBaseCustomization
 {
+    /// <summary>
+    /// What a customization event's user query answered: how to show it and the message.
+    /// </summary>
     public class CustomizationEventResult
     {
         public CustomizationEventResultType ResultType { get; set; }

@@ -1,12 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 using BxServiceCommon.Data;
 
 namespace AppLogicBaseCustomization
 {
+    /// <summary>
+    /// The server calls the customization manager needs: its data and the user queries.
+    /// </summary>
     public interface ICustomServiceFunctions
     {
         CustomizationData GetCustomizationDataFromServer();

@@ -1,12 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 using BxServiceCommon.Data;
 
 namespace AppLogicBaseCustomization
 {
+    /// <summary>
+    /// Printing through the server's user printing.
+    /// </summary>
     public interface ICustomServicePrinting
     {
         UserPrintingResults UserPrinting(UserPrintingRequest printData);

@@ -1,12 +1,12 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using BxServiceCommon.Data;
 
 namespace AppLogicBaseCustomization
 {
+    /// <summary>
+    /// The events object of a customizable screen: the values it exposes to user queries and the
+    /// customization events it runs.
+    /// </summary>
     public interface IMScreenCustomizationEvents
     {
         Dictionary<string, object> ProtectedFields { get; set; }

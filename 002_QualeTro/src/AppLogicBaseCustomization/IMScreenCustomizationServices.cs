@@ -1,12 +1,11 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using BxServiceCommon.Data;
 
 namespace AppLogicBaseCustomization
 {
+    /// <summary>
+    /// A customizable screen: its ID, the setup of its customization and its field values keyed by
+    /// control name.
+    /// </summary>
     public interface IMScreenCustomizationServices
     {
         string Id { get; }

@@ -1,11 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace AppLogicBaseInterfaces
 {
+    /// <summary>
+    /// What the application logic sets on every screen: its mode, state and timeouts (0 = none).
+    /// </summary>
     public interface IMScreenServices
     {
         ScreenMode ScreenMode { get; set; }

@@ -1,10 +1,7 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace AppLogicBaseInterfaces
 {
+    /// <summary>
+    /// The kind of screen: normal, dialog or list (grid).
+    /// </summary>
     public enum ScreenMode { Normal, Dialog, Grid }
 }

@@ -1,10 +1,7 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace AppLogicBaseInterfaces
 {
+    /// <summary>
+    /// The layout state of a screen: normal, opened or constrained.
+    /// </summary>
     public enum ScreenState { Normal, Opened, Constrained }
 }

@@ -1,10 +1,11 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BLServicesBaseInterfaces
 {
+    /// <summary>
+    /// The context sent with every server call; the service, user and language come from the
+    /// server configuration the service was built with.
+    /// </summary>
+    [Serializable]
     public class BLRequestContext { }
 }

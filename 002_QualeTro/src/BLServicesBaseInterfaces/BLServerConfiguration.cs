@@ -1,11 +1,12 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BLServicesBaseInterfaces
 {
+    /// <summary>
+    /// Where and as whom the server is reached: its address, the service context (the database),
+    /// the user and the language.
+    /// </summary>
+    [Serializable]
     public class BLServerConfiguration
     {
         public string ServerURL { get; set; }

@@ -1,10 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace BLServicesBaseInterfaces
 {
-    public interface IBLServerNotification { void Quit(); }
+    /// <summary>
+    /// Notifications to the server about the client; Quit tells it the client ends.
+    /// </summary>
+    public interface IBLServerNotification
+    {
+        void Quit();
+    }
 }

@@ -1,10 +1,15 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
+using System.Runtime.Serialization;
 
 namespace BLServicesBaseInterfaces
 {
-    public class ServerException : Exception { public ServerException(string message) : base(message) { } }
+    /// <summary>
+    /// The server cannot be reached or does not fit this client.
+    /// </summary>
+    [Serializable]
+    public class ServerException : Exception
+    {
+        public ServerException(string message) : base(message) { }
+        protected ServerException(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
 }

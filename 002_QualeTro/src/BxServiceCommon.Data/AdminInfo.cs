@@ -1,21 +1,19 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BxServiceCommon.Data
 {
-    // AdminInfo lives here: 002 Utility.cs imports no other non-System namespace.
+    /// <summary>
+    /// What the server tells about itself: its version, company, language and the number and
+    /// date formats of its data.
+    /// </summary>
+    [Serializable]
     public class AdminInfo
     {
-        // used by 004
         public int ServerVersionMajor { get; set; }
         public int ServerVersionMinor { get; set; }
         public int ServerVersionBuild { get; set; }
         public int ServerVersionRevision { get; set; }
         public string ApplicationName { get; set; }
-        // used by 002
         public string Language { get; set; }
         public bool OnLine { get; set; }
         public string CompanyName { get; set; }
@@ -23,7 +21,10 @@ namespace BxServiceCommon.Data
         public string ThousandSeparator { get; set; }
         public string DateSeparator { get; set; }
         public string TimeSeparator { get; set; }
-        public string TimeFromatString { get; set; }   // sic, as spelled at Utility.cs:40
+        /// <summary>
+        /// The time format (the name is spelt so by its users).
+        /// </summary>
+        public string TimeFromatString { get; set; }
         public string DateFormatString { get; set; }
         public int ValueDigits { get; set; }
         public int QuantityDigits { get; set; }
@@ -31,6 +32,9 @@ namespace BxServiceCommon.Data
         public int PriceDigits { get; set; }
         public int PercentDigits { get; set; }
         public string SystemCurrency { get; set; }
-        public int SystemCurrencyPosition { get; set; }   // cast to UoMAlignment at Utility.cs:54
+        /// <summary>
+        /// Where the currency stands beside an amount, as a QualeTro UoMAlignment value.
+        /// </summary>
+        public int SystemCurrencyPosition { get; set; }
     }
 }

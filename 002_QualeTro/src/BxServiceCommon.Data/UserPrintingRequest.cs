@@ -1,10 +1,15 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BxServiceCommon.Data
 {
-    public class UserPrintingRequest { }
+    /// <summary>
+    /// A print to make on the server: the name of its layout and the values it prints.
+    /// </summary>
+    [Serializable]
+    public class UserPrintingRequest
+    {
+        public string PrintName { get; set; }
+        public List<UserQueryNamedParameter> Parameters { get; set; }
+    }
 }

@@ -1,10 +1,14 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
 namespace BxServiceCommon.Data
 {
-    public class UserPrintingResults { }
+    /// <summary>
+    /// The answer of a print: whether it was made, and a message for the operator.
+    /// </summary>
+    [Serializable]
+    public class UserPrintingResults
+    {
+        public bool Success { get; set; }
+        public string Message { get; set; }
+    }
 }
