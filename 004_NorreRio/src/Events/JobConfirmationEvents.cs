@@ -142,7 +142,7 @@ namespace NorreRio.Events
                         OnProcessCreatedJob();
                         // After a finished setup, a Yes/No question is shown instead of leaving
                         // the screen. The answer comes back through OnStartJobPart.
-                        if (AL.CurrentJob.JobType == JobTypes.Setup)
+                        if (AL.CurrentJob.JobType == JobTypes.StopSetup)
                         {
                             UI.NewMessageBoxScreen(Screen,
                                                    MessageType.Info,
