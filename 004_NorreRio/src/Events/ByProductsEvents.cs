@@ -177,14 +177,14 @@ namespace NorreRio.Events
             {
                 if (SelectedProduct == null)
                 {
-                    ShowErrorMessage("PleaseSelectAMaterialFirst");
+                    ShowErrorMessage("PleaseSelectAProductlFirst");
                     Screen.ClearProductCodeField();
                     Screen.FocusOnProductCodeField();
                     return;
                 }
                 if (!SelectedProduct.IsBatch && !SelectedProduct.IsSerial)
                 {
-                    ShowErrorMessage("ThisMaterialIsNotASerialNeitherABatchItem");
+                    ShowErrorMessage("ThisProductIsNotASerialNeitherABatchItem");
                     Screen.ClearProductCodeField();
                     Screen.FocusOnProductCodeField();
                     return;

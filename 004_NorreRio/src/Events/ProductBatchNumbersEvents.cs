@@ -154,11 +154,11 @@ namespace NorreRio.Events
         {  
             System.Collections.Generic.List<BXMWData.SerialBatchNumber> batches;
             // The service is called outside the try block, so its exceptions are not routed to
-            // UI.HandleException. The planned quantity of the main product is passed as the amount
-            // to cover.
+            // UI.HandleException. The planned quantity of the product on screen is passed as the
+            // amount to cover.
             using(MWService server = new MWService() )
             {
-                batches = server.Instance.QueryBatchNumbersAutomatically(BLRequestCtx,AL.CurrentJob.MainProduct.PlannedQuantity);
+                batches = server.Instance.QueryBatchNumbersAutomatically(BLRequestCtx,AL.SerialBatchPickerCurrentProduct.PlannedQuantity);
             }
 
             try
@@ -172,11 +172,11 @@ namespace NorreRio.Events
                     foreach (var batch in batches)
                     {
                         bool exists = false;
-                        foreach (var batchNumber in AL.CurrentJob.MainProduct.SerialBatchNumbers)
+                        foreach (var batchNumber in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
                         {
                             // A returned batch counts as existing only when both its number and
-                            // the main product's warehouse match. Otherwise a new line is added.
-                            if (batchNumber.SerialBatchNumber == batch.Number && AL.CurrentJob.MainProduct.Warehouse == batch.Warehouse)
+                            // the product's warehouse match. Otherwise a new line is added.
+                            if (batchNumber.SerialBatchNumber == batch.Number && AL.SerialBatchPickerCurrentProduct.Warehouse == batch.Warehouse)
                             {
                                 exists = true;
                                 // An existing line is overwritten with the returned quantity, not
@@ -200,7 +200,7 @@ namespace NorreRio.Events
                                 Quantity = batch.SelectedQuantity,
                                 SerialBatchNumber = batch.Number
                             };
-                            AL.CurrentJob.MainProduct.SerialBatchNumbers.Add(newBatchNumber);
+                            AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Add(newBatchNumber);
                             Screen.AddBatchNumberItem(newBatchNumber);
                         }
 

@@ -87,6 +87,9 @@ namespace NorreRio.Events
         {
             try
             {
+                // Another operation has other assets and labors.
+                AvailableAssets = null;
+                AvailableLabors = null;
                 if (string.IsNullOrEmpty(operationID))
                 {
                     ScannedResource = null;

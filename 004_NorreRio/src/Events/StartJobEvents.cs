@@ -103,6 +103,9 @@ namespace NorreRio.Events
         {
             try
             {
+                // Another operation has other assets and labors.
+                AvailableAssets = null;
+                AvailableLabors = null;
                 // An empty scan unloads the operation and clears both the resource and asset
                 // fields.
                 if (String.IsNullOrEmpty(operationID))

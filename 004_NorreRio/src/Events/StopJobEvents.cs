@@ -35,7 +35,6 @@ namespace NorreRio.Events
                 switch (AL.CurrenJobBookingMode)
                 {
                     case BookingMode.Partial:
-                        AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, 0, 0, true, 0, 0, false, false);
                         // A resource whose last job was a setup, or which has no last job, gets a
                         // setup booking, not a job booking.
                         if (AL.SelectedResource.LastJobType == JobTypes.Setup || AL.SelectedResource.LastJobType == JobTypes.None)
@@ -48,6 +47,7 @@ namespace NorreRio.Events
                             Screen.SetCaption("PartialJob");
                             AL.CurrentJobType = JobTypes.PartialJob;
                         }
+                        AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, 0, 0, true, 0, 0, false, false);
 
                         // Only a job that already has a positive ID reloads its stored completion
                         // ratio and finished flag.
@@ -77,8 +77,6 @@ namespace NorreRio.Events
                         EstimateResourceQty();
                         break;
                     case BookingMode.Stop:
-                        AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, 0, 0, true, 0, 0, false, false);
-
                         if (AL.SelectedResource.LastJobType == JobTypes.Setup || AL.SelectedResource.LastJobType == JobTypes.None)
                         {
                             Screen.SetCaption("CompleteSetup");
@@ -89,6 +87,7 @@ namespace NorreRio.Events
                             Screen.SetCaption("CompleteJob");
                             AL.CurrentJobType = JobTypes.Job;
                         }
+                        AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, 0, 0, true, 0, 0, false, false);
 
                         if (AL.CurrentJob.ID > 0)
                         {
