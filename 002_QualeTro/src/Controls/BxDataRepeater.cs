@@ -914,7 +914,8 @@ namespace QualeTro.Controls
                 Text = "";
                 return;
             }
-            XmlSerializer parser = new XmlSerializer(DataSource.GetType());
+            // A sorted source is a List<object>, so the item types are named for the serializer.
+            XmlSerializer parser = new XmlSerializer(DataSource.GetType(), DataSource.Cast<object>().Select(o => o.GetType()).Distinct().ToArray());
 
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Encoding = Encoding.Unicode;
