@@ -182,25 +182,26 @@ namespace QualeTro.UI
         /// Wires the screen to its customization: every ICustomControlEvent control raises its events
         /// through the events object, every list gets its internal data handler, its sorting methods
         /// and, when custom fields are bound to it, its extra screen. A null info leaves the screen
-        /// uncustomized.
+        /// uncustomized; a null events object wires no events.
         /// </summary>
         public void SetupCustomization(PageCustomizationInfo info, IMScreenCustomizationEvents events)
         {
             PageCustomizationInfo = info;
             myCustomizationEvents = info == null ? null : events;
-            if (myCustomizationEvents == null) return;
+            if (info == null) return;
 
             var fields = info.CustomFields ?? new List<CustomScreenField>();
             var sortingMethods = info.SortingMethods ?? new List<CustomSortingMethod>();
             CustomEventHandlerDelegate handler = (sender, eventName, targetScreen) => events.Customization_Event(Id, eventName, targetScreen);
             foreach (var control in GetControlsRecursive(Controls))
             {
-                if (control is ICustomControlEvent)
+                if (control is ICustomControlEvent && events != null)
                     ((ICustomControlEvent)control).CustomEventHandler = handler;
                 var repeater = control as BxDataRepeater;
                 if (repeater != null)
                 {
-                    repeater.CustomInternalDataEventHandler = (sender, eventName) => events.Customization_InternalDataRepeaterEvent(Id, eventName);
+                    if (events != null)
+                        repeater.CustomInternalDataEventHandler = (sender, eventName) => events.Customization_InternalDataRepeaterEvent(Id, eventName);
                     repeater.HasCustomExternalScreen = fields.Any(f => f.DataRepeater == repeater.Name);
                     var methods = sortingMethods.Where(m => m.DataRepeater == repeater.Name).ToList();
                     if (methods.Count > 0)
