@@ -4,7 +4,6 @@ using NorreRio;
 using NorreRio.Screens;
 using NorreRio.EventInterfaces;
 using QualeTro.UI;
-using QualeTro.UI;
 using QualeTro.Controls;
 using System.Collections;
 

@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NorreRio;
+using QualeTro.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RalbeRix.Tests
+{
+    /// <summary>
+    /// The program as an operator starts it: the broker stand-in in-process on a loopback port with
+    /// fresh data, the settings in a new folder, the real UI connector in tester mode, AppLogic.StartUp.
+    /// </summary>
+    public sealed class Terminal : IDisposable
+    {
+        public const int Port = 19870;
+        public static string ServerURL { get { return "tcp://localhost:" + Port + "/"; } }
+
+        public Settings Settings { get; private set; }
+        public UIConnector UI { get; private set; }
+        public MainForm Form { get { return UI.MainForm; } }
+        public ServiceBroker.Broker Broker { get; private set; }
+
+        public static Settings NewSettings(Action<Settings> configure = null)
+        {
+            var settings = new Settings(Path.Combine(Path.GetTempPath(), "ralberix-" + Guid.NewGuid().ToString("N")));
+            settings.Configuration.ServerURL = ServerURL;
+            settings.Configuration.Database = "PLANT01";
+            settings.Configuration.TesterMode = true;
+            if (configure != null) configure(settings);
+            return settings;
+        }
+
+        /// <summary>Starts the broker and the program; with a login ID, logs that employee in.</summary>
+        public static Terminal Start(string login = null, Action<Settings> configure = null)
+        {
+            var t = new Terminal();
+            t.Broker = ServiceBroker.Broker.Start(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"));
+            t.Settings = NewSettings(configure);
+            t.UI = new UIConnector(t.Settings);
+            AppLogic.StartUp(t.UI);
+            Application.DoEvents();
+            t.Click(t.Current<Screens.SplashScreen>(), "OnSplashTimerTick");
+            if (login != null)
+            {
+                t.Type(t.Current<Screens.LoginScreen>(), "TextEmployeeID", login);
+                t.Click(t.Form.CurrentScreen, "ButtonLogin_Click");
+            }
+            return t;
+        }
+
+        /// <summary>The screen on top, which must be of the type asked for.</summary>
+        public T Current<T>() where T : ScreenBase
+        {
+            Application.DoEvents();
+            Assert.IsType<T>(Form.CurrentScreen);
+            return (T)Form.CurrentScreen;
+        }
+
+        /// <summary>A control (or other field) of a screen, by its name.</summary>
+        public static T Get<T>(object screen, string name)
+        {
+            for (Type type = screen.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null) return (T)field.GetValue(screen);
+                var property = type.GetProperty(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (property != null) return (T)property.GetValue(screen, null);
+            }
+            throw new MissingMemberException(screen.GetType().Name, name);
+        }
+
+        /// <summary>Runs a handler of a screen as its control raises it (sender and empty arguments).</summary>
+        public void Click(object screen, string handler)
+        {
+            var method = screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (method == null) throw new MissingMethodException(screen.GetType().Name, handler);
+            var parameters = method.GetParameters();
+            object[] args = parameters.Length == 0 ? new object[0] : new object[] { screen,
+                parameters[1].ParameterType == typeof(System.ComponentModel.CancelEventArgs) ? new System.ComponentModel.CancelEventArgs() : (object)EventArgs.Empty };
+            method.Invoke(screen, args);
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a text into a labelled text box and leaves it, as a scan does.</summary>
+        public void Type(object screen, string field, string text)
+        {
+            var box = Get<QualeTro.Controls.BxLabelledTextBox>(screen, field);
+            box.Text = text;
+            Click(screen, field + "_TextBoxValidating");
+        }
+
+        /// <summary>The newest message the program logged (status bar and log).</summary>
+        public string LastMessage
+        {
+            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items.Last().Text; }
+        }
+
+        public void Dispose()
+        {
+            if (Form != null) Form.Close();
+            Application.DoEvents();
+            if (Broker != null) Broker.Stop();
+        }
+    }
+}
