@@ -446,6 +446,7 @@ namespace ServiceBroker
                     record.Job.Comment = incoming.Comment;
                     record.Job.CompletionRatio = incoming.CompletionRatio;
                     record.Job.IsFinished = incoming.IsFinished;
+                    record.Job.UserFields = incoming.UserFields;
                 }
                 return Copy(record.Job);
             }
