@@ -17,7 +17,17 @@ namespace RalbeRix.Tests
     /// </summary>
     public sealed class Terminal : IDisposable
     {
-        public const int Port = 19870;
+        /// <summary>A free loopback port, taken once per test run.</summary>
+        public static readonly int Port = FreePort();
+
+        static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
         public static string ServerURL { get { return "tcp://localhost:" + Port + "/"; } }
 
         public Settings Settings { get; private set; }
