@@ -17,7 +17,8 @@ namespace RalbeRix.Tests
     /// </summary>
     public sealed class Terminal : IDisposable
     {
-        public const int Port = 19870;
+        /// <summary>19870, or RALBERIX_TEST_PORT when set, so that several test runs can share a machine.</summary>
+        public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("RALBERIX_TEST_PORT") ?? "19870");
         public static string ServerURL { get { return "tcp://localhost:" + Port + "/"; } }
 
         public Settings Settings { get; private set; }
@@ -94,10 +95,10 @@ namespace RalbeRix.Tests
             Click(screen, field + "_TextBoxValidating");
         }
 
-        /// <summary>The newest message the program logged (status bar and log).</summary>
+        /// <summary>The newest message the program logged (status bar and log; the log keeps the newest first).</summary>
         public string LastMessage
         {
-            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items.Last().Text; }
+            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items[0].Text; }
         }
 
         public void Dispose()
