@@ -351,13 +351,13 @@ namespace ServiceBroker
         }
 
         /// <summary>
-        /// Filters the operations by the request's CheckToday (planned for today), CheckMyOpenJobs
-        /// (the employee runs a job on it) and CheckMyTasks (assigned to the employee, or the
-        /// employee is one of its labors), for the employee Employee.EmpNumber.
+        /// Filters the operations by the request's ticked ("Y") CheckToday (planned for today),
+        /// CheckMyOpenJobs (the employee runs a job on it) and CheckMyTasks (assigned to the
+        /// employee, or the employee is one of its labors), for the employee Employee.EmpNumber.
         /// </summary>
         public List<ProductionOrderResource> QueryResourcesByManyParameters(BLRequestContext ctx, UserQueryRequest request)
         {
-            Func<string, bool> isChecked = name => request != null && string.Equals(request.GetValue(name), "True", StringComparison.OrdinalIgnoreCase);
+            Func<string, bool> isChecked = name => request != null && request.GetValue(name) == "Y";
             int employee;
             int.TryParse(request == null ? null : request.GetValue("Employee.EmpNumber"), out employee);
             lock (data)
