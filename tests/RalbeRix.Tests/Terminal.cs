@@ -94,10 +94,23 @@ namespace RalbeRix.Tests
             Click(screen, field + "_TextBoxValidating");
         }
 
-        /// <summary>The newest message the program logged (status bar and log).</summary>
+        /// <summary>
+        /// Types a text into a labelled text box and leaves it as the box does: the text parsed into
+        /// its value (numbers, dates), then its TextBoxValidating handlers.
+        /// </summary>
+        public void Enter(object screen, string field, string text)
+        {
+            var box = Get<QualeTro.Controls.BxLabelledTextBox>(screen, field);
+            box.Text = text;
+            typeof(QualeTro.Controls.BxLabelledTextBox).GetMethod("InnerTextBox_Validating", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(box, new object[] { box, new System.ComponentModel.CancelEventArgs() });
+            Application.DoEvents();
+        }
+
+        /// <summary>The newest message the program logged (status bar and log; the log keeps the newest first).</summary>
         public string LastMessage
         {
-            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items.Last().Text; }
+            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items[0].Text; }
         }
 
         public void Dispose()
