@@ -490,7 +490,7 @@ namespace QualeTro.Controls
             bool checkBoxClicked = false;
             foreach (KeyValuePair<object, Rectangle> kvp in myCheckBoxesOnScreen)
             {
-                if (myShiftPressed && FocusedItem != null)
+                if (myShiftPressed && FocusedItem != null && kvp.Value.Contains(e.Location))
                 {
                     checkBoxClicked = true;
                     int f = FocusedIndex;
@@ -701,7 +701,7 @@ namespace QualeTro.Controls
             if (mySelectedItems.Contains(item))
             {
                 mySelectedItems.Remove(item);
-                if (SelectedChanged != null) SelectedChanged(this, new SelectedChangedEventArgs(item, DataSource.IndexOf(item), true));
+                if (SelectedChanged != null) SelectedChanged(this, new SelectedChangedEventArgs(item, DataSource.IndexOf(item), false));
                 Invalidate(true);
                 UpdateTextField();
             }
@@ -872,13 +872,13 @@ namespace QualeTro.Controls
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.KeyCode == Keys.Shift) myShiftPressed = true;
+            if (e.KeyCode == Keys.ShiftKey) myShiftPressed = true;
         }
 
         protected override void OnKeyUp(KeyEventArgs e)
         {
             base.OnKeyUp(e);
-            if (e.KeyCode == Keys.Shift) myShiftPressed = false;
+            if (e.KeyCode == Keys.ShiftKey) myShiftPressed = false;
         }
 
         void ScrollBarValueChanged(object sender, EventArgs e)
