@@ -60,6 +60,8 @@ namespace ServiceBroker
         #region Helpers
         private Operation FindOperation(string resourceID)
         {
+            // The pickers send "DocEntry-LineNum-ActivityCode"; activity 0 (none) is the operation itself.
+            if (resourceID != null && resourceID.Split('-').Length == 3 && resourceID.EndsWith("-0")) resourceID = resourceID.Substring(0, resourceID.Length - 2);
             return data.Operations.FirstOrDefault(o => o.Resource.ID == resourceID);
         }
 
