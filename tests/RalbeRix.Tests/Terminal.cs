@@ -17,7 +17,8 @@ namespace RalbeRix.Tests
     /// </summary>
     public sealed class Terminal : IDisposable
     {
-        public const int Port = 19870;
+        // Another loopback port through RALBERIX_TEST_PORT, for test runs side by side.
+        public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("RALBERIX_TEST_PORT") ?? "19870");
         public static string ServerURL { get { return "tcp://localhost:" + Port + "/"; } }
 
         public Settings Settings { get; private set; }
@@ -94,10 +95,33 @@ namespace RalbeRix.Tests
             Click(screen, field + "_TextBoxValidating");
         }
 
+        /// <summary>A window message to a control, as the message loop dispatches it.</summary>
+        public static void Send(Control control, int msg, int wParam, int lParam)
+        {
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { Message.Create(control.Handle, msg, (IntPtr)wParam, (IntPtr)lParam) });
+            Application.DoEvents();
+        }
+
+        /// <summary>A left mouse click on a control at a point of it; with twice, a double-click.</summary>
+        public static void Press(Control control, int x = 5, int y = 5, bool twice = false)
+        {
+            foreach (int msg in twice ? new[] { 0x201, 0x202, 0x203, 0x202 } : new[] { 0x201, 0x202 })
+                Send(control, msg, msg == 0x202 ? 0 : 1, (y << 16) | x);
+        }
+
+        /// <summary>A key pressed (or released) in a control: command keys first, as the message loop does.</summary>
+        public static void Key(Control control, Keys key, bool release = false)
+        {
+            var m = Message.Create(control.Handle, release ? 0x101 : 0x100, (IntPtr)(int)key, IntPtr.Zero);
+            if (release || !control.PreProcessMessage(ref m)) Send(control, m.Msg, (int)key, 0);
+            Application.DoEvents();
+        }
+
         /// <summary>The newest message the program logged (status bar and log).</summary>
         public string LastMessage
         {
-            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items.Last().Text; }
+            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items[0].Text; } // newest first
         }
 
         public void Dispose()
