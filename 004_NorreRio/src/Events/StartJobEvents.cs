@@ -121,12 +121,12 @@ namespace NorreRio.Events
                     // gives 7, and "A-B" gives -1. A non-numeric third part makes Convert.ToInt32
                     // throw, and the catch below handles it.
                     int activityCode = operationCode.Split('-').Count() > 2 ? Convert.ToInt32(operationCode.Split('-')[2]) : -1;
-                    // Only a positive activity code counts, but "A-B-0" (a picked operation without
-                    // an activity) is looked up as "A-B" too.
+                    // Only a positive activity code counts. For "A-B-0" the flag is false and the
+                    // code stays unstripped.
                     bool startWithActivitySetuped = operationCode.Split('-').Count() > 2 && activityCode > 0;
 
                     // Drops the last dash part, so "A-B-7" is looked up as "A-B".
-                    if (operationCode.Split('-').Count() > 2)
+                    if (startWithActivitySetuped)
                         operationCode = operationCode.Substring(0, operationCode.LastIndexOf('-'));
 
                     using (MWService ws = new MWService())
@@ -174,8 +174,10 @@ namespace NorreRio.Events
 
                             Screen.FillResourceField(ScannedResource);
 
-                            // Only a pre-created activity's comment replaces the operation's notes.
-                            Job activityJob = null;
+                            // Without an activity code this stays a new Job. Notes is therefore
+                            // taken from its Comment on every path where GetJobByCode does not
+                            // return null.
+                            Job activityJob = new Job();
 
                             if (startWithActivitySetuped)
                                 activityJob = ws.Instance.GetJobByCode(BLRequestCtx, activityCode);
