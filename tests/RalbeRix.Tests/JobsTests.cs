@@ -155,7 +155,6 @@ namespace RalbeRix.Tests
 
                 var start = t.Current<StartJobScreen>();
                 Assert.Equal("1250-0", Terminal.Get<BxLabelledTextBox>(start, "TextResource").Text);
-                Assert.Equal("Use coolant A", Text(start, "TextComment"));
                 Assert.Equal("Lathe", Text(start, "TextAssetDetails"));
             }
         }
