@@ -49,7 +49,7 @@ namespace RalbeRix.Tests
                 Assert.Equal("1250-1,1250-0", Ids(list));
                 Terminal.Key(list, Keys.F11);
                 var pad = Pad<SortingMethodPad>();
-                Assert.Equal(1, Terminal.Get<ListBox>(pad, "ListItems").Items.Count);
+                Assert.Equal(2, Terminal.Get<ListBox>(pad, "ListItems").Items.Count);
                 t.Click(pad, "ListItems_Click");
                 Assert.True(pad.IsDisposed);
                 Assert.Equal("1250-0,1250-1", Ids(list));
