@@ -94,10 +94,10 @@ namespace RalbeRix.Tests
             Click(screen, field + "_TextBoxValidating");
         }
 
-        /// <summary>The newest message the program logged (status bar and log).</summary>
+        /// <summary>The newest message the program logged (status bar and log; the log keeps the newest first).</summary>
         public string LastMessage
         {
-            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items.Last().Text; }
+            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items.First().Text; }
         }
 
         public void Dispose()
