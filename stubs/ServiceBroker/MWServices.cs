@@ -58,8 +58,14 @@ namespace ServiceBroker
         #endregion
 
         #region Helpers
+        /// <summary>
+        /// A third part, the activity code 0 or less that a picked operation carries ("1250-0-0"),
+        /// still names the operation.
+        /// </summary>
         private Operation FindOperation(string resourceID)
         {
+            string[] parts = resourceID.Split('-');
+            if (parts.Length > 2) resourceID = parts[0] + "-" + parts[1];
             return data.Operations.FirstOrDefault(o => o.Resource.ID == resourceID);
         }
 
