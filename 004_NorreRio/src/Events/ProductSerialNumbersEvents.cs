@@ -227,13 +227,20 @@ namespace NorreRio.Events
                 {
                     var count = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Count;
                     AL.SerialBatchPickerCurrentProductQuantity = count;
-                    // The job is rebuilt with the scanned count so its product quantity matches
-                    // the serials before OnDonePressed checks it again. The completed resource
-                    // quantity, new flag and finished flag are carried over from the current job.
-                    AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, count, AL.CurrentJob.CompletedResourceQty, true, AL.SelectedResource.JobPlannedQuantity, AL.SelectedResource.SetupPlannedQuantity, AL.CurrentJob.IsNew, AL.CurrentJob.IsFinished);
-                    // The job's main product shares the same serial list as the picker, so later
-                    // edits to one show in the other.
-                    AL.CurrentJob.MainProduct.SerialBatchNumbers = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers;
+                    // A by-product (opened from the by-products screen) only takes the count as
+                    // its completed quantity; the job and its main product stay as they are.
+                    if (AL.SerialBatchPickerCurrentProduct != AL.CurrentJob.MainProduct)
+                        AL.SerialBatchPickerCurrentProduct.CompletedQuantity = count;
+                    else
+                    {
+                        // The job is rebuilt with the scanned count so its product quantity matches
+                        // the serials before OnDonePressed checks it again. The completed resource
+                        // quantity, new flag and finished flag are carried over from the current job.
+                        AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, count, AL.CurrentJob.CompletedResourceQty, true, AL.SelectedResource.JobPlannedQuantity, AL.SelectedResource.SetupPlannedQuantity, AL.CurrentJob.IsNew, AL.CurrentJob.IsFinished);
+                        // The job's main product shares the same serial list as the picker, so later
+                        // edits to one show in the other.
+                        AL.CurrentJob.MainProduct.SerialBatchNumbers = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers;
+                    }
                     // Because the quantity now equals the count, this call passes the checks and
                     // books.
                     OnDonePressed();
