@@ -17,7 +17,8 @@ namespace RalbeRix.Tests
     /// </summary>
     public sealed class Terminal : IDisposable
     {
-        public const int Port = 19870;
+        /// <summary>19870, or RALBERIX_TEST_PORT where several test runs share the machine.</summary>
+        public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("RALBERIX_TEST_PORT") ?? "19870");
         public static string ServerURL { get { return "tcp://localhost:" + Port + "/"; } }
 
         public Settings Settings { get; private set; }
@@ -94,10 +95,25 @@ namespace RalbeRix.Tests
             Click(screen, field + "_TextBoxValidating");
         }
 
-        /// <summary>The newest message the program logged (status bar and log).</summary>
+        /// <summary>
+        /// Types a text into a labelled text box and leaves it through the box's own validation:
+        /// the text is parsed into Value by the box's type, then the screen's handlers run.
+        /// </summary>
+        public void Enter(object screen, string field, string text)
+        {
+            var box = Get<QualeTro.Controls.BxLabelledTextBox>(screen, field);
+            box.Text = text;
+            typeof(QualeTro.Controls.BxLabelledTextBox).GetMethod("InnerTextBox_Validating", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(box, new object[] { box, new System.ComponentModel.CancelEventArgs() });
+            var leave = screen.GetType().GetMethod(field + "_Validating", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (leave != null) Click(screen, leave.Name);
+            Application.DoEvents();
+        }
+
+        /// <summary>The newest message the program logged (status bar and log); the logger puts it first.</summary>
         public string LastMessage
         {
-            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items.Last().Text; }
+            get { var items = Form.Logger.LogItems; return items.Count == 0 ? null : items[0].Text; }
         }
 
         public void Dispose()
