@@ -106,7 +106,8 @@ namespace RalbeRix.Tests
 
         /// <summary>
         /// Types a text into a labelled text box and leaves it as the box does: the text parsed into
-        /// its value (numbers, dates), then its TextBoxValidating handlers.
+        /// its value (numbers, dates), then its TextBoxValidating handlers and the screen's
+        /// <field>_Validating handler where it has one.
         /// </summary>
         public void Enter(object screen, string field, string text)
         {
@@ -114,6 +115,8 @@ namespace RalbeRix.Tests
             box.Text = text;
             typeof(QualeTro.Controls.BxLabelledTextBox).GetMethod("InnerTextBox_Validating", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(box, new object[] { box, new System.ComponentModel.CancelEventArgs() });
+            var leave = screen.GetType().GetMethod(field + "_Validating", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (leave != null) Click(screen, leave.Name);
             Application.DoEvents();
         }
 
