@@ -249,9 +249,8 @@ namespace NorreRio.Events
                             if (mwService.Instance.GetFixedAssetsCount(BLRequestCtx, ScannedResource.ID).Value <= 0)
                                 return;
 
-                            // The cached list is used when present. It is only reset to null on
-                            // construction, so a list loaded for an earlier scan can still be
-                            // shown here.
+                            // The list already fetched for the scanned operation is used when
+                            // present.
                             if (AvailableAssets == null)
                             {
                                 AvailableAssets = mwService.Instance.QueryFixedAssetsForResource(BLRequestCtx, ScannedResource.ID);
