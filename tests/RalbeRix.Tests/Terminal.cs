@@ -107,7 +107,7 @@ namespace RalbeRix.Tests
         /// <summary>
         /// Types a text into a labelled text box and leaves it as the box does: the text parsed into
         /// its value (numbers, dates), then its TextBoxValidating handlers and the screen's
-        /// <field>_Validating handler where it has one.
+        /// "field_Validating" handler where it has one.
         /// </summary>
         public void Enter(object screen, string field, string text)
         {
