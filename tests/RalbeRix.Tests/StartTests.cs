@@ -77,6 +77,8 @@ namespace RalbeRix.Tests
                 t.Current<LoginScreen>();
 
                 // The timeouts come from the broker's configuration: idle (reset by input) and screen.
+                // The seconds are ticked here, not by the clock.
+                Terminal.Get<Timer>(t.Form, "MainTimer").Stop();
                 foreach (var idle in new[] { true, false })
                 {
                     AppLogic.Me.Configuration.GlobalIdleTimeout = idle ? 1 : 0;
