@@ -35,12 +35,12 @@ namespace RalbeRix.Tests
             return settings;
         }
 
-        /// <summary>Starts the broker and the program; with a login ID, logs that employee in.</summary>
-        public static Terminal Start(string login = null, Action<Settings> configure = null)
+        /// <summary>Starts the broker and the program (on the settings given, else new ones); with a login ID, logs that employee in.</summary>
+        public static Terminal Start(string login = null, Action<Settings> configure = null, Settings settings = null)
         {
             var t = new Terminal();
             t.Broker = ServiceBroker.Broker.Start(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"));
-            t.Settings = NewSettings(configure);
+            t.Settings = settings ?? NewSettings(configure);
             t.UI = new UIConnector(t.Settings);
             AppLogic.StartUp(t.UI);
             Application.DoEvents();

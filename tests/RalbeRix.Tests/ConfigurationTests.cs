@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using QualeTro.Controls;
+using QualeTro.UI;
+using Xunit;
+
+namespace RalbeRix.Tests
+{
+    public class ConfigurationTests
+    {
+        /// <summary>Runs act; each modal dialog it opens is handed to answer from a timer inside the dialog's loop.</summary>
+        static List<Form> Answering(Action act, Action<Form> answer)
+        {
+            var seen = new List<Form>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !seen.Contains(f));
+                    if (dialog != null) { seen.Add(dialog); answer(dialog); }
+                };
+                timer.Start();
+                act();
+            }
+            return seen;
+        }
+
+        /// <summary>The text a message box shows.</summary>
+        static string MessageOf(Form box) { return Terminal.Get<string>(box, "msgbox_text"); }
+
+        /// <summary>Discovery from the dialog's CFL button, asking the addresses given, until the scan has ended.</summary>
+        static void Discover(FormConfiguration form, string addresses, Action act)
+        {
+            Environment.SetEnvironmentVariable("BX_DISCOVERY_ADDRESSES", addresses);
+            var worker = Terminal.Get<BackgroundWorker>(form, "backgroundWorkerScan");
+            act();
+            while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ConfigureTheTerminalAndTheNextStartUsesIt()
+        {
+            ServiceBroker.Broker.Start(Terminal.Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"));
+            string folder = Path.Combine(Path.GetTempPath(), "ralberix-" + Guid.NewGuid().ToString("N"));
+            var settings = Settings.Load(folder);
+            Assert.True(string.IsNullOrEmpty(settings.Configuration.ServerURL)); // first start: Program opens the dialog
+
+            var t = new Terminal();
+            var form = new FormConfiguration(settings.Configuration, typeof(ElmeBex.L));
+            var databases = Terminal.Get<BxDataRepeater>(form, "DataDatabases");
+            var url = Terminal.Get<BxLabelledTextBox>(form, "TextServerURL");
+            var messages = new List<string>();
+            List<string> offered = null;
+            Action<Form> answer = box =>
+            {
+                var chooser = box as DiscoveredServerChooser;
+                if (chooser == null) { messages.Add(MessageOf(box)); box.DialogResult = DialogResult.OK; return; }
+                var servers = Terminal.Get<BxDataRepeater>(chooser, "DataServers");
+                offered = servers.DataSource.Cast<DiscoveredServerChooser.ServerInfo>().Select(s => s.Address).ToList();
+                servers.FocusedIndex = 1;
+                t.Click(chooser, "ButtonSelect_Click");
+            };
+            Func<List<string>> listed = () => databases.DataSource.Cast<FormConfiguration.Database>().Select(d => d.DatabaseName).ToList();
+            string local = "localhost:" + Terminal.Port, loopback = "127.0.0.1:" + Terminal.Port;
+
+            Answering(() => Discover(form, "localhost:1", form.Show), answer);
+            Assert.Equal(new[] { "No servers found" }, messages);
+            Answering(() => Discover(form, local + ";" + loopback, () => t.Click(form, "TextServerURL_CFLClick")), answer);
+            Assert.Equal(new[] { "tcp://" + local + "/", "tcp://" + loopback + "/" }, offered);
+            Assert.Equal("tcp://" + loopback + "/", url.Text);
+            Discover(form, local, () => t.Click(form, "TextServerURL_CFLClick"));
+            Assert.Equal(Terminal.ServerURL, url.Text);
+            Assert.Equal(new[] { "PLANT01", "PLANT02" }, listed());
+            databases.FocusedIndex = 1;
+
+            url.Text = "tcp://localhost:1/";
+            Answering(() => t.Click(form, "TextServerURL_TextBoxValidating"), answer);
+            Assert.Equal(2, messages.Count);
+            Assert.Empty(listed());
+            Assert.Null(databases.FocusedItem);
+            t.Type(form, "TextServerURL", Terminal.ServerURL);
+            Assert.Equal("PLANT01", ((FormConfiguration.Database)databases.FocusedItem).DatabaseName);
+
+            string logo = Path.Combine(Path.GetTempPath(), "ralberix-logo-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bitmap = new Bitmap(40, 20)) bitmap.Save(logo);
+            databases.FocusedIndex = 1;
+            Terminal.Get<BxDataRepeater>(form, "DataFontSize").FocusedIndex = (int)LayoutSize.Desktop;
+            var languages = Terminal.Get<BxDataRepeater>(form, "DataLanguages");
+            languages.FocusedItem = languages.DataSource.Cast<FormConfiguration.Language>().Single(l => l.Code == "de-DE");
+            foreach (var check in new[] { "ChkDesktopMode", "ChkCustomization", "ChkTesterMode" }) Terminal.Get<BxLabelledCheckBox>(form, check).Value = true;
+            Terminal.Get<BxLabelledTextBox>(form, "TextCompanyLogo").Text = logo;
+            t.Click(form, "ButtonOK_Click");
+            Assert.True(form.SaveSettings);
+            settings.Save();
+
+            settings = Settings.Load(folder); // "/config": Cancel keeps what was saved
+            form = new FormConfiguration(settings.Configuration, typeof(ElmeBex.L));
+            form.Show();
+            Assert.Equal("PLANT02", ((FormConfiguration.Database)Terminal.Get<BxDataRepeater>(form, "DataDatabases").FocusedItem).DatabaseName);
+            Terminal.Get<BxLabelledCheckBox>(form, "ChkDesktopMode").Value = false;
+            t.Click(form, "ButtonCancel_Click");
+            Assert.False(form.SaveSettings);
+            Assert.True(settings.Configuration.DesktopMode);
+
+            try
+            {
+                using (t = Terminal.Start("2001", settings: Settings.Load(folder)))
+                {
+                    Assert.Equal("Northfield Frames Site 2", t.Form.Company);
+                    Assert.Equal("de-DE", ElmeBex.L.Culture.Name);
+                    Assert.Equal(LayoutSize.Desktop, ControlDefaults.LayoutSize);
+                    Assert.NotNull(t.Form.CompanyLogo);
+                    Assert.True(MainForm.TestMode && MainForm.CustomizationDebugMode);
+                    t.Current<Screens.StartJobScreen>(); // Eva Frost of PLANT02 is logged in
+                }
+            }
+            finally
+            {
+                MainForm.CustomizationDebugMode = false;
+                ControlDefaults.InitializeTranslatorEngine(typeof(ElmeBex.L), "en-US");
+            }
+        }
+    }
+}
