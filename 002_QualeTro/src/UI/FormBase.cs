@@ -136,7 +136,10 @@ namespace QualeTro.UI
         {
             base.OnSizeChanged(e);
             SavePositionIfNeeded();
-            // Update internal state and proper icon
+            // Update internal state and proper icon; not while the Maximized setter resizes, as in
+            // desktop mode WindowState stays Normal and would undo the maximizing.
+            if (SizeChanging)
+                return;
             if (WindowState == FormWindowState.Maximized && !Maximized)
                 this.Maximized = true;
             else if (WindowState == FormWindowState.Normal && Maximized)
