@@ -127,5 +127,60 @@ namespace RalbeRix.Tests
                 ControlDefaults.InitializeTranslatorEngine(typeof(ElmeBex.L), "en-US");
             }
         }
+
+        /// <summary>Drags the size grip by the offset given.</summary>
+        static void Drag(BxSizeGrip grip, int dx, int dy)
+        {
+            foreach (var step in new[] { Tuple.Create("OnMouseDown", 0, 0), Tuple.Create("OnMouseMove", dx, dy), Tuple.Create("OnMouseUp", dx, dy) })
+                typeof(BxSizeGrip).GetMethod(step.Item1, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grip, new object[] { new MouseEventArgs(MouseButtons.Left, 1, step.Item2, step.Item3, 0) });
+        }
+
+        [Fact]
+        public void MainWindowTitleButtonsSizeGripDesktopPositionQuitAndTesterButtons()
+        {
+            var position = new Rectangle(30, 20, 900, 650);
+            string folder;
+            var quit = new StringWriter();
+            var console = Console.Out;
+            using (var t = Terminal.Start("1004", s => { s.Configuration.DesktopMode = true; s.ScreenPosition = s.ScreenPositionNormal = position; }))
+            {
+                var form = t.Form;
+                folder = t.Settings.DataFolder;
+                Assert.Equal(position, form.Bounds);
+                Assert.Equal("Northfield Components Ltd. (" + Environment.MachineName + ") - Dana Ek", form.Text);
+
+                t.Click(form, "TitleMaximize_Click");
+                Assert.Equal(Screen.FromControl(form).WorkingArea, form.Bounds);
+                t.Click(form, "TitleMaximize_Click");
+                Assert.Equal(position, form.Bounds);
+
+                var grip = Terminal.Get<BxSizeGrip>(form, "SizeGrip");
+                Drag(grip, 50, 30);
+                Assert.Equal(new Size(950, 680), form.Size);
+                Drag(grip, -1000, -1000);
+                Assert.Equal(new Size(800, 600), form.Size);
+                form.Location = new Point(60, 40);
+
+                var jobs = Terminal.Get<BxDataRepeater>(t.Current<Screens.RunningJobsScreen>(), "DataJobs");
+                Func<string, int> press = name => { ((Button)form.Controls.Find(name, true).Single()).PerformClick(); return jobs.FocusedIndex; };
+                Assert.Equal(new[] { 1, 0, 1, 0 }, new[] { "btDataRepeaterSelectLast", "btDataRepeaterMoveUp", "btDataRepeaterMoveDown", "btDataRepeaterSelectFirst" }.Select(press));
+
+                var asked = new List<string>();
+                MainForm.TestMode = false;
+                try { Answering(() => t.Click(form, "TitleClose_Click"), box => { asked.Add(MessageOf(box)); box.DialogResult = DialogResult.No; }); }
+                finally { MainForm.TestMode = true; }
+                Assert.Equal(new[] { "Do you really want to quit?" }, asked);
+                Assert.True(form.Visible && !form.IsDisposed);
+                Console.SetOut(quit);
+            }
+            Console.SetOut(console);
+            Assert.Contains("a client quit", quit.ToString());
+
+            var saved = Settings.Load(folder);
+            Assert.Equal(new Rectangle(60, 40, 800, 600), saved.ScreenPositionNormal);
+            using (var t = Terminal.Start(settings: saved))
+                Assert.Equal(saved.ScreenPositionNormal, t.Form.Bounds);
+        }
     }
 }
