@@ -15,7 +15,7 @@ namespace RalbeRix.Tests
     public class ConfigurationTests
     {
         /// <summary>Runs act; each modal dialog it opens is handed to answer from a timer inside the dialog's loop.</summary>
-        static List<Form> Answering(Action act, Action<Form> answer)
+        static void Answering(Action act, Action<Form> answer)
         {
             var seen = new List<Form>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -28,7 +28,6 @@ namespace RalbeRix.Tests
                 timer.Start();
                 act();
             }
-            return seen;
         }
 
         /// <summary>The text a message box shows.</summary>
@@ -39,6 +38,8 @@ namespace RalbeRix.Tests
         {
             Environment.SetEnvironmentVariable("BX_DISCOVERY_ADDRESSES", addresses);
             var worker = Terminal.Get<BackgroundWorker>(form, "backgroundWorkerScan");
+            // The scan's end comes back on this thread, as in the program's message loop.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             act();
             while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
             Application.DoEvents();
