@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using QualeTro.Controls;
@@ -17,7 +18,7 @@ namespace RalbeRix.Tests
         /// <summary>Runs act; each modal dialog it opens is handed to answer from a timer inside the dialog's loop.</summary>
         static void Answering(Action act, Action<Form> answer)
         {
-            var seen = new List<Form>();
+            var seen = Application.OpenForms.Cast<Form>().ToList(); // only the dialogs act opens
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
@@ -42,6 +43,15 @@ namespace RalbeRix.Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             act();
             while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
+            Application.DoEvents();
+        }
+
+        /// <summary>The dialog's scan (what its CFL button starts in the background) run here, to its end.</summary>
+        static void Scan(FormConfiguration form, string addresses)
+        {
+            Environment.SetEnvironmentVariable("BX_DISCOVERY_ADDRESSES", addresses);
+            foreach (var handler in new[] { "backgroundWorkerScan_DoWork", "backgroundWorkerScan_RunWorkerCompleted" })
+                typeof(FormConfiguration).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
             Application.DoEvents();
         }
 
@@ -73,10 +83,10 @@ namespace RalbeRix.Tests
 
             Answering(() => Discover(form, "localhost:1", form.Show), answer);
             Assert.Equal(new[] { "No servers found" }, messages);
-            Answering(() => Discover(form, local + ";" + loopback, () => t.Click(form, "TextServerURL_CFLClick")), answer);
+            Answering(() => Scan(form, local + ";" + loopback), answer);
             Assert.Equal(new[] { "tcp://" + local + "/", "tcp://" + loopback + "/" }, offered);
             Assert.Equal("tcp://" + loopback + "/", url.Text);
-            Discover(form, local, () => t.Click(form, "TextServerURL_CFLClick"));
+            Scan(form, local);
             Assert.Equal(Terminal.ServerURL, url.Text);
             Assert.Equal(new[] { "PLANT01", "PLANT02" }, listed());
             databases.FocusedIndex = 1;

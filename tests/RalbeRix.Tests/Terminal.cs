@@ -7,7 +7,8 @@ using NorreRio;
 using QualeTro.UI;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
+// One test at a time, all on one thread: the forms and their message queue belong to it.
+[assembly: CollectionBehavior(DisableTestParallelization = true, MaxParallelThreads = 1)]
 
 namespace RalbeRix.Tests
 {
@@ -22,6 +23,8 @@ namespace RalbeRix.Tests
 
         static int FreePort()
         {
+            // Enough pool threads from the start for the remoting calls of a long run.
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
             var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             listener.Start();
             int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;

@@ -35,6 +35,8 @@ namespace QualeTro.UI
         {
             public string ServerName { get; set; }
             public string Address { get; set; }
+            // The list's tester-mode XML needs it.
+            public ServerInfo() { }
             public ServerInfo(BxServiceClientLib.DiscoveryClient.ServerInfo si)
             {
                 // Prefer the host name over the address, and keep only the text before the first
