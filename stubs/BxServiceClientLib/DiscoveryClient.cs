@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
-using System.Threading.Tasks;
+using System.Threading;
 
 namespace BxServiceClientLib
 {
@@ -28,22 +28,20 @@ namespace BxServiceClientLib
             if (string.IsNullOrEmpty(setting)) setting = ConfigurationManager.AppSettings["DiscoveryAddresses"];
             if (string.IsNullOrEmpty(setting)) setting = "localhost:9870";
 
+            // Each address is asked on a thread of its own, so that a busy thread pool delays no answer.
             var asks = setting.Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => a.Trim())
                 .Select(a => (a.StartsWith("tcp://") ? a : "tcp://" + a).TrimEnd('/') + "/")
-                .Select(url => Task.Run(() => new ServerInfo { Hostname = url, Address = url, ServerName = RemotingClient.GetAdmin(new Uri(url)).GetServerName() }))
+                .Select(url => new ServerInfo { Hostname = url, Address = url })
+                .Select(info => new { Info = info, Thread = new Thread(() =>
+                {
+                    try { info.ServerName = RemotingClient.GetAdmin(new Uri(info.Address)).GetServerName(); }
+                    catch (Exception) { } // no broker at that address
+                }) { IsBackground = true } })
                 .ToList();
+            asks.ForEach(ask => ask.Thread.Start());
             var servers = new List<ServerInfo>();
             foreach (var ask in asks)
-            {
-                try
-                {
-                    if (ask.Wait(TimeSpan.FromSeconds(5))) servers.Add(ask.Result);
-                }
-                catch (AggregateException)
-                {
-                    // no broker at that address
-                }
-            }
+                if (ask.Thread.Join(TimeSpan.FromSeconds(5)) && ask.Info.ServerName != null) servers.Add(ask.Info);
             return servers;
         }
     }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using QualeTro.Controls;
 using QualeTro.UI;
@@ -33,18 +32,6 @@ namespace RalbeRix.Tests
 
         /// <summary>The text a message box shows.</summary>
         static string MessageOf(Form box) { return Terminal.Get<string>(box, "msgbox_text"); }
-
-        /// <summary>Discovery from the dialog's CFL button, asking the addresses given, until the scan has ended.</summary>
-        static void Discover(FormConfiguration form, string addresses, Action act)
-        {
-            Environment.SetEnvironmentVariable("BX_DISCOVERY_ADDRESSES", addresses);
-            var worker = Terminal.Get<BackgroundWorker>(form, "backgroundWorkerScan");
-            // The scan's end comes back on this thread, as in the program's message loop.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            act();
-            while (worker.IsBusy) { Application.DoEvents(); Thread.Sleep(20); }
-            Application.DoEvents();
-        }
 
         /// <summary>The dialog's scan (what its CFL button starts in the background) run here, to its end.</summary>
         static void Scan(FormConfiguration form, string addresses)
@@ -81,7 +68,8 @@ namespace RalbeRix.Tests
             Func<List<string>> listed = () => databases.DataSource.Cast<FormConfiguration.Database>().Select(d => d.DatabaseName).ToList();
             string local = "localhost:" + Terminal.Port, loopback = "127.0.0.1:" + Terminal.Port;
 
-            Answering(() => Discover(form, "localhost:1", form.Show), answer);
+            Assert.Equal("", url.Text); // so the dialog, once shown, starts the scan itself
+            Answering(() => Scan(form, "localhost:1"), answer);
             Assert.Equal(new[] { "No servers found" }, messages);
             Answering(() => Scan(form, local + ";" + loopback), answer);
             Assert.Equal(new[] { "tcp://" + local + "/", "tcp://" + loopback + "/" }, offered);

@@ -23,8 +23,6 @@ namespace RalbeRix.Tests
 
         static int FreePort()
         {
-            // Enough pool threads from the start for the remoting calls of a long run.
-            System.Threading.ThreadPool.SetMinThreads(64, 64);
             var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             listener.Start();
             int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
