@@ -14,22 +14,6 @@ namespace RalbeRix.Tests
 {
     public class ConfigurationTests
     {
-        /// <summary>Runs act; each modal dialog it opens is handed to answer from a timer inside the dialog's loop.</summary>
-        static void Answering(Action act, Action<Form> answer)
-        {
-            var seen = Application.OpenForms.Cast<Form>().ToList(); // only the dialogs act opens
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !seen.Contains(f));
-                    if (dialog != null) { seen.Add(dialog); answer(dialog); }
-                };
-                timer.Start();
-                act();
-            }
-        }
-
         /// <summary>The text a message box shows.</summary>
         static string MessageOf(Form box) { return Terminal.Get<string>(box, "msgbox_text"); }
 
@@ -69,9 +53,9 @@ namespace RalbeRix.Tests
             string local = "localhost:" + Terminal.Port, loopback = "127.0.0.1:" + Terminal.Port;
 
             Assert.Equal("", url.Text); // so the dialog, once shown, starts the scan itself
-            Answering(() => Scan(form, "localhost:1"), answer);
+            Terminal.Answering(() => Scan(form, "localhost:1"), answer);
             Assert.Equal(new[] { "No servers found" }, messages);
-            Answering(() => Scan(form, local + ";" + loopback), answer);
+            Terminal.Answering(() => Scan(form, local + ";" + loopback), answer);
             Assert.Equal(new[] { "tcp://" + local + "/", "tcp://" + loopback + "/" }, offered);
             Assert.Equal("tcp://" + loopback + "/", url.Text);
             Scan(form, local);
@@ -80,7 +64,7 @@ namespace RalbeRix.Tests
             databases.FocusedIndex = 1;
 
             url.Text = "tcp://localhost:1/";
-            Answering(() => t.Click(form, "TextServerURL_TextBoxValidating"), answer);
+            Terminal.Answering(() => t.Click(form, "TextServerURL_TextBoxValidating"), answer);
             Assert.Equal(2, messages.Count);
             Assert.Empty(listed());
             Assert.Null(databases.FocusedItem);
@@ -167,7 +151,7 @@ namespace RalbeRix.Tests
 
                 var asked = new List<string>();
                 MainForm.TestMode = false;
-                try { Answering(() => t.Click(form, "TitleClose_Click"), box => { asked.Add(MessageOf(box)); box.DialogResult = DialogResult.No; }); }
+                try { Terminal.Answering(() => t.Click(form, "TitleClose_Click"), box => { asked.Add(MessageOf(box)); box.DialogResult = DialogResult.No; }); }
                 finally { MainForm.TestMode = true; }
                 Assert.Equal(new[] { "Do you really want to quit?" }, asked);
                 Assert.True(form.Visible && !form.IsDisposed);

@@ -40,23 +40,6 @@ namespace RalbeRix.Tests
             t.Click(extra, "ButtonDone_Click");
         }
 
-        /// <summary>Runs open, which shows a modal dialog, and hands the dialog to answer, which closes it.</summary>
-        static void Modal(Action open, Action<Form> answer)
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (dialog == null) return;
-                    timer.Stop();
-                    answer(dialog);
-                };
-                timer.Start();
-                open();
-            }
-        }
-
         [Fact]
         public void CustomFieldsShowOnTheExtraScreensAndTheirValuesComeBack()
         {
@@ -120,7 +103,7 @@ namespace RalbeRix.Tests
                 Assert.Equal("Shift X is closed.", t.LastMessage);
 
                 EnterShift(t, "N");
-                Modal(next.CustomClick, box => box.DialogResult = DialogResult.No);
+                Terminal.Answering(next.CustomClick, box => box.DialogResult = DialogResult.No);
                 t.Current<StopJobScreen>();
 
                 EnterShift(t, "B");
@@ -164,7 +147,7 @@ namespace RalbeRix.Tests
                 Assert.True(Terminal.Get<Control>(t.Form, "ButtonCustomize").Visible);
                 string title = null;
                 List<string> parameters = null, events = null;
-                Modal(() => t.Click(t.Form, "CustomizeButton_Click"), dialog =>
+                Terminal.Answering(() => t.Click(t.Form, "CustomizeButton_Click"), dialog =>
                 {
                     title = dialog.Text;
                     parameters = Terminal.Get<DataGridView>(dialog, "GridParameters").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value).ToList();

@@ -144,6 +144,22 @@ namespace RalbeRix.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Runs act; each modal dialog it opens is handed to answer from a timer inside the dialog's loop.</summary>
+        public static void Answering(Action act, Action<Form> answer)
+        {
+            var seen = Application.OpenForms.Cast<Form>().ToList(); // only the dialogs act opens
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !seen.Contains(f));
+                    if (dialog != null) { seen.Add(dialog); answer(dialog); }
+                };
+                timer.Start();
+                act();
+            }
+        }
+
         /// <summary>The newest message the program logged (status bar and log).</summary>
         public string LastMessage
         {
