@@ -130,12 +130,9 @@ namespace RalbeRix.Screens
 
         public void EnableAssetField(BXMWData.ResourceTypes resType)
         {
-            if (this.TextComment.Visible == false)
-            {
-                int moveDiff = TextComment.Top - TextAsset.Top;
-                TextAsset.Top = TextAsset.Top + moveDiff;
-                TextAssetDetails.Top = TextAssetDetails.Top + moveDiff;
-            }
+            // The asset row takes the hidden comment's place, and sits below the comment when it shows.
+            TextAsset.Top = this.TextComment.Visible == false ? TextComment.Top : TextComment.Bottom + TextComment.Margin.Bottom;
+            TextAssetDetails.Top = TextAsset.Top;
 
             // Only machine and employee resources show the asset field, with a caption to match.
             // Store resources and unknown types hide it.

@@ -63,9 +63,13 @@ namespace RalbeRix
         #endregion
 
         #region Screens
+        /// <summary>
+        /// Pushes the screen; the covered screen gets back the control that had the focus.
+        /// </summary>
         private T Register<T>(T screen) where T : ScreenBase
         {
-            MainForm.RegisterScreen(screen);
+            ScreenBase covered = MainForm.CurrentScreen;
+            MainForm.RegisterScreen(screen, covered != null ? covered.ActiveControl : null);
             return screen;
         }
 

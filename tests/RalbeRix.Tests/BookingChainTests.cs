@@ -78,6 +78,26 @@ namespace RalbeRix.Tests
             }
         }
 
+        /// <summary>A by-product's empty batch screen has no line picked: Add changes no other product's batch.</summary>
+        [Fact]
+        public void AnEmptyBatchScreenHasNoLinePicked()
+        {
+            using (var t = Terminal.Start("1001"))
+            {
+                StartAndStop(t, "1270-0", "150");
+                var batches = t.Current<ProductBatchNumbersScreen>();
+                t.Click(batches, "ButtonAutopick_Click");
+                var main = Rows<JobSerialBatch>(batches, "DataBatches").Select(b => b.Quantity).ToList();
+                t.Click(batches, "ButtonDone_Click");
+                var products = t.Current<ByProductsScreen>();
+                Put(t, products, "TextQuantity", "1.5", "ButtonAdd_Click");
+                batches = t.Current<ProductBatchNumbersScreen>();
+                Put(t, batches, "TextBatchQuantity", "5", "ButtonAdd_Click");
+                Assert.Equal("Please pick a batch number first.", t.LastMessage);
+                Assert.Equal(main, NorreRio.AppLogic.Me.CurrentJob.MainProduct.SerialBatchNumbers.Select(b => b.Quantity));
+            }
+        }
+
         [Fact]
         public void ByProducts()
         {
@@ -98,7 +118,9 @@ namespace RalbeRix.Tests
                 serials = t.Current<ProductSerialNumbersScreen>();
                 foreach (var number in new[] { "SC-1", "SC-2" }) t.Type(serials, "TextSerial", number);
                 t.Click(serials, "ButtonDone_Click");
-                t.Click(t.Current<MessageBoxScreen>(), "Button1_Click");
+                var question = t.Current<MessageBoxScreen>();
+                Assert.StartsWith("The quantity of BP-30 ", Terminal.Get<BxLabelledStaticTextBox>(question, "TextMessage").Text);
+                t.Click(question, "Button1_Click");
                 products = t.Current<ByProductsScreen>();
                 Assert.Equal(2m, cover.CompletedQuantity);
                 Assert.Equal("SC-1,SC-2", Numbers(cover.SerialBatchNumbers));

@@ -128,6 +128,26 @@ namespace RalbeRix.Tests
             }
         }
 
+        /// <summary>A labor picked in the chooser opened by F11 from its field is the one F2 books.</summary>
+        [Fact]
+        public void ThePickFromTheChooserIsWhatTheHotKeyBooks()
+        {
+            using (var t = Terminal.Start("1001"))
+            {
+                var start = t.Current<StartJobScreen>();
+                t.Type(start, "TextResource", "1250-2-501");
+                var labor = Terminal.Get<System.Windows.Forms.TextBox>(Terminal.Get<BxLabelledTextBox>(start, "TextAsset"), "InnerTextBox");
+                labor.Focus();
+                Terminal.Key(labor, System.Windows.Forms.Keys.F11, release: true);
+                var chooser = Terminal.Get<BxDataRepeater>(t.Current<SimpleChooserScreen>(), "DataItems");
+                Terminal.Press(chooser, 50, chooser.DefaultDataHeight + 5, twice: true);
+                Terminal.Key(t.Form, System.Windows.Forms.Keys.F2);
+                t.Current<RunningJobsScreen>();
+                var job = Ask(s => s.GetJobByCode(AppLogic.Me.BLRequestCtx, Running(1001).Single().ActivityCode));
+                Assert.Equal(1002, job.LaborEmpNum);
+            }
+        }
+
         [Fact]
         public void ResourcePickerFiltersFindsAndHandsTheOperationBack()
         {
@@ -146,6 +166,7 @@ namespace RalbeRix.Tests
                 Terminal.Get<BxLabelledCheckBox>(picker, "CheckMyOpenJobs").Value = true;
                 t.Click(picker, "ButtonRefresh_Click");
                 Assert.Empty(list.DataSource);
+                Assert.Null(list.FocusedItem); // no hidden row stays picked
                 Terminal.Get<BxLabelledCheckBox>(picker, "CheckMyOpenJobs").Value = false;
                 t.Click(picker, "ButtonRefresh_Click");
                 Terminal.Get<BxLabelledTextBox>(picker, "TextFind").Text = "TURNING";
@@ -172,6 +193,7 @@ namespace RalbeRix.Tests
                 Assert.Equal(Terminal.Get<BxLabelledStaticTextBox>(stop, "TextMinutes").Value,
                     Convert.ToInt32(Terminal.Get<BxLabelledTextBox>(stop, "TextResourceQty").Value));
                 Assert.Equal("100 pcs", Text(stop, "TextProductPlannedQty"));
+                Assert.Equal("3 min / 300 min", Text(stop, "TextResourcePlannedQty")); // the operation's own planned quantity
                 Assert.Equal("00:01:00", Text(stop, "TextTimePerResource"));
                 Assert.Equal(0m, Terminal.Get<BxLabelledStaticTextBox>(stop, "TextThisDay").Value);
                 t.Enter(stop, "TextProductQty", "10");

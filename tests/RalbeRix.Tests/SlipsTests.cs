@@ -20,6 +20,8 @@ namespace RalbeRix.Tests
                 var start = t.Current<StartJobScreen>();
                 t.Type(start, "TextResource", "1250-0");
                 t.Type(start, "TextResource", "1250-1");
+                Assert.Equal("", Terminal.Get<BxLabelledTextBox>(start, "TextAsset").Text); // not the lathe of 1250-0
+                t.Type(start, "TextResource", "1250-1");
                 t.Type(start, "TextAsset", "FA-CNC1");
                 Assert.Equal("FA-CNC1", Terminal.Get<BxLabelledTextBox>(start, "TextAsset").Text);
             }
@@ -29,8 +31,14 @@ namespace RalbeRix.Tests
                 foreach (var operation in new[] { "1250-2", "1250-0", "1250-1" })
                     t.Type(book, "TextResource", operation);
                 var comment = Terminal.Get<BxLabelledStaticTextBox>(book, "TextComment");
-                Assert.Equal(comment.Top, Terminal.Get<BxLabelledTextBox>(book, "TextAsset").Top);
+                var asset = Terminal.Get<BxLabelledTextBox>(book, "TextAsset");
+                Assert.Equal("", asset.Text); // not the lathe of 1250-0
+                Assert.Equal(comment.Top, asset.Top);
                 Assert.Equal(comment.Top, Terminal.Get<BxLabelledStaticTextBox>(book, "TextAssetDetails").Top);
+                t.Type(book, "TextResource", "1250-2-501"); // with a comment: the labor row below it
+                Assert.True(asset.Top >= comment.Bottom);
+                Assert.Equal(asset.Top, Terminal.Get<BxLabelledStaticTextBox>(book, "TextAssetDetails").Top);
+                t.Type(book, "TextResource", "1250-1");
                 t.Click(book, "TextAsset_CFLClick");
                 var assets = Terminal.Get<BxDataRepeater>(t.Current<SimpleChooserScreen>(), "DataItems").DataSource as IList;
                 Assert.Equal(new[] { "FA-CNC1", "FA-CNC2" }, assets.Cast<Item>().Select(a => a.Code));

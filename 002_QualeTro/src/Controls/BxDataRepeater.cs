@@ -643,11 +643,12 @@ namespace QualeTro.Controls
                 myInternalCustomData = null;
             }
 
-            // A new source focuses the first item and clears all ticks. Re-sorting the existing
-            // source keeps both.
+            // A new source focuses the first item (an empty one none) and clears all ticks.
+            // Re-sorting the existing source keeps both.
             if (isDatasourceChanged)
             {
                 if (dataSource != null && dataSource.Count > 0) FocusedIndex = 0;
+                else FocusedItem = null;
                 mySelectedItems.Clear();
             }
             SetupScrollBar();

@@ -367,8 +367,6 @@ namespace QualeTro.UI
 					this.DataDatabases.FocusedItem = selectedDatabase;
 				else if (this.DataDatabases.DataSource.Count > 0)
 					this.DataDatabases.FocusedIndex = 0;
-				else
-					this.DataDatabases.FocusedItem = null;
 
 				this.SetSelectedDatabase();
 			}
@@ -379,7 +377,6 @@ namespace QualeTro.UI
 				// failed lookup. A malformed address also lands here, because the Uri constructor
 				// throws.
 				this.DataDatabases.DataSource = new List<Database>();
-				this.DataDatabases.FocusedItem = null;
 				this.SetSelectedDatabase();
 			}
 			finally

@@ -29,9 +29,9 @@ namespace BXMWData
         public decimal JobPlannedQuantity { get; set; }
         public decimal BaseQuantity { get; set; }
         /// <summary>
-        /// The planned quantity of the operation's job, as the screens show it beside BaseQuantity.
+        /// The operation's own planned quantity, in its UoM, as the screens show it beside BaseQuantity.
         /// </summary>
-        public decimal PlannedQuantity { get { return JobPlannedQuantity; } }
+        public decimal PlannedQuantity { get; set; }
         public JobTypes LastJobType { get; set; }
         public DateTime LastJobDate { get; set; }
         public TimeSpan LastJobTime { get; set; }

@@ -37,6 +37,8 @@ namespace NorreRio.Events
                 base.OnLoad();
                 UpdateQuantities();
                 if (AL.CurrenJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
+                // No line of another product stays selected; the list focuses this product's first one.
+                AL.SelectedJobSerialBatch = null;
                 Screen.SetListDataSource(AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers);
                 Screen.SetInformationTextBoxes(AL.CurrentJob);
             }

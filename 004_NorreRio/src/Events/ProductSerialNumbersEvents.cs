@@ -48,6 +48,8 @@ namespace NorreRio.Events
                 if (AL.CurrenJobBookingMode == BookingMode.View)
                     Screen.DisableControlsInViewMode();
 
+                // No line of another product stays selected; the list focuses this product's first one.
+                AL.SelectedJobSerialBatch = null;
                 Screen.SetListDataSource(AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers);
                 Screen.SetInformationTextBoxes(AL.CurrentJob);
             }
@@ -179,7 +181,7 @@ namespace NorreRio.Events
                         UI.NewMessageBoxScreen(
                             Screen,
                             MessageType.Info,
-                            UI.TranslateText("SerialBatchNumberQuantityDoesNotMatch",AL.CurrentJob.ProductName),
+                            UI.TranslateText("SerialBatchNumberQuantityDoesNotMatch",AL.SerialBatchPickerCurrentProduct.ProductCode),
                             "Yes",
                             "No",
                             null,

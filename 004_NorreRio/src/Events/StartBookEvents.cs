@@ -150,6 +150,9 @@ namespace NorreRio.Events
                             // makes OnBookHoursPressed treat the booking as a new activity.
                             ScannedResource.ActivityCode = isActivityCodeAppended;
                             Screen.FillResourceField(ScannedResource);
+                            // A new operation starts with no asset or labor; a single choice is
+                            // preselected below.
+                            Screen.FillAssetField(null);
 
                             // Starts as an empty Job, so without an activity the resource's notes
                             // are overwritten with that object's Comment; a null from GetJobByCode

@@ -173,6 +173,9 @@ namespace NorreRio.Events
                             ScannedResource.ActivityCode = activityCode;
 
                             Screen.FillResourceField(ScannedResource);
+                            // A new operation starts with no asset or labor; a single choice is
+                            // preselected below.
+                            Screen.FillAssetField(null);
 
                             // Without an activity code this stays a new Job. Notes is therefore
                             // taken from its Comment on every path where GetJobByCode does not
