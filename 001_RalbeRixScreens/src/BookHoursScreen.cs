@@ -39,6 +39,11 @@ namespace RalbeRix.Screens
             this.ScreenEvents.OnUnload();
         }
 
+        public override void OnTimeOut()
+        {
+            this.ScreenEvents.OnTimeOut();
+        }
+
         public void CloseScreen()
         {
             this.Close();

@@ -60,12 +60,14 @@ namespace RalbeRix.Screens
         }
 
         /// <summary>
-        /// A null employee clears both fields.
+        /// A null employee clears both fields, and the name in the title: nobody is logged in (also
+        /// after a timeout).
         /// </summary>
         public void FillEmployee(Employee employee)
         {
             TextEmployeeID.Text = employee == null ? "" : employee.UICode;
             TextEmployeeName.Text = employee == null ? "" : employee.UIName;
+            if (employee == null) SetEmployeeName(null);
         }
 
         public void FocusOnEmployeeID()
@@ -97,7 +99,8 @@ namespace RalbeRix.Screens
 
         /// <summary>
         /// The hidden button is the employee field's AutoClickButtonOnTabPress: a scan ending in
-        /// Enter or Tab logs in at once, and does nothing if the ID was refused.
+        /// Tab logs in the ID just scanned, once the field has looked it up, and does nothing if
+        /// the ID was refused.
         /// </summary>
         private void ButtonForceLogin_Click(object sender, EventArgs e)
         {

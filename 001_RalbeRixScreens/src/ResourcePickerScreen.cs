@@ -67,6 +67,11 @@ namespace RalbeRix.Screens
             ScreenEvents.OnUnload();
         }
 
+        public override void OnTimeOut()
+        {
+            ScreenEvents.OnTimeOut();
+        }
+
         public override void SetupCustomEvents()
         {
             base.SetupCustomEvents();

@@ -36,8 +36,12 @@ namespace RalbeRix.Screens
         public override void OnScreenLoad()
         {
             ScreenEvents.OnLoad();
+        }
+        public override void OnScreenActivate()
+        {
             // The countdown starts only after the load event, so loading time does not eat into
-            // the display time.
+            // the display time. Shown again (Main Menu on login), the splash goes on to login as
+            // at the start.
             SplashTimer.Start();
         }
         public override void OnScreenUnload()

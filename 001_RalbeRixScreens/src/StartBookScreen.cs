@@ -54,6 +54,11 @@ namespace RalbeRix.Screens
         {
             ScreenEvents.OnUnload();
         }
+
+        public override void OnTimeOut()
+        {
+            ScreenEvents.OnTimeOut();
+        }
         public void SetCancelButtonCaption(bool comesFromRunningJobsScreen)
         {
             // When false, the caption is left as it was, "Logout" by default. This method never

@@ -84,9 +84,11 @@ namespace RalbeRix.Tests
                 var scrollBar = Terminal.Get<BxVScrollBar>(picker, "bxVScrollBar1");
                 Terminal.Key(list, Keys.End);
                 Assert.Equal(list.DataSource.Count - 1, list.FocusedIndex);
-                Assert.True(scrollBar.Value > 0);
-                Terminal.Send(list, 0x20A, 120 << 16, 0); // wheel up
-                Assert.Equal(0, scrollBar.Value);
+                int end = scrollBar.Value;
+                Assert.True(end > 0);
+                Terminal.Send(list, 0x20A, 120 << 16, 0); // wheel up: one row
+                Assert.Equal(Math.Max(0, end - list.DefaultDataHeight), scrollBar.Value);
+                while (scrollBar.Value > 0) Terminal.Send(list, 0x20A, 120 << 16, 0);
                 Terminal.Press(list, 50, 5, twice: true);
 
                 t.Current<StartJobScreen>();

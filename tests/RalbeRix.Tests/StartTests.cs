@@ -56,6 +56,16 @@ namespace RalbeRix.Tests
             }
             using (var t = Terminal.Start("1001"))
                 t.Current<StartJobScreen>();
+            using (var t = Terminal.Start())
+            {
+                // A scan ending in Tab logs in the ID just scanned.
+                var box = Terminal.Get<TextBox>(Terminal.Get<BxLabelledTextBox>(t.Current<LoginScreen>(), "TextEmployeeID"), "InnerTextBox");
+                box.Focus();
+                box.Text = "1002";
+                Terminal.Key(box, Keys.Tab);
+                t.Current<StartJobScreen>();
+                Assert.Equal(1002, AppLogic.Me.Employee.EmpNumber);
+            }
             using (var t = Terminal.Start(null, s => s.Configuration.Database = "PLANT02"))
                 Assert.Equal('*', Terminal.Get<BxLabelledTextBox>(t.Current<LoginScreen>(), "TextEmployeeID").PasswordChar);
         }
@@ -90,6 +100,37 @@ namespace RalbeRix.Tests
                     if (!idle) { t.Form.RestartIdleTimer(); t.Click(t.Form, "OnMainTimerTick"); }
                     Assert.EndsWith("has been logged out because the time expired.", t.LastMessage);
                     t.Current<LoginScreen>();
+                    Assert.DoesNotContain("Anna Berg", t.Form.Text); // the title names nobody
+                }
+
+                // The resource picker times out as the other screens do.
+                AppLogic.Me.Configuration.GlobalIdleTimeout = 1;
+                t.Type(login, "TextEmployeeID", "1001");
+                t.Click(login, "ButtonLogin_Click");
+                t.Click(t.Current<StartJobScreen>(), "TextResource_CFLClick");
+                t.Current<ResourcePickerScreen>();
+                t.Click(t.Form, "OnMainTimerTick");
+                t.Current<LoginScreen>();
+            }
+            using (var t = Terminal.Start(null, s => s.SimpleWorkTimeMode = true))
+            {
+                // So do start booking and book hours.
+                Terminal.Get<Timer>(t.Form, "MainTimer").Stop();
+                AppLogic.Me.Configuration.GlobalIdleTimeout = 1;
+                foreach (var bookHours in new[] { false, true })
+                {
+                    var login = t.Current<LoginScreen>();
+                    t.Type(login, "TextEmployeeID", "1001");
+                    t.Click(login, "ButtonLogin_Click");
+                    if (bookHours)
+                    {
+                        var start = t.Current<StartBookScreen>();
+                        t.Type(start, "TextResource", "1250-0");
+                        t.Click(start, "ButtonBookHours_Click");
+                        t.Current<BookHoursScreen>();
+                    }
+                    t.Click(t.Form, "OnMainTimerTick");
+                    t.Current<LoginScreen>();
                 }
             }
         }
@@ -110,6 +151,20 @@ namespace RalbeRix.Tests
                 t.Click(log, "ButtonDone_Click");
                 t.Current<LoginScreen>();
                 Assert.True(Terminal.Get<Control>(t.Form, "ButtonLogs").Enabled);
+            }
+        }
+
+        /// <summary>Main Menu on login brings the splash back, which goes on to login as at the start.</summary>
+        [Fact]
+        public void MainMenuShowsTheSplashAgainThenLogin()
+        {
+            using (var t = Terminal.Start())
+            {
+                t.Click(t.Current<LoginScreen>(), "ButtonMainMenu_Click");
+                var splash = t.Current<SplashScreen>();
+                Assert.True(Terminal.Get<Timer>(splash, "SplashTimer").Enabled);
+                t.Click(splash, "OnSplashTimerTick");
+                t.Current<LoginScreen>();
             }
         }
     }

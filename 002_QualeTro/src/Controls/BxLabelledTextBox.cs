@@ -412,12 +412,6 @@ namespace QualeTro.Controls
       InnerCFLButton.BackColor = ControlDefaults.ControlBackground;
       InnerInputButton.BackColor = ControlDefaults.ControlBackground;
       myAlreadyFocused = false;
-      //Handle autoclick on tab press execution
-      if (this.AutoClickButtonOnTabPress != null && myTabPressedBefore)
-      {
-        myTabPressedBefore = false;
-        this.AutoClickButtonOnTabPress.PerformClick();
-      }
 
       Invalidate(true); //Borders needs to be redrawn
     }
@@ -639,6 +633,12 @@ namespace QualeTro.Controls
           {
             return;
           }
+          //Handle autoclick on tab press execution, once the value has been validated
+          if (this.AutoClickButtonOnTabPress != null && myTabPressedBefore)
+          {
+            myTabPressedBefore = false;
+            this.AutoClickButtonOnTabPress.PerformClick();
+          }
         }
         finally
         {
@@ -672,7 +672,7 @@ namespace QualeTro.Controls
 
     /// <summary>
     /// Tab sets the flag, and any other command key clears it. Typed characters clear it in
-    /// KeyPress. Leave clicks AutoClickButtonOnTabPress only when focus left by Tab.
+    /// KeyPress. Validated clicks AutoClickButtonOnTabPress only when focus left by Tab.
     /// </summary>
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {

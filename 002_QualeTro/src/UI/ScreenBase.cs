@@ -127,6 +127,16 @@ namespace QualeTro.UI
 
         #endregion
 
+        /// <summary>
+        /// The size and font the screens were designed for: their buttons sit at y 430 of 500, and
+        /// the screens that scale by font measure Tahoma 20 pt (15 x 33).
+        /// </summary>
+        public ScreenBase()
+        {
+            Size = new System.Drawing.Size(800, 500);
+            Font = new System.Drawing.Font("Tahoma", 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)238);
+        }
+
         #region life cycle, called by MainForm
 
         public virtual void OnInitialize(MainForm mainForm)

@@ -9,6 +9,7 @@ namespace NorreRio.EventInterfaces
     {
         void OnLoad();
         void OnUnload();
+        void OnTimeOut();
         void OnCancelPressed();
         /// <summary>
         /// timeTo comes before timeFrom in this parameter list, so callers must pass them in that
