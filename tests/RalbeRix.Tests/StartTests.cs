@@ -63,8 +63,13 @@ namespace RalbeRix.Tests
                 box.Focus();
                 box.Text = "1002";
                 Terminal.Key(box, Keys.Tab);
-                t.Current<StartJobScreen>();
+                var start = t.Current<StartJobScreen>();
                 Assert.Equal(1002, AppLogic.Me.Employee.EmpNumber);
+                // The focus change has ended before the login: the next field's Tab looks its value up.
+                box = Terminal.Get<TextBox>(Terminal.Get<BxLabelledTextBox>(start, "TextResource"), "InnerTextBox");
+                box.Text = "1250-1";
+                Terminal.Key(box, Keys.Tab);
+                Assert.Equal("R-CNC - Milling", Terminal.Get<BxLabelledStaticTextBox>(start, "TextResourceDetails").Text);
             }
             using (var t = Terminal.Start(null, s => s.Configuration.Database = "PLANT02"))
                 Assert.Equal('*', Terminal.Get<BxLabelledTextBox>(t.Current<LoginScreen>(), "TextEmployeeID").PasswordChar);

@@ -633,11 +633,12 @@ namespace QualeTro.Controls
           {
             return;
           }
-          //Handle autoclick on tab press execution, once the value has been validated
+          //Handle autoclick on tab press execution, once the value has been validated and the
+          //focus change has ended (the click may open another screen)
           if (this.AutoClickButtonOnTabPress != null && myTabPressedBefore)
           {
             myTabPressedBefore = false;
-            this.AutoClickButtonOnTabPress.PerformClick();
+            BeginInvoke(new Action(this.AutoClickButtonOnTabPress.PerformClick));
           }
         }
         finally
