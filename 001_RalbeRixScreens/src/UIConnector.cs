@@ -64,12 +64,13 @@ namespace RalbeRix
 
         #region Screens
         /// <summary>
-        /// Pushes the screen; the covered screen gets back the control that had the focus.
+        /// Pushes the screen. A chooser gives the covered screen back the field it was opened from,
+        /// so a button's hot key there validates the picked value.
         /// </summary>
-        private T Register<T>(T screen) where T : ScreenBase
+        private T Register<T>(T screen, bool isChooser = false) where T : ScreenBase
         {
             ScreenBase covered = MainForm.CurrentScreen;
-            MainForm.RegisterScreen(screen, covered != null ? covered.ActiveControl : null);
+            MainForm.RegisterScreen(screen, isChooser && covered != null ? covered.ActiveControl : null);
             return screen;
         }
 
@@ -108,14 +109,14 @@ namespace RalbeRix
         {
             ResourcePickerScreen screen = new ResourcePickerScreen();
             screen.SetupEvent(parentScreen, selectedResource, filterString);
-            return Register(screen);
+            return Register(screen, true);
         }
 
         public ISimpleChooserScreen NewSimpleChooserScreen(IChooserParent parentScreen, IList dataSource, object focusedItem, SimpleChooserKind kind, string id)
         {
             SimpleChooserScreen screen = new SimpleChooserScreen();
             screen.SetupEvent(parentScreen, dataSource, focusedItem, kind, id);
-            return Register(screen);
+            return Register(screen, true);
         }
         #endregion
 
