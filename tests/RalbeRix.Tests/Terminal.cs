@@ -168,7 +168,14 @@ namespace RalbeRix.Tests
 
         public void Dispose()
         {
-            if (Form != null) Form.Close();
+            if (Form != null)
+            {
+                // MainTimer is not among the form's components: left running, it would time out this
+                // program's last screen during a later test, through that test's AppLogic.Me.
+                var mainTimer = Get<Timer>(Form, "MainTimer");
+                if (mainTimer != null) mainTimer.Dispose();
+                Form.Close();
+            }
             Application.DoEvents();
             if (Broker != null) Broker.Stop();
         }
