@@ -98,6 +98,65 @@ namespace RalbeRix.Tests
             }
         }
 
+        /// <summary>
+        /// Back on the product's serial or batch screen (Cancel three times from the by-product's), it works on its
+        /// own lines and target, and the broker books what each screen showed.
+        /// </summary>
+        [Fact]
+        public void BackOnTheProductsScreenItKeepsToItsOwnLines()
+        {
+            using (var t = Terminal.Start("1001"))
+            {
+                StartAndStop(t, "1260-0", "1");
+                var serials = t.Current<ProductSerialNumbersScreen>();
+                t.Type(serials, "TextSerial", "PU-1001");
+                t.Click(serials, "ButtonDone_Click");
+                var products = t.Current<ByProductsScreen>();
+                t.Type(products, "TextProduct", "BP-30");
+                Put(t, products, "TextQuantity", "1", "ButtonAdd_Click");
+                t.Type(t.Current<ProductSerialNumbersScreen>(), "TextSerial", "SC-1");
+                t.Click(t.Current<ProductSerialNumbersScreen>(), "ButtonDone_Click");
+                for (int i = 0; i < 3; i++) t.Click(t.Form.CurrentScreen, "ButtonCancel_Click");
+                Assert.Same(serials, t.Current<ProductSerialNumbersScreen>());
+                t.Click(serials, "ButtonDelete_Click");
+                t.Type(serials, "TextSerial", "PU-1002");
+                Assert.Equal("PU-1002", Numbers(Rows<JobSerialBatch>(serials, "DataSerials")));
+                t.Click(serials, "ButtonDone_Click");
+                t.Click(t.Current<ByProductsScreen>(), "ButtonDone_Click");
+                t.Click(t.Current<MaterialsScreen>(), "ButtonDone_Click");
+                t.Click(t.Current<JobConfirmationScreen>(), "ButtonDone_Click");
+                t.Current<StartJobScreen>();
+                using (var ws = new NorreRio.MWService())
+                {
+                    var ctx = NorreRio.AppLogic.Me.BLRequestCtx;
+                    Assert.NotNull(ws.Instance.GetSerialNumberForItem(ctx, "P-200", "PU-1002", "WH03"));
+                    Assert.NotNull(ws.Instance.GetSerialNumberForItem(ctx, "BP-30", "SC-1", "WH03"));
+                    Assert.Null(ws.Instance.GetSerialNumberForItem(ctx, "P-200", "PU-1001", "WH03"));
+                    Assert.Null(ws.Instance.GetSerialNumberForItem(ctx, "BP-30", "PU-1002", "WH03"));
+                }
+            }
+            using (var t = Terminal.Start("1001"))
+            {
+                StartAndStop(t, "1270-0", "150");
+                var batches = t.Current<ProductBatchNumbersScreen>();
+                t.Click(batches, "ButtonAutopick_Click");
+                t.Click(batches, "ButtonDone_Click");
+                Put(t, t.Current<ByProductsScreen>(), "TextQuantity", "1.5", "ButtonAdd_Click");
+                var byBatches = t.Current<ProductBatchNumbersScreen>();
+                t.Type(byBatches, "TextBatch", "RS-01");
+                Put(t, byBatches, "TextBatchQuantity", "1.5", "ButtonAdd_Click");
+                t.Click(byBatches, "ButtonDone_Click");
+                for (int i = 0; i < 3; i++) t.Click(t.Form.CurrentScreen, "ButtonCancel_Click");
+                Assert.Same(batches, t.Current<ProductBatchNumbersScreen>());
+                var focused = (JobSerialBatch)Repeater(batches, "DataBatches").FocusedItem;
+                Put(t, batches, "TextBatchQuantity", "40", "ButtonUpdate_Click");
+                Assert.Equal(40m, focused.Quantity);
+                Assert.Equal(Rows<JobSerialBatch>(batches, "DataBatches").Sum(b => b.Quantity), Shown(batches, "TextQuantity"));
+                Assert.Equal(150m, Shown(batches, "TextTotalQuantity"));
+                Assert.Equal(1.5m, NorreRio.AppLogic.Me.CurrentJob.ByProducts.Single().SerialBatchNumbers.Single().Quantity);
+            }
+        }
+
         [Fact]
         public void ByProducts()
         {

@@ -7,8 +7,8 @@ namespace NorreRio.Events
 {
     /// <summary>
     /// Event handler for assigning batch numbers to a produced item. Lines are added to
-    /// AL.SerialBatchPickerCurrentProduct, and their total must equal
-    /// AL.SerialBatchPickerCurrentProductQuantity.
+    /// AL.SerialBatchPickerCurrentProduct as it is when the screen loads, and their total must equal
+    /// AL.SerialBatchPickerCurrentProductQuantity as it is then.
     /// </summary>
     public class ProductBatchNumbersEvents : EventsBase, IProductBatchNumbersEvents
     {
@@ -19,6 +19,13 @@ namespace NorreRio.Events
 
         [CustomExposedProperty("SelectedBatch")]
         private BXMWData.JobSerialBatch SelectedBatchNumber { get; set; }
+
+        /// <summary>
+        /// This screen's product and target, kept apart from AL, which the by-products screen points
+        /// at a by-product while this screen waits below it.
+        /// </summary>
+        private BXMWData.JobProduct Product { get; set; }
+        private decimal ProductQuantity { get; set; }
 
         #region Constructors
 
@@ -35,11 +42,11 @@ namespace NorreRio.Events
             try
             {
                 base.OnLoad();
+                Product = AL.SerialBatchPickerCurrentProduct;
+                ProductQuantity = AL.SerialBatchPickerCurrentProductQuantity;
                 UpdateQuantities();
                 if (AL.CurrenJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
-                // No line of another product stays selected; the list focuses this product's first one.
-                AL.SelectedJobSerialBatch = null;
-                Screen.SetListDataSource(AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers);
+                Screen.SetListDataSource(Product.SerialBatchNumbers);
                 Screen.SetInformationTextBoxes(AL.CurrentJob);
             }
             catch (Exception ex)
@@ -69,11 +76,11 @@ namespace NorreRio.Events
         {
             decimal selectedQuantity = 0;
 
-            foreach (var item in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
+            foreach (var item in Product.SerialBatchNumbers)
             {
                 selectedQuantity += item.Quantity;
             }
-            Screen.UpdateQuantityFields(selectedQuantity, AL.SerialBatchPickerCurrentProductQuantity, AL.SerialBatchPickerCurrentProduct.InventoryUoM);
+            Screen.UpdateQuantityFields(selectedQuantity, ProductQuantity, Product.InventoryUoM);
         }
         #region Screen's event implementation
 
@@ -84,7 +91,7 @@ namespace NorreRio.Events
                 if (string.IsNullOrEmpty(batchNumber)) return;
                 // Scanning a number that already exists only selects it, so repeated scans never
                 // create duplicate lines.
-                foreach (BXMWData.JobSerialBatch serialEntity in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
+                foreach (BXMWData.JobSerialBatch serialEntity in Product.SerialBatchNumbers)
                     if (serialEntity.SerialBatchNumber == batchNumber)
                     {
                         Screen.ClearBatchNumberField();
@@ -100,7 +107,7 @@ namespace NorreRio.Events
                 newBatchNumber.IsSerial = false;
                 newBatchNumber.Quantity = 0;
                 newBatchNumber.SerialBatchNumber = batchNumber;
-                AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Add(newBatchNumber);
+                Product.SerialBatchNumbers.Add(newBatchNumber);
                 Screen.AddBatchNumberItem(newBatchNumber);
                 Screen.SelectSerialBatchItem(newBatchNumber);
                 Screen.ClearBatchNumberField();
@@ -128,7 +135,7 @@ namespace NorreRio.Events
         {
             try
             {
-                if (AL.SelectedJobSerialBatch == null)
+                if (SelectedBatchNumber == null)
                 {
                     ShowErrorMessage("YouShouldPickABatchNumberFirst");
                     Screen.ClearBatchQuantityField();
@@ -137,10 +144,10 @@ namespace NorreRio.Events
                 }
                 // Add mode accumulates, update mode replaces, and the result is clamped to a
                 // minimum of 0. There is no upper bound here.
-                if (isForUpdate) AL.SelectedJobSerialBatch.Quantity = quantity;
-                else AL.SelectedJobSerialBatch.Quantity += quantity;
-                if (AL.SelectedJobSerialBatch.Quantity < 0) AL.SelectedJobSerialBatch.Quantity = 0;
-                Screen.RefreshBatchNumberItem(AL.SelectedJobSerialBatch);
+                if (isForUpdate) SelectedBatchNumber.Quantity = quantity;
+                else SelectedBatchNumber.Quantity += quantity;
+                if (SelectedBatchNumber.Quantity < 0) SelectedBatchNumber.Quantity = 0;
+                Screen.RefreshBatchNumberItem(SelectedBatchNumber);
                 Screen.ClearBatchQuantityField();
                 Screen.FocusOnBatchNumberField();
                 UpdateQuantities();
@@ -160,7 +167,7 @@ namespace NorreRio.Events
             // amount to cover.
             using(MWService server = new MWService() )
             {
-                batches = server.Instance.QueryBatchNumbersAutomatically(BLRequestCtx,AL.SerialBatchPickerCurrentProduct.PlannedQuantity);
+                batches = server.Instance.QueryBatchNumbersAutomatically(BLRequestCtx,Product.PlannedQuantity);
             }
 
             try
@@ -174,11 +181,11 @@ namespace NorreRio.Events
                     foreach (var batch in batches)
                     {
                         bool exists = false;
-                        foreach (var batchNumber in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
+                        foreach (var batchNumber in Product.SerialBatchNumbers)
                         {
                             // A returned batch counts as existing only when both its number and
                             // the product's warehouse match. Otherwise a new line is added.
-                            if (batchNumber.SerialBatchNumber == batch.Number && AL.SerialBatchPickerCurrentProduct.Warehouse == batch.Warehouse)
+                            if (batchNumber.SerialBatchNumber == batch.Number && Product.Warehouse == batch.Warehouse)
                             {
                                 exists = true;
                                 // An existing line is overwritten with the returned quantity, not
@@ -202,7 +209,7 @@ namespace NorreRio.Events
                                 Quantity = batch.SelectedQuantity,
                                 SerialBatchNumber = batch.Number
                             };
-                            AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Add(newBatchNumber);
+                            Product.SerialBatchNumbers.Add(newBatchNumber);
                             Screen.AddBatchNumberItem(newBatchNumber);
                         }
 
@@ -229,16 +236,16 @@ namespace NorreRio.Events
                 {
                     decimal totalQuantity = 0;
 
-                    foreach (var item in AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers)
+                    foreach (var item in Product.SerialBatchNumbers)
                     {
                         totalQuantity += item.Quantity;
                     }
-                    if (totalQuantity != AL.SerialBatchPickerCurrentProductQuantity)
+                    if (totalQuantity != ProductQuantity)
                     {
-                        ShowErrorMessage("SerialBatchQuantityError", AL.SerialBatchPickerCurrentProduct.ProductCode);
+                        ShowErrorMessage("SerialBatchQuantityError", Product.ProductCode);
                         return;
                     }
-                    AL.SerialBatchPickerCurrentProductQuantity = totalQuantity;
+                    ProductQuantity = totalQuantity;
                 }
 
                 AL.PerformBookingForCurrentByProducts();
@@ -278,15 +285,15 @@ namespace NorreRio.Events
         {
             try
             {
-                if (AL.SelectedJobSerialBatch == null)
+                if (SelectedBatchNumber == null)
                 {
                     ShowErrorMessage("YouShouldPickABatchNumberFirst");
                     return;
                 }
-                // The line is removed from the data and from the screen. AL.SelectedJobSerialBatch
+                // The line is removed from the data and from the screen. SelectedBatchNumber
                 // still points at the removed line afterwards.
-                AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Remove(AL.SelectedJobSerialBatch);
-                Screen.RemoveBatchNumberItem(AL.SelectedJobSerialBatch);
+                Product.SerialBatchNumbers.Remove(SelectedBatchNumber);
+                Screen.RemoveBatchNumberItem(SelectedBatchNumber);
                 UpdateQuantities();
             }
             catch (Exception ex)
@@ -312,10 +319,10 @@ namespace NorreRio.Events
                     case 1: //No
                         // The number of lines is used, not the sum of their quantities. Three
                         // lines give a quantity of 3 whatever their individual amounts.
-                        int qty = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Count;
-                        AL.SerialBatchPickerCurrentProductQuantity = qty;
+                        int qty = Product.SerialBatchNumbers.Count;
+                        ProductQuantity = qty;
                         AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, qty, AL.CurrentJob.CompletedResourceQty, true, AL.SelectedResource.JobPlannedQuantity, AL.SelectedResource.SetupPlannedQuantity, AL.CurrentJob.IsNew, AL.CurrentJob.IsFinished);
-                        AL.CurrentJob.MainProduct.SerialBatchNumbers = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers;
+                        AL.CurrentJob.MainProduct.SerialBatchNumbers = Product.SerialBatchNumbers;
                         this.OnDonePressed();
                         break;
                 }

@@ -24,6 +24,13 @@ namespace NorreRio.Events
         [CustomExposedProperty("SelectedSerial")]
         private JobSerialBatch SelectedSerialNumber { get; set; }
 
+        /// <summary>
+        /// This screen's product and target, kept apart from AL, which the by-products screen points
+        /// at a by-product while this screen waits below it.
+        /// </summary>
+        private JobProduct Product { get; set; }
+        private decimal ProductQuantity { get; set; }
+
         #region Constructor
 
         public ProductSerialNumbersEvents(IProductSerialNumbersScreen screen)
@@ -40,6 +47,8 @@ namespace NorreRio.Events
             try
             {
                 base.OnLoad();
+                Product = AL.SerialBatchPickerCurrentProduct;
+                ProductQuantity = AL.SerialBatchPickerCurrentProductQuantity;
 
                 UpdateQuantities();
 
@@ -48,9 +57,7 @@ namespace NorreRio.Events
                 if (AL.CurrenJobBookingMode == BookingMode.View)
                     Screen.DisableControlsInViewMode();
 
-                // No line of another product stays selected; the list focuses this product's first one.
-                AL.SelectedJobSerialBatch = null;
-                Screen.SetListDataSource(AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers);
+                Screen.SetListDataSource(Product.SerialBatchNumbers);
                 Screen.SetInformationTextBoxes(AL.CurrentJob);
             }
             catch (Exception e)
@@ -88,7 +95,7 @@ namespace NorreRio.Events
                 if (string.IsNullOrEmpty(serialNumber))
                     return;
 
-                var serialItem = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.FirstOrDefault(item => item.SerialBatchNumber == serialNumber);
+                var serialItem = Product.SerialBatchNumbers.FirstOrDefault(item => item.SerialBatchNumber == serialNumber);
 
                 if (serialItem != null)
                 {
@@ -105,7 +112,7 @@ namespace NorreRio.Events
                 newJobSerialBatches.Quantity = 1;
                 newJobSerialBatches.SerialBatchNumber = serialNumber;
 
-                AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Add(newJobSerialBatches);
+                Product.SerialBatchNumbers.Add(newJobSerialBatches);
                 Screen.AddSerialNumberItem(newJobSerialBatches);
 
                 Screen.ClearSerialNumberField();
@@ -127,8 +134,8 @@ namespace NorreRio.Events
         /// </summary>
         private void UpdateQuantities()
         {
-            var serialNmbCount = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Count;
-            Screen.UpdateQuantityFields(serialNmbCount, (int)AL.SerialBatchPickerCurrentProductQuantity, AL.SerialBatchPickerCurrentProduct.InventoryUoM);
+            var serialNmbCount = Product.SerialBatchNumbers.Count;
+            Screen.UpdateQuantityFields(serialNmbCount, (int)ProductQuantity, Product.InventoryUoM);
         }
 
         public void OnSelectedSerialNumberChanged(JobSerialBatch serialItem)
@@ -148,15 +155,15 @@ namespace NorreRio.Events
         {
             try
             {
-                // Delete works on the shared AL selection, which is set by
+                // Delete works on this screen's selection, which is set by
                 // OnSelectedSerialNumberChanged.
-                if (AL.SelectedJobSerialBatch == null)
+                if (SelectedSerialNumber == null)
                 {
                     ShowErrorMessage("YouShouldPickASerialNumberFirst");
                     return;
                 }
-                AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Remove(AL.SelectedJobSerialBatch);
-                Screen.RemoveSerialNumberItem(AL.SelectedJobSerialBatch);
+                Product.SerialBatchNumbers.Remove(SelectedSerialNumber);
+                Screen.RemoveSerialNumberItem(SelectedSerialNumber);
 
                 UpdateQuantities();
             }
@@ -173,29 +180,29 @@ namespace NorreRio.Events
                 // View mode skips all checks and goes straight to booking.
                 if (AL.CurrenJobBookingMode != BookingMode.View)
                 {
-                    var count = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Count;
+                    var count = Product.SerialBatchNumbers.Count;
                     // Serials were scanned but the expected quantity is zero. A Yes/No question is
                     // shown instead, and the answer comes back through OnUpdateSerialQty.
-                    if (count > 0 && AL.SerialBatchPickerCurrentProductQuantity == 0)
+                    if (count > 0 && ProductQuantity == 0)
                     {
                         UI.NewMessageBoxScreen(
                             Screen,
                             MessageType.Info,
-                            UI.TranslateText("SerialBatchNumberQuantityDoesNotMatch",AL.SerialBatchPickerCurrentProduct.ProductCode),
+                            UI.TranslateText("SerialBatchNumberQuantityDoesNotMatch",Product.ProductCode),
                             "Yes",
                             "No",
                             null,
                             null);
                         return;
                     }
-                    else if (count != AL.SerialBatchPickerCurrentProductQuantity || AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Count != AL.SerialBatchPickerCurrentProductQuantity)
+                    else if (count != ProductQuantity || Product.SerialBatchNumbers.Count != ProductQuantity)
                     {
-                        ShowErrorMessage("SerialBatchQuantityError", AL.SerialBatchPickerCurrentProduct.ProductCode);
+                        ShowErrorMessage("SerialBatchQuantityError", Product.ProductCode);
                         return;
                     }
                     // The quantity is written back from the count. After the check above, the two
                     // are already equal.
-                    AL.SerialBatchPickerCurrentProductQuantity = count;
+                    ProductQuantity = count;
                 }
                 AL.PerformBookingForCurrentByProducts();
             }
@@ -227,12 +234,12 @@ namespace NorreRio.Events
             {
                 if (button == 1)
                 {
-                    var count = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers.Count;
-                    AL.SerialBatchPickerCurrentProductQuantity = count;
+                    var count = Product.SerialBatchNumbers.Count;
+                    ProductQuantity = count;
                     // A by-product (opened from the by-products screen) only takes the count as
                     // its completed quantity; the job and its main product stay as they are.
-                    if (AL.SerialBatchPickerCurrentProduct != AL.CurrentJob.MainProduct)
-                        AL.SerialBatchPickerCurrentProduct.CompletedQuantity = count;
+                    if (Product != AL.CurrentJob.MainProduct)
+                        Product.CompletedQuantity = count;
                     else
                     {
                         // The job is rebuilt with the scanned count so its product quantity matches
@@ -241,7 +248,7 @@ namespace NorreRio.Events
                         AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, count, AL.CurrentJob.CompletedResourceQty, true, AL.SelectedResource.JobPlannedQuantity, AL.SelectedResource.SetupPlannedQuantity, AL.CurrentJob.IsNew, AL.CurrentJob.IsFinished);
                         // The job's main product shares the same serial list as the picker, so later
                         // edits to one show in the other.
-                        AL.CurrentJob.MainProduct.SerialBatchNumbers = AL.SerialBatchPickerCurrentProduct.SerialBatchNumbers;
+                        AL.CurrentJob.MainProduct.SerialBatchNumbers = Product.SerialBatchNumbers;
                     }
                     // Because the quantity now equals the count, this call passes the checks and
                     // books.
