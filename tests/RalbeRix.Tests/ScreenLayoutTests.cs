@@ -10,10 +10,11 @@ namespace RalbeRix.Tests
     /// <summary>The screens at the size and font they were designed for.</summary>
     public class ScreenLayoutTests
     {
-        /// <summary>A button lies on its screen and clicks by mouse.</summary>
+        /// <summary>A button lies on its screen, has a caption and clicks by mouse.</summary>
         static void PressOnScreen(ScreenBase screen, string button)
         {
             var control = Terminal.Get<BxButton>(screen, button);
+            Assert.NotEqual("", control.Text);
             Assert.InRange(control.Top, 0, screen.ClientSize.Height - control.Height);
             Terminal.Press(control);
         }
@@ -63,6 +64,34 @@ namespace RalbeRix.Tests
                 var picker = t.Current<ResourcePickerScreen>();
                 Assert.True(Terminal.Get<Control>(picker, "CheckToday").Right <= picker.ClientSize.Width);
             }
+        }
+
+        /// <summary>The labelled fields and buttons of a screen show their text within their height.</summary>
+        static void TextsFit(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is BxLabelledTextBox || control is BxLabelledCheckBox || control is BxLabelledStaticTextBox || control is BxButton)
+                    Assert.True(control.Font.Height <= control.Height, control.Name + ": " + control.Font.Height + " px text in " + control.Height + " px");
+                TextsFit(control);
+            }
+        }
+
+        /// <summary>In the Small and Desktop layouts the texts take the layout's font and fit their fields and buttons.</summary>
+        [Fact]
+        public void SmallAndDesktopLayoutsFitTheirTexts()
+        {
+            foreach (var layout in new[] { "Small", "Desktop" })
+                using (var t = Terminal.Start("1001", s => s.Configuration.DefaultFontSize = layout))
+                {
+                    var start = t.Current<StartJobScreen>();
+                    TextsFit(start);
+                    t.Click(start, "TextResource_CFLClick");
+                    var picker = t.Current<ResourcePickerScreen>();
+                    TextsFit(picker);
+                    // Scaled once, as the screens that don't scale by font: buttons of the same design width.
+                    Assert.Equal(Terminal.Get<BxButton>(start, "ButtonStartJob").Width, Terminal.Get<BxButton>(picker, "ButtonBack").Width);
+                }
         }
     }
 }

@@ -154,6 +154,10 @@ namespace QualeTro.UI
         public void PerformLayoutChange(Control.ControlCollection controls)
         {
             ControlDefaults.PerformLayoutChangeOnControlCollection(controls);
+            // The texts that the controls inherit take the layout's font too. The screen has been
+            // scaled already, so a screen that scales by font must not do so again.
+            AutoScaleMode = AutoScaleMode.None;
+            Font = ControlDefaults.GetDefaultFont(this);
         }
 
         /// <summary>
