@@ -148,6 +148,7 @@ namespace QualeTro.UI
 			this.ButtonDone.Name = "ButtonDone";
 			this.ButtonDone.Size = new System.Drawing.Size(200, 50);
 			this.ButtonDone.TabIndex = 2;
+			this.ButtonDone.Text = "Done";
 			this.ButtonDone.Click += new System.EventHandler(this.ButtonDone_Click);
 			// 
 			// TabPages
