@@ -31,6 +31,24 @@ namespace RalbeRix.Tests
         static string Numbers(IEnumerable<JobSerialBatch> lines) { return string.Join(",", lines.Select(l => l.SerialBatchNumber)); }
         static decimal Shown(object screen, string name) { return System.Convert.ToDecimal(Terminal.Get<BxLabelledStaticTextBox>(screen, name).Value); }
 
+        /// <summary>
+        /// Stops 1260-0 with one P-200, serial PU-1001, and one BP-30, serial SC-1, and leaves the
+        /// by-products screen on top; returns P-200's serial screen.
+        /// </summary>
+        static ProductSerialNumbersScreen StopWithSerialsOfProductAndByProduct(Terminal t)
+        {
+            StartAndStop(t, "1260-0", "1");
+            var serials = t.Current<ProductSerialNumbersScreen>();
+            t.Type(serials, "TextSerial", "PU-1001");
+            t.Click(serials, "ButtonDone_Click");
+            var products = t.Current<ByProductsScreen>();
+            t.Type(products, "TextProduct", "BP-30");
+            Put(t, products, "TextQuantity", "1", "ButtonAdd_Click");
+            t.Type(t.Current<ProductSerialNumbersScreen>(), "TextSerial", "SC-1");
+            t.Click(t.Current<ProductSerialNumbersScreen>(), "ButtonDone_Click");
+            return serials;
+        }
+
         [Fact]
         public void ProductSerialNumbers()
         {
@@ -107,15 +125,7 @@ namespace RalbeRix.Tests
         {
             using (var t = Terminal.Start("1001"))
             {
-                StartAndStop(t, "1260-0", "1");
-                var serials = t.Current<ProductSerialNumbersScreen>();
-                t.Type(serials, "TextSerial", "PU-1001");
-                t.Click(serials, "ButtonDone_Click");
-                var products = t.Current<ByProductsScreen>();
-                t.Type(products, "TextProduct", "BP-30");
-                Put(t, products, "TextQuantity", "1", "ButtonAdd_Click");
-                t.Type(t.Current<ProductSerialNumbersScreen>(), "TextSerial", "SC-1");
-                t.Click(t.Current<ProductSerialNumbersScreen>(), "ButtonDone_Click");
+                var serials = StopWithSerialsOfProductAndByProduct(t);
                 for (int i = 0; i < 3; i++) t.Click(t.Form.CurrentScreen, "ButtonCancel_Click");
                 Assert.Same(serials, t.Current<ProductSerialNumbersScreen>());
                 t.Click(serials, "ButtonDelete_Click");
@@ -267,16 +277,7 @@ namespace RalbeRix.Tests
         {
             using (var t = Terminal.Start("1001"))
             {
-                StartAndStop(t, "1260-0", "1");
-                var serials = t.Current<ProductSerialNumbersScreen>();
-                t.Type(serials, "TextSerial", "PU-1001");
-                t.Click(serials, "ButtonDone_Click");
-                var products = t.Current<ByProductsScreen>();
-                t.Type(products, "TextProduct", "BP-30");
-                Put(t, products, "TextQuantity", "1", "ButtonAdd_Click");
-                serials = t.Current<ProductSerialNumbersScreen>();
-                t.Type(serials, "TextSerial", "SC-1");
-                t.Click(serials, "ButtonDone_Click");
+                StopWithSerialsOfProductAndByProduct(t);
                 t.Click(t.Current<ByProductsScreen>(), "ButtonDone_Click");
                 var materials = t.Current<MaterialsScreen>();
                 t.Type(materials, "TextItem", "M-MOTOR");
