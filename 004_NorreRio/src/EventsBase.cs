@@ -102,8 +102,7 @@ namespace NorreRio
         {
             get
             {
-                // Always returns a new empty dictionary. The setter's value is never read back.
-                return new Dictionary<string, object>();
+                return myProtectedFields;
             }
             set
             {
@@ -167,7 +166,8 @@ namespace NorreRio
                 else
                 {
                     // With a delegate, message boxes return false and run innerDelegate themselves
-                    // instead of the caller continuing, so the action is not run twice.
+                    // instead of the caller continuing, so the action is not run twice. An error box
+                    // runs nothing, as the error stops the action.
                     switch (result.ResultType)
                     {
                         case CustomizationEventResultType.Error: UI.ShowErrorMessage(result.Message); return false;
@@ -177,7 +177,7 @@ namespace NorreRio
                         case CustomizationEventResultType.WarningMessageBox: UI.ShowWarningMessageBox(result.Message, innerDelegate); return false;
                         case CustomizationEventResultType.Warning: UI.ShowWarningMessage(result.Message); return true;
                         case CustomizationEventResultType.YesNoMessageBox: UI.ShowYesNoMessageBox(result.Message, innerDelegate); return false;
-                        case CustomizationEventResultType.ErrorMessageBox: UI.ShowErrorMessageBox(result.Message, innerDelegate); return false;
+                        case CustomizationEventResultType.ErrorMessageBox: UI.ShowErrorMessageBox(result.Message, null); return false;
                         default: return true;
                     }
                 }

@@ -113,6 +113,10 @@ namespace RalbeRix.Tests
                 Put(t, batches, "TextBatchQuantity", "5", "ButtonAdd_Click");
                 Assert.Equal("Please pick a batch number first.", t.LastMessage);
                 Assert.Equal(main, NorreRio.AppLogic.Me.CurrentJob.MainProduct.SerialBatchNumbers.Select(b => b.Quantity));
+
+                t.Broker.Stop(); // Autopick without the broker shows the error on its screen
+                t.Click(batches, "ButtonAutopick_Click");
+                Assert.Same(batches, t.Current<ProductBatchNumbersScreen>());
             }
         }
 
@@ -197,6 +201,13 @@ namespace RalbeRix.Tests
 
                 t.Type(products, "TextProduct", "4000000030007");
                 Assert.Same(cover, Repeater(products, "DataProducts").FocusedItem);
+
+                // With the skip setting a quantity opens no serial screen; the button still does.
+                NorreRio.AppLogic.Me.Configuration.SkipMaterialSerialBatchQuantitiesScreen = true;
+                Put(t, products, "TextQuantity", "1", "ButtonAdd_Click");
+                Assert.Same(products, t.Current<ByProductsScreen>());
+                t.Click(products, "ButtonSerialBatch_Click");
+                t.Click(t.Current<ProductSerialNumbersScreen>(), "ButtonCancel_Click");
                 t.Click(products, "ButtonDone_Click");
                 t.Current<MaterialsScreen>();
             }
@@ -234,6 +245,9 @@ namespace RalbeRix.Tests
                 t.Click(picker, "ButtonNext_Click");
                 var resin = Rows<JobMaterial>(t.Current<MaterialsScreen>(), "DataMaterials").Single(m => m.ItemCode == "M-RESIN");
                 Assert.Equal("RES-2401,RES-2402", Numbers(resin.SerialBatchNumbers));
+                t.Type(materials, "TextItem", "M-RESIN"); // numbers that match the quantity open no picker
+                Put(t, materials, "TextQuantity", "100", "ButtonUpdate_Click");
+                Assert.Same(materials, t.Current<MaterialsScreen>());
 
                 // A new serial material by its barcode: only serials in the warehouse's stock.
                 t.Type(materials, "TextItem", "4000000800006");
@@ -267,6 +281,12 @@ namespace RalbeRix.Tests
                 Put(t, itemPicker, "TextItem", "M-CLEAN", "ButtonAdd_Click");
                 t.Click(t.Current<MaterialPickerScreen>(), "ButtonCancel_Click");
                 Assert.DoesNotContain(Rows<JobMaterial>(materials, "DataMaterials"), m => m.ItemCode == "M-CLEAN");
+
+                // Nor does a quantity when the configuration skips the serial and batch screen.
+                NorreRio.AppLogic.Me.Configuration.SkipMaterialSerialBatchQuantitiesScreen = true;
+                t.Type(materials, "TextItem", "M-SENSOR");
+                Put(t, materials, "TextQuantity", "1", "ButtonAdd_Click");
+                Assert.Same(materials, t.Current<MaterialsScreen>());
                 t.Click(t.Current<MaterialsScreen>(), "ButtonDone_Click");
                 t.Current<JobConfirmationScreen>();
             }

@@ -90,10 +90,9 @@ namespace NorreRio.Events
                 Screen.RefreshByProductQuantity(SelectedProduct);
                 Screen.UpdateProductsOnScreen();
 
-                // Every quantity change opens the serial or batch screen for serial and batch
-                // products, whatever the skip setting. The skip setting is only checked in
-                // OnSerialBatchPressed.
-                HandleSerialBatchAdjusting();
+                // A quantity change opens the serial or batch screen for serial and batch
+                // products unless the skip setting is on; the button opens it either way.
+                if (!AL.Configuration.SkipMaterialSerialBatchQuantitiesScreen) HandleSerialBatchAdjusting();
                 
                 Screen.ClearProductCodeField();
                 Screen.ClearQuantityField();
@@ -189,8 +188,7 @@ namespace NorreRio.Events
                     Screen.FocusOnProductCodeField();
                     return;
                 }
-                // When the skip setting is on, pressing the button does nothing after validation.
-                if (!AL.Configuration.SkipMaterialSerialBatchQuantitiesScreen) HandleSerialBatchAdjusting(); 
+                HandleSerialBatchAdjusting(); 
             }
             catch (Exception ex)
             {

@@ -154,7 +154,7 @@ namespace NorreRio.Events
                         }
                         else
                         {
-                            if (AL.Configuration.SimpleWorkTimeMode)
+                            if (AL.Configuration.SimpleWorkTimeMode && !AL.Configuration.LogoutAfterBooking)
                                 UI.NewStartBookScreen();
                             else
                                 UI.GoBackToScreen(CallerScreen);

@@ -126,9 +126,10 @@ namespace NorreRio.Events
 
                 Screen.RefreshUIFields();
                 Screen.UpdateMaterialOnScreen();
-                // Always opens the matching serial or batch picker for the material after its
-                // quantity changes, even when the configuration skips that screen.
-                HandleSerialBatchAdjusting();
+                // Opens the matching serial or batch picker when the material's numbers no longer
+                // match its quantity, unless the configuration skips that screen.
+                if (!AL.Configuration.SkipMaterialSerialBatchQuantitiesScreen && IsMaterialNeedSerialBatchAdjusting(SelectedMaterial))
+                    HandleSerialBatchAdjusting();
 
                 Screen.ClearItemCodeField();
                 Screen.ClearQuantityField();

@@ -162,16 +162,14 @@ namespace NorreRio.Events
         public void OnAutopickPressed()
         {  
             System.Collections.Generic.List<BXMWData.SerialBatchNumber> batches;
-            // The service is called outside the try block, so its exceptions are not routed to
-            // UI.HandleException. The planned quantity of the product on screen is passed as the
-            // amount to cover.
-            using(MWService server = new MWService() )
-            {
-                batches = server.Instance.QueryBatchNumbersAutomatically(BLRequestCtx,Product.PlannedQuantity);
-            }
-
             try
             {
+                // The planned quantity of the product on screen is passed as the amount to cover.
+                using(MWService server = new MWService() )
+                {
+                    batches = server.Instance.QueryBatchNumbersAutomatically(BLRequestCtx,Product.PlannedQuantity);
+                }
+
                 if (batches == null || !(batches.Count > 0))
                 {
                     ShowErrorMessage("NoBatchNumberFoundForProduct", AL.CurrentJob.ProductName);
@@ -304,8 +302,8 @@ namespace NorreRio.Events
         #endregion
 
         /// <summary>
-        /// Button 0 keeps everything unchanged. Button 1 makes the number of batch lines the new
-        /// quantity, rebuilds the job with that quantity, copies the lines onto its main product
+        /// Button 0 keeps everything unchanged. Button 1 makes the total of the batch lines the
+        /// new quantity, rebuilds the job with that quantity, copies the lines onto its main product
         /// and then books.
         /// </summary>
         public void OnUpdateBatchQty(int button)
@@ -317,9 +315,9 @@ namespace NorreRio.Events
                     case 0: //Yes
                         break;
                     case 1: //No
-                        // The number of lines is used, not the sum of their quantities. Three
-                        // lines give a quantity of 3 whatever their individual amounts.
-                        int qty = Product.SerialBatchNumbers.Count;
+                        // The sum of the lines' quantities becomes the new quantity.
+                        decimal qty = 0;
+                        foreach (var item in Product.SerialBatchNumbers) qty += item.Quantity;
                         ProductQuantity = qty;
                         AL.CurrentJob = AL.CreateNewJob(AL.SelectedResource, qty, AL.CurrentJob.CompletedResourceQty, true, AL.SelectedResource.JobPlannedQuantity, AL.SelectedResource.SetupPlannedQuantity, AL.CurrentJob.IsNew, AL.CurrentJob.IsFinished);
                         AL.CurrentJob.MainProduct.SerialBatchNumbers = Product.SerialBatchNumbers;

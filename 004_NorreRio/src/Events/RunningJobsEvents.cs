@@ -141,7 +141,7 @@ namespace NorreRio.Events
                 // An empty ID clears the selection. An unknown ID leaves the previous selection in
                 // place.
                 if (String.IsNullOrEmpty(resourceID))
-                    AL.SelectedResource = null;
+                    AL.SelectedResource = SelectedJob = null;
                 else
                 { 
                     foreach(ProductionOrderResource resource in AL.RunningJobsResources)

@@ -154,10 +154,10 @@ namespace NorreRio.Events
                             // preselected below.
                             Screen.FillAssetField(null);
 
-                            // Starts as an empty Job, so without an activity the resource's notes
-                            // are overwritten with that object's Comment; a null from GetJobByCode
-                            // leaves the notes as they were.
-                            var job = new Job();
+                            // Only an activity's job replaces the resource's notes with its
+                            // Comment; without one, or with a null from GetJobByCode, the notes
+                            // stay as they were.
+                            Job job = null;
                             if (isJobForActivityCode)
                                 job = mwService.Instance.GetJobByCode(BLRequestCtx, isActivityCodeAppended);
 

@@ -177,10 +177,10 @@ namespace NorreRio.Events
                             // preselected below.
                             Screen.FillAssetField(null);
 
-                            // Without an activity code this stays a new Job. Notes is therefore
-                            // taken from its Comment on every path where GetJobByCode does not
-                            // return null.
-                            Job activityJob = new Job();
+                            // Only an activity's job replaces the resource's notes with its
+                            // Comment; without one, or with a null from GetJobByCode, the notes
+                            // stay as they were.
+                            Job activityJob = null;
 
                             if (startWithActivitySetuped)
                                 activityJob = ws.Instance.GetJobByCode(BLRequestCtx, activityCode);
