@@ -228,7 +228,7 @@ namespace RalbeRix.Screens
 
         private void TextProductQty_Validating(object sender, CancelEventArgs e)
         {
-            this.ScreenEvents.OnProductQtyValidating((decimal)TextProductQty.Value);
+            this.ScreenEvents.OnProductQtyValidating((decimal)(TextProductQty.Value ?? 0.0m));
         }
     }
 }

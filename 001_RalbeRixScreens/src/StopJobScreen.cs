@@ -130,10 +130,9 @@ namespace RalbeRix.Screens
                     TextProductQty.UoMAlignment = UoMAlignment.BehindText;
                 }
             }
-            // TimeSpan.Hours is only the hour part, so whole days are dropped: 90061 seconds shows
-            // as 1, 1, 1.
+            // Whole days count as hours: 90061 seconds shows as 25, 1, 1.
             var timespan = TimeSpan.FromSeconds(resource.TimePerResUnit);
-            TextTimePerResource.Value = String.Format(L.TimePerResourceUnit, timespan.Hours, timespan.Minutes, timespan.Seconds);
+            TextTimePerResource.Value = String.Format(L.TimePerResourceUnit, (int)timespan.TotalHours, timespan.Minutes, timespan.Seconds);
             TextResourcePerTime.Value = Utility.IntToUIString(resource.ResUnitPerTime, UoMAlignment.BehindText, resource.UoM);
             TextResourcePlannedQty.Value = String.Format(L.BasePerPlannedQuantityFormat, Utility.ToUIString(resource.BaseQuantity), resource.UoM, Utility.ToUIString(resource.PlannedQuantity), resource.UoM);
             if (job.MainProduct != null)
@@ -161,7 +160,7 @@ namespace RalbeRix.Screens
         {
             // The arguments go in the order resource quantity, product quantity, completion,
             // finished, comment. The event handler relies on this order.
-            ScreenEvents.OnDoneClick((decimal)TextResourceQty.Value, (decimal)TextProductQty.Value, (decimal)TextCompletion.Value, CheckFinished.Value, TextComment.Text);
+            ScreenEvents.OnDoneClick((decimal)(TextResourceQty.Value ?? 0.0m), (decimal)(TextProductQty.Value ?? 0.0m), (decimal)(TextCompletion.Value ?? 0.0m), CheckFinished.Value, TextComment.Text);
         }
 
         public void SetThisDayField(int minutes)
@@ -184,7 +183,7 @@ namespace RalbeRix.Screens
         /// </summary>
         private void TextProductQty_Validating(object sender, CancelEventArgs e)
         {
-            ScreenEvents.OnProductQtyValidating((decimal)TextProductQty.Value);
+            ScreenEvents.OnProductQtyValidating((decimal)(TextProductQty.Value ?? 0.0m));
         }
 
         # endregion

@@ -94,6 +94,8 @@ namespace RalbeRix.Tests
                 t.Type(start, "TextResource", "1250-2-501");
                 Assert.Equal("R-DEBURR - Deburring", Text(start, "TextResourceDetails"));
                 Assert.Equal("Deburr the first 20 shafts", Text(start, "TextComment"));
+                t.Type(start, "TextResource", "1250-0"); // no activity: the operation's notes
+                Assert.Equal("Use coolant A", Text(start, "TextComment"));
                 t.Type(start, "TextResource", "1280-0");
                 Assert.Equal("Anna Berg", Text(start, "TextAssetDetails"));
                 t.Click(start, "ButtonStartJob_Click");
@@ -196,6 +198,7 @@ namespace RalbeRix.Tests
                 Assert.Equal("3 min / 300 min", Text(stop, "TextResourcePlannedQty")); // the operation's own planned quantity
                 Assert.Equal("00:01:00", Text(stop, "TextTimePerResource"));
                 Assert.Equal(0m, Terminal.Get<BxLabelledStaticTextBox>(stop, "TextThisDay").Value);
+                t.Enter(stop, "TextProductQty", ""); // a cleared quantity counts as 0
                 t.Enter(stop, "TextProductQty", "10");
                 t.Enter(stop, "TextCompletion", "40");
                 t.Enter(stop, "TextComment", "First ten");

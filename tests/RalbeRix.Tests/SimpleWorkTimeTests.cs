@@ -51,6 +51,7 @@ namespace RalbeRix.Tests
                 Enter(t, hours, "TextJobTime", 1.5m);
                 Assert.Equal(new TimeSpan(9, 30, 0), Box(hours, "TextTimeTo").Value);
                 Assert.Equal(1.5m, Box(hours, "TextResourceQty").Value);
+                Enter(t, hours, "TextProductQty", null, "TextProductQty_Validating"); // cleared: 0
                 Enter(t, hours, "TextProductQty", -4m, "TextProductQty_Validating");
                 t.Click(hours, "ButtonNext_Click");
                 Assert.Equal("The quantity must not be negative.", t.LastMessage);
@@ -60,7 +61,11 @@ namespace RalbeRix.Tests
                 Terminal.Get<BxLabelledCheckBox>(hours, "CheckFinished").Value = true;
 
                 t.Click(hours, "ButtonNext_Click");
+                AppLogic.Me.Configuration.LogoutAfterBooking = true; // before the start booking screen
                 t.Click(t.Current<JobConfirmationScreen>(), "ButtonDone_Click");
+                t.Type(t.Current<LoginScreen>(), "TextEmployeeID", "1001");
+                t.Click(t.Form.CurrentScreen, "ButtonLogin_Click");
+                AppLogic.Me.Configuration.LogoutAfterBooking = false;
                 start = t.Current<StartBookScreen>();
                 using (var ws = new MWService())
                 {
@@ -72,7 +77,8 @@ namespace RalbeRix.Tests
                     Assert.Equal(90, ws.Instance.GetJobMinutesForEmployeeOnDate(AppLogic.Me.BLRequestCtx, 1001, DateTime.Today));
                 }
 
-                // Without a comment the asset takes the comment's row; a booking cancelled returns; logout.
+                // The operation's notes fill the comment; without one the asset takes the comment's row; a booking
+                // cancelled returns; logout.
                 t.Click(start, "TextResource_CFLClick");
                 var picker = t.Current<ResourcePickerScreen>();
                 list = Terminal.Get<BxDataRepeater>(picker, "DataResources");
@@ -80,6 +86,9 @@ namespace RalbeRix.Tests
                 t.Click(picker, "ButtonSelect_Click");
                 start = t.Current<StartBookScreen>();
                 Assert.Equal("FA-LATHE", Box(start, "TextAsset").Text);
+                Assert.Equal("Use coolant A", Terminal.Get<BxLabelledStaticTextBox>(start, "TextComment").Text);
+                t.Type(start, "TextResource", "1270-0");
+                Assert.Equal("FA-MIX1", Box(start, "TextAsset").Text);
                 Assert.Equal(Terminal.Get<BxLabelledStaticTextBox>(start, "TextComment").Top, Terminal.Get<BxLabelledStaticTextBox>(start, "TextAssetDetails").Top);
                 t.Click(start, "ButtonBookHours_Click");
                 t.Click(t.Current<BookHoursScreen>(), "ButtonCancel_Click");
