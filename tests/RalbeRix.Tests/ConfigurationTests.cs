@@ -21,8 +21,9 @@ namespace RalbeRix.Tests
         static void Scan(FormConfiguration form, string addresses)
         {
             Environment.SetEnvironmentVariable("BX_DISCOVERY_ADDRESSES", addresses);
-            foreach (var handler in new[] { "backgroundWorkerScan_DoWork", "backgroundWorkerScan_RunWorkerCompleted" })
-                typeof(FormConfiguration).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            foreach (var handler in new[] { Tuple.Create("backgroundWorkerScan_DoWork", (object)new DoWorkEventArgs(null)),
+                Tuple.Create("backgroundWorkerScan_RunWorkerCompleted", (object)new RunWorkerCompletedEventArgs(null, null, false)) })
+                typeof(FormConfiguration).GetMethod(handler.Item1, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, handler.Item2 });
             Application.DoEvents();
         }
 
@@ -68,6 +69,15 @@ namespace RalbeRix.Tests
             Assert.Equal(2, messages.Count);
             Assert.Empty(listed());
             Assert.Null(databases.FocusedItem);
+            var worker = Terminal.Get<BackgroundWorker>(form, "backgroundWorkerScan");
+            Environment.SetEnvironmentVariable("BX_DISCOVERY_ADDRESSES", "localhost:1");
+            Terminal.Answering(() =>
+            {
+                t.Click(form, "TextServerURL_CFLClick");
+                t.Click(form, "TextServerURL_CFLClick"); // while the scan runs: left to end
+                while (worker.IsBusy) Application.DoEvents();
+            }, answer);
+            Assert.Equal(3, messages.Count);
             t.Type(form, "TextServerURL", Terminal.ServerURL);
             Assert.Equal("PLANT01", ((FormConfiguration.Database)databases.FocusedItem).DatabaseName);
 

@@ -78,6 +78,11 @@ namespace RalbeRix.Tests
                 form.RegisterScreen(top);
                 top.Close();
                 Assert.Same(screens[0], form.CurrentScreen);
+
+                var next = new Screen { Name = "E", Log = log };
+                form.GoBackToScreenAndRegisterNewOne(screens[0], next); // the target on top stays, under the new one
+                Assert.Same(next, form.CurrentScreen);
+                Assert.False(screens[0].IsDisposed);
             }
         }
 
@@ -111,6 +116,12 @@ namespace RalbeRix.Tests
             repeater.DataSource = new List<Row> { new Row { Code = "x" }, new Row { Code = "y" } };
             Assert.Equal(0, repeater.FocusedIndex);
             Assert.Empty(repeater.SelectedItems);
+
+            var single = new BxDataRepeater { Width = 300, Height = 100, DataSource = new List<Row> { rows[1] } };
+            single.RemoveItem(rows[1]); // an emptied list focuses nothing, and Home and End on it do nothing
+            Assert.Null(single.FocusedItem);
+            Terminal.Key(single, System.Windows.Forms.Keys.Home);
+            Terminal.Key(single, System.Windows.Forms.Keys.End);
         }
 
         [Fact]

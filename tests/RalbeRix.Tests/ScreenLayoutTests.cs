@@ -86,6 +86,9 @@ namespace RalbeRix.Tests
                 {
                     var start = t.Current<StartJobScreen>();
                     TextsFit(start);
+                    var details = Terminal.Get<BxLabelledStaticTextBox>(start, "TextResourceDetails");
+                    details.LabelWidth += 10; // the arrow moves with the value box
+                    Assert.Equal(Terminal.Get<Control>(details, "InnerTextBox").Left - 2, Terminal.Get<Control>(details, "InnerYellowArrow").Right);
                     t.Click(start, "TextResource_CFLClick");
                     var picker = t.Current<ResourcePickerScreen>();
                     TextsFit(picker);

@@ -93,10 +93,9 @@ namespace QualeTro.Controls
         public void AddElement(int id, string title)
         {
             // SortedList.Add throws on a duplicate id; the element starts in the Stop state with
-            // empty details.
-            myElements.Add(id, new BXProgressBoxElement() { ID = id, Title = title, Details = "", State = ElementState.Stop });
-            // Scroll bar changes are marshalled to the UI thread, because these methods may be
-            // called from worker threads.
+            // empty details. The list and the scroll bar are changed on the UI thread, which paints
+            // and ticks over them, because these methods may be called from worker threads.
+            this.InvokeIfRequired(c => c.myElements.Add(id, new BXProgressBoxElement() { ID = id, Title = title, Details = "", State = ElementState.Stop }));
             this.InvokeIfRequired(c => c.SetupScrollBar());
             this.InvokeIfRequired(c => c.CheckFocusedVisibility(id));
             Invalidate();
@@ -119,7 +118,7 @@ namespace QualeTro.Controls
 
         public void Clear()
         {
-            myElements.Clear();
+            this.InvokeIfRequired(c => c.myElements.Clear());
             this.InvokeIfRequired(c => c.SetupScrollBar());
             Invalidate();
         }

@@ -32,16 +32,16 @@ namespace QualeTro.Controls
             set
             {
                 // Custom controls keep their caption exactly as given. Only standard buttons are
-                // translated and repainted.
+                // translated.
                 if (!IsCustomControl)
                 {
                     base.Text = ControlDefaults.GetTranslatedText(value);
-                    Invalidate(true);
                 }
                 else
                 {
                     base.Text = value;
                 }
+                Invalidate(true);
             }
         }
 
@@ -240,6 +240,7 @@ namespace QualeTro.Controls
         {
             State = ButtonState.Pushed;
             OnClick(new EventArgs());
+            State = ButtonState.Normal;
         }
 
         protected override void OnClick(EventArgs e)

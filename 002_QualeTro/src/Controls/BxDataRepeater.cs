@@ -752,8 +752,9 @@ namespace QualeTro.Controls
                     DataSource.Remove(item);
                     if (mySelectedItems.Contains(item)) mySelectedItems.Remove(item);
                     // Focus moves to the item that took the removed item's place, or to the new
-                    // last item when the last one was removed.
+                    // last item when the last one was removed; an emptied list focuses nothing.
                     if (DataSource.Count > 0) FocusedIndex = (DataSource.Count > nextIndex ? nextIndex : nextIndex - 1);
+                    else FocusedItem = null;
                     if (SelectedChanged != null) SelectedChanged(this, new SelectedChangedEventArgs(FocusedItem, DataSource.IndexOf(FocusedItem), true));
                     Invalidate(true);
                     UpdateTextField();
@@ -787,8 +788,8 @@ namespace QualeTro.Controls
                     // with a pitch of 22 gives 5.
                     case Keys.PageUp: FocusOnIndexBy(-(Height / DefaultDataHeight)); return true;
                     case Keys.PageDown: FocusOnIndexBy(Height / DefaultDataHeight); return true;
-                    case Keys.Home: FocusedItem = DataSource[0]; return true;
-                    case Keys.End: FocusedItem = DataSource[DataSource.Count - 1]; return true;
+                    case Keys.Home: if (DataSource.Count > 0) FocusedItem = DataSource[0]; return true;
+                    case Keys.End: if (DataSource.Count > 0) FocusedItem = DataSource[DataSource.Count - 1]; return true;
                     case Keys.Space:
                         if (FocusedItem != null) ChangeSelected(FocusedItem);
                         return true;

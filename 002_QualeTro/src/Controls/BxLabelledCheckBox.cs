@@ -105,6 +105,8 @@ namespace QualeTro.Controls
                 InnerCheckBox.Enabled = value;
                 // TabStop follows Enabled, so Tab skips a disabled field.
                 this.TabStop = value;
+                // The control's own Enabled stays as it is, so its EnabledChanged never comes.
+                LabelledCheckBox_EnabledChanged(this, EventArgs.Empty);
             }
         }
 

@@ -191,13 +191,13 @@ namespace QualeTro.Controls
         /// </summary>
         private void RearrangeControls()
         {
-            ShowYellowArrowIfNeeded();
-
             this.InnerLabel.Width = this.LabelWidth - 1;
 
             this.InnerTextBox.Left = this.LabelWidth + 1;
 
             this.InnerTextBox.Width = this.Width - this.LabelWidth - 2;
+
+            ShowYellowArrowIfNeeded();
 
             this.Invalidate(true);
         }

@@ -41,12 +41,11 @@ namespace QualeTro.Controls
 
     private void RearrangeControls()
     {
-      this.ShowYellowArrowIfNeeded();
-
       this.InnerCFLButton.Visible = this.CFLButtonEnabled;
       InnerLabel.Width = LabelWidth - 1;
 
       InnerTextBox.Left = LabelWidth + 1;
+      this.ShowYellowArrowIfNeeded();
       // The text box fills what the label and buttons leave. With Width 500, LabelWidth 200 and
       // both 33 px buttons shown, this gives 500 - 200 - 2 - 33 - 33 = 232.
       InnerTextBox.Width = (this.Width - LabelWidth - 2) - (this.CFLButtonEnabled ? InnerCFLButton.Width : 0) - InnerInputButton.Width;
@@ -281,7 +280,7 @@ namespace QualeTro.Controls
       myDoNotPerformValidate = true;
       try
       {
-        SendKeys.Send("{F11}");
+        SendKeys.SendWait("{F11}");
       }
       finally
       {
@@ -433,13 +432,13 @@ namespace QualeTro.Controls
         // goes through Value, so Text is reformatted.
         if (ValueType == Types.FileName)
         {
-          OpenFileDialog d = new OpenFileDialog();
-          if (d.ShowDialog() == DialogResult.OK) Value = d.FileName;
+          using (OpenFileDialog d = new OpenFileDialog())
+            if (d.ShowDialog() == DialogResult.OK) Value = d.FileName;
         }
         else if (ValueType == Types.Folder)
         {
-          FolderBrowserDialog d = new FolderBrowserDialog();
-          if (d.ShowDialog() == DialogResult.OK) Value = d.SelectedPath;
+          using (FolderBrowserDialog d = new FolderBrowserDialog())
+            if (d.ShowDialog() == DialogResult.OK) Value = d.SelectedPath;
 
         }
         else if (CFLClick != null) CFLClick(sender, e);

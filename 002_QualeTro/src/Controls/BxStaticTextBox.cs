@@ -101,19 +101,20 @@ namespace QualeTro.Controls
             base.OnPaint(e);
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
-            // The clip rectangle is used as the layout box, so a partial repaint lays the text out
-            // inside the invalidated area and not the whole control.
-            Render(e.Graphics, e.ClipRectangle, Text);
+            // The whole control is the layout box; a partial repaint only clips it.
+            Render(e.Graphics, ClientRectangle, Text);
         }
 
         public void Render(Graphics g, Rectangle rectangle, string text)
         {
-            StringFormat format = new StringFormat();
-            if (TextAlign == HorizontalAlignment.Right) format.Alignment = StringAlignment.Far;
-            else if (TextAlign == HorizontalAlignment.Center) format.Alignment = StringAlignment.Center;
+            using (StringFormat format = new StringFormat())
+            {
+                if (TextAlign == HorizontalAlignment.Right) format.Alignment = StringAlignment.Far;
+                else if (TextAlign == HorizontalAlignment.Center) format.Alignment = StringAlignment.Center;
 
-            using (SolidBrush brush = new SolidBrush(ForeColor))
-                g.DrawString(text, Font, brush, rectangle, format);
+                using (SolidBrush brush = new SolidBrush(ForeColor))
+                    g.DrawString(text, Font, brush, rectangle, format);
+            }
         }
 
         protected override void OnClick(EventArgs e)

@@ -317,7 +317,7 @@ namespace QualeTro.Controls
 
             // A font equal to the parent's is left alone so the control keeps inheriting it.
             if (control.Font != control.Parent.Font)
-                control.Font = new Font(control.Font.FontFamily, (float)(control.Font.Size*scale));
+                control.Font = new Font(control.Font.FontFamily, (float)(control.Font.Size*scale), control.Font.Style, control.Font.Unit);
 
         }
 

@@ -47,9 +47,9 @@ namespace QualeTro.InputForms
             if (location.X + Width > Header.DataRepeater.ParentScreen.ParentForm.Right)
                 location.Offset(Header.DataRepeater.ParentScreen.ParentForm.Right - location.X - Width, 0);
             // When it would pass the owner's bottom, moves up by its own height, 2 pixels and the
-            // parent screen's height.
+            // header's height, to sit above the header.
             if (location.Y + Height > Header.DataRepeater.ParentScreen.ParentForm.Bottom)
-                location.Offset(0, -Height - 2 - Header.DataRepeater.ParentScreen.Height);
+                location.Offset(0, -Height - 2 - Header.Height);
             Location = location;
 
             ListItems.Items.Clear();

@@ -54,7 +54,7 @@ namespace QualeTro.InputForms
 
             // A null value starts from the current time with seconds dropped; any other value must
             // be a TimeSpan or the cast throws.
-            Time = TextBox.Value == null ? new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0) : (TimeSpan)TextBox.Value;
+            Time = TextBox.Value == null ? TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes)) : (TimeSpan)TextBox.Value;
             TextBox.Text = Utility.ToUIString(Time, Types.Time, UoMAlignment.None, null);
 
             // position the keypad so it's visible
@@ -150,7 +150,7 @@ namespace QualeTro.InputForms
 
         private void ButtonNow_Click(object sender, EventArgs e)
         {
-            Time = new TimeSpan(DateTime.Now.Hour, DateTime.Now.Minute, 0);
+            Time = TimeSpan.FromMinutes(Math.Floor(DateTime.Now.TimeOfDay.TotalMinutes));
             ShowTime();
         }
 

@@ -74,14 +74,14 @@ namespace QualeTro.UI
             e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             // Header and footer stop 4 pixels from the top and bottom, where the frame is drawn.
-            if (LargeHeader)
-                e.Graphics.DrawImage(Properties.Resources.HeaderBackground, new Rectangle(0, 4, ClientSize.Width, Properties.Resources.HeaderBackground.Height));
-            else
-                e.Graphics.DrawImage(Properties.Resources.SmallHeaderBackground, new Rectangle(0, 4, ClientSize.Width, Properties.Resources.SmallHeaderBackground.Height));
+            // Each resource read is a new bitmap, so each is disposed once drawn.
+            using (Bitmap header = LargeHeader ? Properties.Resources.HeaderBackground : Properties.Resources.SmallHeaderBackground)
+                e.Graphics.DrawImage(header, new Rectangle(0, 4, ClientSize.Width, header.Height));
             if (ShowFooter)
-                e.Graphics.DrawImage(Properties.Resources.FooterBackground, 
-                    new Rectangle(0, this.ClientRectangle.Bottom - Properties.Resources.FooterBackground.Height - 4,
-                        ClientSize.Width, Properties.Resources.FooterBackground.Height));
+                using (Bitmap footer = Properties.Resources.FooterBackground)
+                    e.Graphics.DrawImage(footer, 
+                        new Rectangle(0, this.ClientRectangle.Bottom - footer.Height - 4,
+                            ClientSize.Width, footer.Height));
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Default;
             e.Graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Default;
             e.Graphics.DrawString(Text, Font, Brushes.White, TextRectangle);
@@ -121,10 +121,10 @@ namespace QualeTro.UI
             // is reported as caption, so the borderless form can be dragged by its header.
             if (!DesignMode && m.Msg == 0x84 && m.Result.ToInt32() == 1 && m.HWnd == this.Handle)
             {
-                // LParam holds the screen x in the low 16 bits and y in the high 16 bits.
+                // LParam holds the signed screen x in the low 16 bits and y in the high 16 bits.
                 UInt32 l = (UInt32)m.LParam.ToInt32();
-                UInt16 lx = (UInt16)l;
-                UInt16 ly = (UInt16)(l >> 16);
+                Int16 lx = (Int16)l;
+                Int16 ly = (Int16)(l >> 16);
                 if (this.PointToClient(new Point(lx, ly)).Y < 35)
                 {
                     m.Result = (IntPtr)2; // HTCAPTION

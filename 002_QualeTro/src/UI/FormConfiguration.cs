@@ -212,8 +212,8 @@ namespace QualeTro.UI
 
 		protected void DiscoverAndChoose()
 		{
-			// The cursor is reset in RunWorkerCompleted. Starting a second scan while one is
-			// running makes RunWorkerAsync throw.
+			// The cursor is reset in RunWorkerCompleted. A scan still running is left to end.
+			if (this.backgroundWorkerScan.IsBusy) return;
 			this.Cursor = Cursors.WaitCursor;
 			this.backgroundWorkerScan.RunWorkerAsync();
 		}
@@ -232,7 +232,10 @@ namespace QualeTro.UI
 		{
 			this.Cursor = Cursors.Arrow;
 
-			if (this.myServers == null || this.myServers.Count == 0)
+			// A failed scan shows its error, not a list.
+			if (e.Error != null)
+				MessageBox.Show(e.Error.Message);
+			else if (this.myServers == null || this.myServers.Count == 0)
 			{
 				MessageBox.Show(ControlDefaults.GetTranslatedText("No servers found"));
 			}
@@ -247,11 +250,12 @@ namespace QualeTro.UI
 				}
 				else
 				{
-					QualeTro.UI.DiscoveredServerChooser discoveredServerChooser = new QualeTro.UI.DiscoveredServerChooser(this.myServers);
-
-					if (discoveredServerChooser.ShowDialog(this) == DialogResult.OK)
+					using (QualeTro.UI.DiscoveredServerChooser discoveredServerChooser = new QualeTro.UI.DiscoveredServerChooser(this.myServers))
 					{
-						selectedServer = discoveredServerChooser.SelectedServer;
+						if (discoveredServerChooser.ShowDialog(this) == DialogResult.OK)
+						{
+							selectedServer = discoveredServerChooser.SelectedServer;
+						}
 					}
 
 				}

@@ -144,8 +144,9 @@ namespace QualeTro.UI
 
     void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
     {
-      SetStatusBarMessage(MessageType.Error, (e.ExceptionObject as Exception).Message);
-      Log(MessageType.Error, e.ExceptionObject.ToString());
+      // May come on any thread, with any object thrown.
+      this.InvokeIfRequired(f => f.SetStatusBarMessage(MessageType.Error, e.ExceptionObject is Exception ? ((Exception)e.ExceptionObject).Message : e.ExceptionObject.ToString()));
+      this.InvokeIfRequired(f => f.Log(MessageType.Error, e.ExceptionObject.ToString()));
     }
 
     void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
@@ -555,16 +556,16 @@ namespace QualeTro.UI
 
     public void GoBackToScreenAndRegisterNewOne(ScreenBase jumpToScreen, ScreenBase newScreen)
     {
-      // The top screen always closes first, so a target that is itself the top is removed too, and
-      // the loop then empties the stack. A kept target stays hidden and gets no activate call
-      // before the new screen is pushed.
-      CloseCurrentScreen();
+      // A target on top is kept; a null target closes only the top screen. A kept target stays
+      // hidden and gets no activate call before the new screen is pushed.
+      if (CurrentScreen != jumpToScreen)
+        CloseCurrentScreen();
 
       if (jumpToScreen != null)
         while (CurrentScreen != null && jumpToScreen != CurrentScreen)
           CloseCurrentScreen();
 
-      if (CurrentScreen != null)
+      if (CurrentScreen != null || jumpToScreen == null)
       {
         RegisterScreen( newScreen );
       }

@@ -243,7 +243,7 @@ namespace QualeTro.UI
         /// </summary>
         private void DisplayError(string error)
         {
-            string fileName = Path.GetFileNameWithoutExtension(Path.GetTempFileName() + ".txt");
+            string fileName = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(Path.GetRandomFileName()) + ".txt");
             File.WriteAllText(fileName, error, System.Text.Encoding.Unicode);
             System.Diagnostics.Process.Start("notepad", fileName);
         }

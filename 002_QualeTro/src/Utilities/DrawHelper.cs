@@ -24,17 +24,19 @@ namespace QualeTro.Utilities
             region.Width--;
             region.Height--;
             // The same radius is used for every corner; zero gives square corners.
-            GraphicsPath gp = RoundRect(region, new Padding(round));
-            using (SolidBrush sb = new SolidBrush(backColor))
+            using (GraphicsPath gp = RoundRect(region, new Padding(round)))
             {
-                graphics.FillPath(sb, gp);
-            }
-            // A pen width of zero or less fills the bar with no border.
-            if (penWidth > 0)
-            {
-                using (Pen pen = new Pen(borderColor, penWidth))
+                using (SolidBrush sb = new SolidBrush(backColor))
                 {
-                    graphics.DrawPath(pen, gp);
+                    graphics.FillPath(sb, gp);
+                }
+                // A pen width of zero or less fills the bar with no border.
+                if (penWidth > 0)
+                {
+                    using (Pen pen = new Pen(borderColor, penWidth))
+                    {
+                        graphics.DrawPath(pen, gp);
+                    }
                 }
             }
         }
@@ -83,8 +85,6 @@ namespace QualeTro.Utilities
             // Returns null for null input.
             Bitmap grayed = new Bitmap(original.Width, original.Height); //create new bitmap
 
-            Graphics g = Graphics.FromImage(grayed); // create graphics object for alteration.
-
             //create a color matrix object  
             ColorMatrix colorMatrix = new ColorMatrix(new float[][] 
               {  
@@ -95,18 +95,17 @@ namespace QualeTro.Utilities
                  new float[] {0, 0, 0, 0, 1f}  
               });  
 
-            //create some image attributes  
-            ImageAttributes attributes = new ImageAttributes();  
+            //create some image attributes; both are disposed even when drawing throws
+            using (Graphics g = Graphics.FromImage(grayed)) // create graphics object for alteration.
+            using (ImageAttributes attributes = new ImageAttributes())
+            {
+                // Weights of .3, .59 and .11 give each channel the same luminance, and alpha is
+                // scaled to .375, so opaque pixels come out about 37% opaque.
+                attributes.SetColorMatrix(colorMatrix);
 
-            // Weights of .3, .59 and .11 give each channel the same luminance, and alpha is scaled
-            // to .375, so opaque pixels come out about 37% opaque.
-            attributes.SetColorMatrix(colorMatrix);
-
-            g.DrawImage(original, new Rectangle(0, 0, original.Width, original.Height),
-               0, 0, original.Width, original.Height, GraphicsUnit.Pixel, attributes);
-
-            //dispose the Graphics object  
-            g.Dispose();
+                g.DrawImage(original, new Rectangle(0, 0, original.Width, original.Height),
+                   0, 0, original.Width, original.Height, GraphicsUnit.Pixel, attributes);
+            }
             return grayed;
         }
 

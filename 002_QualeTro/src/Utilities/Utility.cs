@@ -302,8 +302,8 @@ namespace QualeTro.Utilities
             // "G" does not group thousands, so doubles show no thousand separators, unlike
             // decimals.
             string res = value.ToString("G", nfi);
-            if (res.Contains(nfi.NumberDecimalSeparator))
-            { //remove trailing decimal 0
+            if (res.Contains(nfi.NumberDecimalSeparator) && !res.Contains("E"))
+            { //remove trailing decimal 0, not the exponent's
                 res = res.TrimEnd(new char[] { '0' }).TrimEnd(new char[] { Convert.ToChar(nfi.NumberDecimalSeparator) });
             }
 
@@ -496,22 +496,22 @@ namespace QualeTro.Utilities
                 if (text.StartsWith("+"))
                 {
                     value = ParseRelativeDate(text, false, 1);
-                    return true;
+                    return value != null;
                 }
                 if (text.StartsWith("-"))
                 {
                     value = ParseRelativeDate(text, false, -1);
-                    return true;
+                    return value != null;
                 }
                 if (text.StartsWith("*"))
                 {
                     value = ParseRelativeDate(text, true, 1);
-                    return true;
+                    return value != null;
                 }
                 if (text.StartsWith("/"))
                 {
                     value = ParseRelativeDate(text, true, -1);
-                    return true;
+                    return value != null;
                 }
 
                 // Absolute date
@@ -528,8 +528,10 @@ namespace QualeTro.Utilities
                         bool isnum = true;
                         try { int.Parse(touse); }
                         catch { isnum = false; }
-                        // Empty or non-numeric parts count as 0, so a missing day or month makes
-                        // the DateTime constructor throw and the parse fail.
+                        // A non-numeric part fails the parse. Empty parts count as 0, so a
+                        // missing day or month makes the DateTime constructor throw and the parse
+                        // fail.
+                        if (touse != "" && !isnum) return false;
                         if (touse == "" || !isnum) numbers.Add(0);
                         else numbers.Add(int.Parse(touse));
                     }
@@ -811,7 +813,7 @@ namespace QualeTro.Utilities
 
             foreach (PropertyInfo prop in o.GetType().GetProperties())
             {
-                if (prop.CanRead)
+                if (prop.CanRead && prop.GetIndexParameters().Length == 0)
                 {
                     object childValue = prop.GetValue(o, null);
                     // Each property becomes a line "Name = value" with ToUIString formatting, so
