@@ -359,7 +359,7 @@ namespace QualeTro.Controls
       }
       // Font does not overload ==, so this is a reference compare. A font inherited from the
       // parent is left to follow the parent.
-      if (this.Font != this.Parent.Font) this.Font = new Font(this.Font.FontFamily, this.Font.Size * ratio);
+      if (this.Font != this.Parent.Font) this.Font = new Font(this.Font.FontFamily, this.Font.Size * ratio, this.Font.Style, this.Font.Unit);
       // The setter also calls RearrangeControls, before the buttons are resized.
       this.LabelWidth = Convert.ToInt32(this.LabelWidth * ratio);
       // Buttons are squares 2 px shorter than the control, with the lookup button directly left of

@@ -99,7 +99,7 @@ namespace QualeTro.InputForms
                 textBoxLocation.Offset(0, -Height - 2 - TextBox.Height);
             Location = textBoxLocation;
             ButtonSwitch.Font = QualeTro.Controls.ControlDefaults.GetSmallerFont(ButtonSwitch);
-            ButtonAlt.Font = QualeTro.Controls.ControlDefaults.GetSmallerFont(ButtonAlt);
+            ButtonAlt.Font = QualeTro.Controls.ControlDefaults.GetSmallerFont(ButtonSwitch);
             KeySet = ENKEYS;
             if (System.Globalization.CultureInfo.CurrentCulture.Name == "hu-HU")
                 KeySet = HUKEYS;
