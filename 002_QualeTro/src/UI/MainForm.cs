@@ -145,8 +145,11 @@ namespace QualeTro.UI
     void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
     {
       // May come on any thread, with any object thrown.
-      this.InvokeIfRequired(f => f.SetStatusBarMessage(MessageType.Error, e.ExceptionObject is Exception ? ((Exception)e.ExceptionObject).Message : e.ExceptionObject.ToString()));
-      this.InvokeIfRequired(f => f.Log(MessageType.Error, e.ExceptionObject.ToString()));
+      this.InvokeIfRequired(f =>
+      {
+        f.SetStatusBarMessage(MessageType.Error, e.ExceptionObject is Exception ? ((Exception)e.ExceptionObject).Message : e.ExceptionObject.ToString());
+        f.Log(MessageType.Error, e.ExceptionObject.ToString());
+      });
     }
 
     void Application_ThreadException(object sender, ThreadExceptionEventArgs e)

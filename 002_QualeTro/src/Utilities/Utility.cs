@@ -532,7 +532,7 @@ namespace QualeTro.Utilities
                         // missing day or month makes the DateTime constructor throw and the parse
                         // fail.
                         if (touse != "" && !isnum) return false;
-                        if (touse == "" || !isnum) numbers.Add(0);
+                        if (touse == "") numbers.Add(0);
                         else numbers.Add(int.Parse(touse));
                     }
                 }
