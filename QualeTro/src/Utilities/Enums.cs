@@ -1,8 +1,3 @@
-using System;
-
-using QualeTro.Controls;
-using BxServiceCommon.Data;
-
 namespace QualeTro.Utilities
 {
     /// <summary>
