@@ -158,9 +158,9 @@ namespace RalbeRix.Screens
             this.TextJobTime.TabIndex = 7;
             this.TextJobTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextJobTime.UoM = null;
-            this.TextJobTime.UoMAlignment = QualeTro.Utilities.UoMAlignment.End;
+            this.TextJobTime.UoMAlignment = QualeTro.Utilities.UoMAlignment.PostFixWithSpace;
             this.TextJobTime.Value = null;
-            this.TextJobTime.ValueType = QualeTro.Utilities.Types.Hours;
+            this.TextJobTime.ValueType = QualeTro.Utilities.Types.Measurement;
             this.TextJobTime.TextBoxValidating += new System.ComponentModel.CancelEventHandler(this.TextJobTime_TextBoxValidating);
             // 
             // TextCompletion
@@ -182,7 +182,7 @@ namespace RalbeRix.Screens
             this.TextCompletion.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextCompletion.UoM = null;
             this.TextCompletion.Value = null;
-            this.TextCompletion.ValueType = QualeTro.Utilities.Types.Percentage;
+            this.TextCompletion.ValueType = QualeTro.Utilities.Types.Percent;
             // 
             // TextThisDay
             // 
@@ -200,9 +200,9 @@ namespace RalbeRix.Screens
             this.TextThisDay.TabStop = false;
             this.TextThisDay.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextThisDay.UoM = null;
-            this.TextThisDay.UoMAlignment = QualeTro.Utilities.UoMAlignment.End;
+            this.TextThisDay.UoMAlignment = QualeTro.Utilities.UoMAlignment.PostFixWithSpace;
             this.TextThisDay.Value = null;
-            this.TextThisDay.ValueType = QualeTro.Utilities.Types.Hours;
+            this.TextThisDay.ValueType = QualeTro.Utilities.Types.Measurement;
             // 
             // CheckFinished
             // 
@@ -285,7 +285,7 @@ namespace RalbeRix.Screens
             this.TextProductQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextProductQty.UoM = null;
             this.TextProductQty.Value = null;
-            this.TextProductQty.ValueType = QualeTro.Utilities.Types.Amount;
+            this.TextProductQty.ValueType = QualeTro.Utilities.Types.Quantity;
             this.TextProductQty.Validating += new System.ComponentModel.CancelEventHandler(this.TextProductQty_Validating);
             // 
             // TextResourceQty
@@ -307,7 +307,7 @@ namespace RalbeRix.Screens
             this.TextResourceQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextResourceQty.UoM = null;
             this.TextResourceQty.Value = null;
-            this.TextResourceQty.ValueType = QualeTro.Utilities.Types.Amount;
+            this.TextResourceQty.ValueType = QualeTro.Utilities.Types.Quantity;
             // 
             // TextTimePerResource
             // 

@@ -63,7 +63,7 @@ namespace RalbeRix.Screens
             // of no unit.
             if (string.IsNullOrEmpty(resource.UoM) == false)
             {
-                TextResourceQty.UoMAlignment = UoMAlignment.End;
+                TextResourceQty.UoMAlignment = UoMAlignment.PostFixWithSpace;
                 TextResourceQty.UoM = resource.UoM;
             }
 
@@ -72,7 +72,7 @@ namespace RalbeRix.Screens
             {
                 if (string.IsNullOrEmpty(job.MainProduct.InventoryUoM) == false)
                 {
-                    TextProductQty.UoMAlignment = UoMAlignment.End;
+                    TextProductQty.UoMAlignment = UoMAlignment.PostFixWithSpace;
                     TextProductQty.UoM = job.MainProduct.InventoryUoM;
                 }
             }
@@ -81,10 +81,10 @@ namespace RalbeRix.Screens
             // the format. For example, 5400 becomes 1, 30, 0.
             TimeSpan ts = TimeSpan.FromSeconds((double)resource.TimePerResUnit);
             TextTimePerResource.Value = string.Format(L.TimePerResourceUnit, ts.Hours, ts.Minutes, ts.Seconds);
-            TextResourcePerTime.Value = Utility.IntToUIString(resource.ResUnitPerTime, UoMAlignment.End, resource.UoM);
+            TextResourcePerTime.Value = Utility.IntToUIString(resource.ResUnitPerTime, UoMAlignment.PostFixWithSpace, resource.UoM);
             TextBasePerPlannedQty.Value = string.Format(L.BasePerPlannedQuantityFormat, resource.BaseQuantity.ToUIString(), resource.UoM, resource.PlannedQuantity.ToUIString(), resource.UoM);
             if (job.MainProduct != null)
-                TextProductPlannedQty.Value = job.MainProduct.PlannedQuantity.ToUIString(Types.Amount, UoMAlignment.End, job.MainProduct.InventoryUoM);
+                TextProductPlannedQty.Value = job.MainProduct.PlannedQuantity.ToUIString(Types.Quantity, UoMAlignment.PostFixWithSpace, job.MainProduct.InventoryUoM);
 
             // Both quantities start at zero each time the information fields are filled.
             TextProductQty.Value = 0.0m;

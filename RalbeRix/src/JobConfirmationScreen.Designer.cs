@@ -81,7 +81,7 @@ namespace RalbeRix.Screens
             TextProductQty.TabStop = false;
             TextProductQty.TextAlign = HorizontalAlignment.Right;
             TextProductQty.UoM = null;
-            TextProductQty.UoMAlignment = UoMAlignment.BehindText;
+            TextProductQty.UoMAlignment = UoMAlignment.PostFixWithSpace;
             TextProductQty.Value = null;
             TextProductQty.ValueType = Types.Quantity;
             // 
@@ -99,7 +99,7 @@ namespace RalbeRix.Screens
             TextResourceQty.TabStop = false;
             TextResourceQty.TextAlign = HorizontalAlignment.Right;
             TextResourceQty.UoM = null;
-            TextResourceQty.UoMAlignment = UoMAlignment.BehindText;
+            TextResourceQty.UoMAlignment = UoMAlignment.PostFixWithSpace;
             TextResourceQty.Value = null;
             TextResourceQty.ValueType = Types.Quantity;
             // 

@@ -86,9 +86,9 @@ namespace RalbeRix.Screens
             this.TextTotalQuantity.TabStop = false;
             this.TextTotalQuantity.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextTotalQuantity.UoM = null;
-            this.TextTotalQuantity.UoMAlignment = QualeTro.Utilities.UoMAlignment.Right;
+            this.TextTotalQuantity.UoMAlignment = QualeTro.Utilities.UoMAlignment.PostFixWithSpace;
             this.TextTotalQuantity.Value = null;
-            this.TextTotalQuantity.ValueType = QualeTro.Utilities.Types.NumericString;
+            this.TextTotalQuantity.ValueType = QualeTro.Utilities.Types.Quantity;
             //
             // TextQuantity
             //
@@ -105,9 +105,9 @@ namespace RalbeRix.Screens
             this.TextQuantity.TabStop = false;
             this.TextQuantity.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextQuantity.UoM = null;
-            this.TextQuantity.UoMAlignment = QualeTro.Utilities.UoMAlignment.Right;
+            this.TextQuantity.UoMAlignment = QualeTro.Utilities.UoMAlignment.PostFixWithSpace;
             this.TextQuantity.Value = null;
-            this.TextQuantity.ValueType = QualeTro.Utilities.Types.NumericString;
+            this.TextQuantity.ValueType = QualeTro.Utilities.Types.Quantity;
             //
             // ScrollBar
             //
@@ -155,8 +155,8 @@ namespace RalbeRix.Screens
             this.AvailableQuantityField.TabIndex = 8;
             this.AvailableQuantityField.Text = "Warehouse";
             this.AvailableQuantityField.UoM = null;
-            this.AvailableQuantityField.UoMAlignment = QualeTro.Utilities.UoMAlignment.Right;
-            this.AvailableQuantityField.ValueType = QualeTro.Utilities.Types.NumericString;
+            this.AvailableQuantityField.UoMAlignment = QualeTro.Utilities.UoMAlignment.PostFixWithSpace;
+            this.AvailableQuantityField.ValueType = QualeTro.Utilities.Types.Quantity;
             this.AvailableQuantityField.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             //
             // SelectedQuantityField
@@ -168,8 +168,8 @@ namespace RalbeRix.Screens
             this.SelectedQuantityField.TabIndex = 7;
             this.SelectedQuantityField.Text = "bxDataRepeaterValueElement3";
             this.SelectedQuantityField.UoM = null;
-            this.SelectedQuantityField.UoMAlignment = QualeTro.Utilities.UoMAlignment.Right;
-            this.SelectedQuantityField.ValueType = QualeTro.Utilities.Types.NumericString;
+            this.SelectedQuantityField.UoMAlignment = QualeTro.Utilities.UoMAlignment.PostFixWithSpace;
+            this.SelectedQuantityField.ValueType = QualeTro.Utilities.Types.Quantity;
             this.SelectedQuantityField.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             //
             // ButtonBack
@@ -286,9 +286,9 @@ namespace RalbeRix.Screens
             this.TextBatchQuantity.TabIndex = 2;
             this.TextBatchQuantity.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.TextBatchQuantity.UoM = null;
-            this.TextBatchQuantity.UoMAlignment = QualeTro.Utilities.UoMAlignment.Right;
+            this.TextBatchQuantity.UoMAlignment = QualeTro.Utilities.UoMAlignment.PostFixWithSpace;
             this.TextBatchQuantity.Value = null;
-            this.TextBatchQuantity.ValueType = QualeTro.Utilities.Types.NumericString;
+            this.TextBatchQuantity.ValueType = QualeTro.Utilities.Types.Quantity;
             //
             // ButtonAdd
             //

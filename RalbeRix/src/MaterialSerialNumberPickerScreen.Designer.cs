@@ -229,9 +229,9 @@ namespace RalbeRix.Screens
             this.TextQuantity.TabStop = false;
             this.TextQuantity.TextAlign = HorizontalAlignment.Right;
             this.TextQuantity.UoM = null;
-            this.TextQuantity.UoMAlignment = UoMAlignment.Right;
+            this.TextQuantity.UoMAlignment = UoMAlignment.PostFixWithSpace;
             this.TextQuantity.Value = null;
-            this.TextQuantity.ValueType = Types.QuantityType;
+            this.TextQuantity.ValueType = Types.Quantity;
 
             // 
             // TextTotalQuantity
@@ -249,9 +249,9 @@ namespace RalbeRix.Screens
             this.TextTotalQuantity.TabStop = false;
             this.TextTotalQuantity.TextAlign = HorizontalAlignment.Right;
             this.TextTotalQuantity.UoM = null;
-            this.TextTotalQuantity.UoMAlignment = UoMAlignment.Right;
+            this.TextTotalQuantity.UoMAlignment = UoMAlignment.PostFixWithSpace;
             this.TextTotalQuantity.Value = null;
-            this.TextTotalQuantity.ValueType = Types.QuantityType;
+            this.TextTotalQuantity.ValueType = Types.Quantity;
 
             // 
             // DataSerialsHeader

@@ -106,7 +106,7 @@ namespace RalbeRix.Screens
             TextMinutes.TabStop = false;
             TextMinutes.TextAlign = HorizontalAlignment.Right;
             TextMinutes.UoM = null;
-            TextMinutes.UoMAlignment = UoMAlignment.BehindText;
+            TextMinutes.UoMAlignment = UoMAlignment.PostFixWithSpace;
             TextMinutes.Value = null;
             TextMinutes.ValueType = Types.Integer;
             // 
@@ -129,7 +129,7 @@ namespace RalbeRix.Screens
             TextResourceQty.TextAlign = HorizontalAlignment.Right;
             TextResourceQty.UoM = null;
             TextResourceQty.Value = null;
-            TextResourceQty.ValueType = Types.FloatingPoint;
+            TextResourceQty.ValueType = Types.Quantity;
             // 
             // ButtonNext
             // 
@@ -176,7 +176,7 @@ namespace RalbeRix.Screens
             TextProductQty.TextAlign = HorizontalAlignment.Right;
             TextProductQty.UoM = null;
             TextProductQty.Value = null;
-            TextProductQty.ValueType = Types.FloatingPoint;
+            TextProductQty.ValueType = Types.Quantity;
             TextProductQty.Validating += new System.ComponentModel.CancelEventHandler(TextProductQty_Validating);
             // 
             // TextTimePerResource
@@ -293,9 +293,9 @@ namespace RalbeRix.Screens
             TextThisDay.TabStop = false;
             TextThisDay.TextAlign = HorizontalAlignment.Right;
             TextThisDay.UoM = null;
-            TextThisDay.UoMAlignment = UoMAlignment.BehindText;
+            TextThisDay.UoMAlignment = UoMAlignment.PostFixWithSpace;
             TextThisDay.Value = null;
-            TextThisDay.ValueType = Types.Hours;
+            TextThisDay.ValueType = Types.Measurement;
             // 
             // TextComment
             // 

@@ -118,7 +118,7 @@ namespace RalbeRix.Screens
             if (!String.IsNullOrEmpty(resource.UoM))
             {
                 TextResourceQty.UoM = resource.UoM;
-                TextResourceQty.UoMAlignment = UoMAlignment.BehindText;
+                TextResourceQty.UoMAlignment = UoMAlignment.PostFixWithSpace;
             }
             // Without a main product, the product unit and planned quantity are left as the
             // designer set them.
@@ -127,16 +127,16 @@ namespace RalbeRix.Screens
                 if (!String.IsNullOrEmpty(job.MainProduct.InventoryUoM))
                 {
                     TextProductQty.UoM = job.MainProduct.InventoryUoM;
-                    TextProductQty.UoMAlignment = UoMAlignment.BehindText;
+                    TextProductQty.UoMAlignment = UoMAlignment.PostFixWithSpace;
                 }
             }
             // Whole days count as hours: 90061 seconds shows as 25, 1, 1.
             var timespan = TimeSpan.FromSeconds(resource.TimePerResUnit);
             TextTimePerResource.Value = String.Format(L.TimePerResourceUnit, (int)timespan.TotalHours, timespan.Minutes, timespan.Seconds);
-            TextResourcePerTime.Value = Utility.IntToUIString(resource.ResUnitPerTime, UoMAlignment.BehindText, resource.UoM);
+            TextResourcePerTime.Value = Utility.IntToUIString(resource.ResUnitPerTime, UoMAlignment.PostFixWithSpace, resource.UoM);
             TextResourcePlannedQty.Value = String.Format(L.BasePerPlannedQuantityFormat, Utility.ToUIString(resource.BaseQuantity), resource.UoM, Utility.ToUIString(resource.PlannedQuantity), resource.UoM);
             if (job.MainProduct != null)
-                TextProductPlannedQty.Value = Utility.ToUIString(job.MainProduct.PlannedQuantity, Types.FloatingPoint, UoMAlignment.BehindText, job.MainProduct.InventoryUoM);
+                TextProductPlannedQty.Value = Utility.ToUIString(job.MainProduct.PlannedQuantity, Types.Quantity, UoMAlignment.PostFixWithSpace, job.MainProduct.InventoryUoM);
             // A zero or negative completion ratio is shown as 0.
             TextCompletion.Value = job.CompletionRatio > 0 ? job.CompletionRatio : 0;
             CheckFinished.Value = job.IsFinished;

@@ -41,14 +41,14 @@ namespace RalbeRix.Tests
         }
 
         [Fact]
-        public void ValuesFormatByTypeIncludingTheScreensAliases()
+        public void ValuesFormatByType()
         {
             Utility.Initialize(new AdminInfo { DecimalSeparator = ",", ThousandSeparator = ".", QuantityDigits = 3, PercentDigits = 2,
                 DateFormatString = "yyyy-MM-dd", TimeFromatString = "HH:mm" });
 
-            Assert.Equal("1.234,5 kg", 1234.5m.ToUIString(Types.Amount, UoMAlignment.End, "kg"));
-            Assert.Equal("0,125 pcs", 0.125m.ToUIString(Types.QuantityType, UoMAlignment.Right, "pcs"));
-            Assert.Equal("12,5%", 12.5m.ToUIString(Types.Percentage, UoMAlignment.None, null));
+            Assert.Equal("1.234,5 kg", 1234.5m.ToUIString(Types.Quantity, UoMAlignment.PostFixWithSpace, "kg"));
+            Assert.Equal("0,125 pcs", 0.125m.ToUIString(Types.Quantity, UoMAlignment.PostFixWithSpace, "pcs"));
+            Assert.Equal("12,5%", 12.5m.ToUIString(Types.Percent, UoMAlignment.None, null));
             Assert.Equal("2024-03-05", new DateTime(2024, 3, 5).ToUIString());
             Assert.Equal("07:30", new TimeSpan(7, 30, 0).ToUIString());
         }
