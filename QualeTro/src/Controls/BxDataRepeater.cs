@@ -917,7 +917,7 @@ namespace QualeTro.Controls
                 return;
             }
             // A sorted source is a List<object>, so the item types are named for the serializer.
-            XmlSerializer parser = new XmlSerializer(DataSource.GetType(), DataSource.Cast<object>().Select(o => o.GetType()).Distinct().ToArray());
+            XmlSerializer serializer = new XmlSerializer(DataSource.GetType(), DataSource.Cast<object>().Select(o => o.GetType()).Distinct().ToArray());
 
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Encoding = Encoding.Unicode;
@@ -925,7 +925,7 @@ namespace QualeTro.Controls
             StringBuilder sb = new StringBuilder();
             XmlWriter writer = XmlWriter.Create(sb, settings);
 
-            parser.Serialize(writer, DataSource);
+            serializer.Serialize(writer, DataSource);
             writer.Close();
             Text = sb.ToString();
 

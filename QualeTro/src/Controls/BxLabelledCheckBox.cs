@@ -106,7 +106,7 @@ namespace QualeTro.Controls
                 // TabStop follows Enabled, so Tab skips a disabled field.
                 this.TabStop = value;
                 // The control's own Enabled stays as it is, so its EnabledChanged never comes.
-                LabelledCheckBox_EnabledChanged(this, EventArgs.Empty);
+                BxLabelledCheckBox_EnabledChanged(this, EventArgs.Empty);
             }
         }
 
@@ -199,7 +199,7 @@ namespace QualeTro.Controls
 			InnerCheckBox.Focus();
 		}
 
-		private void LabelledCheckBox_EnabledChanged(object sender, EventArgs e)
+		private void BxLabelledCheckBox_EnabledChanged(object sender, EventArgs e)
 		{
 			InnerCheckBox.BackColor = Enabled ? ControlDefaults.ControlBackground : ControlDefaults.ControlDisabledBackground;
 			InnerLabel.ForeColor = ControlDefaults.ControlText;
@@ -323,7 +323,7 @@ namespace QualeTro.Controls
             this.Controls.Add(this.InnerLabel);
             this.Name = "BxLabelledCheckBox";
             this.Size = new System.Drawing.Size(235, 35);
-            this.EnabledChanged += new System.EventHandler(this.LabelledCheckBox_EnabledChanged);
+            this.EnabledChanged += new System.EventHandler(this.BxLabelledCheckBox_EnabledChanged);
             this.ResumeLayout(false);
 
 		}

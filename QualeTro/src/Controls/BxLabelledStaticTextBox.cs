@@ -221,12 +221,12 @@ namespace QualeTro.Controls
         /// <summary>
         /// Bypasses translation regardless of IsCustomControl.
         /// </summary>
-        public void SetCaptionWithoutTranslate(string caption)
+        public void SetCaptionWithoutTranslation(string caption)
         {
             this.InnerLabel.Text = caption;
         }
 
-        public void SetInnerTexBoxBackgroundColor(Color color)
+        public void SetInnerTextBoxBackgroundColor(Color color)
         {
             this.InnerTextBox.BackColor = color;
         }

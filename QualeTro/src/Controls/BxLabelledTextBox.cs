@@ -205,7 +205,7 @@ namespace QualeTro.Controls
       get { return InnerLabel.Text; }
       set 
       {
-        // Text is translated unless the control is a custom control. SetCaptionWithoutTranslate
+        // Text is translated unless the control is a custom control. SetCaptionWithoutTranslation
         // always bypasses translation.
         if (!IsCustomControl) InnerLabel.Text = ControlDefaults.GetTranslatedText(value); else InnerLabel.Text = value;
       }
@@ -296,14 +296,14 @@ namespace QualeTro.Controls
     }
     #endregion
 
-    public void SetCaptionWithoutTranslate(string caption)
+    public void SetCaptionWithoutTranslation(string caption)
     {
       InnerLabel.Text = caption;
     }
 
-    public void Select(int start, int lenght)
+    public void Select(int start, int length)
     {
-      InnerTextBox.Select(start, lenght);
+      InnerTextBox.Select(start, length);
     }
 
 

@@ -131,7 +131,7 @@ namespace QualeTro.Controls
         {
             if ( !DefaultFont.ContainsKey(LayoutSize))
             {
-                DefaultFont[LayoutSize] = GetScaledfont(control, ControlDefaults.DefaultFontName, DefaultFontSize);
+                DefaultFont[LayoutSize] = GetScaledFont(control, ControlDefaults.DefaultFontName, DefaultFontSize);
             }
             return DefaultFont[LayoutSize];
         }
@@ -140,7 +140,7 @@ namespace QualeTro.Controls
         {
             if (!SmallerFont.ContainsKey(LayoutSize))
             {
-                SmallerFont[LayoutSize] = GetScaledfont(control, ControlDefaults.DefaultFontName, DefaultFontSize / GoldenRatio);
+                SmallerFont[LayoutSize] = GetScaledFont(control, ControlDefaults.DefaultFontName, DefaultFontSize / GoldenRatio);
             }
             return SmallerFont[LayoutSize];
         }
@@ -149,25 +149,25 @@ namespace QualeTro.Controls
         {
             if (!SmallestFont.ContainsKey(LayoutSize))
             {
-                SmallestFont[LayoutSize] = GetScaledfont(control, ControlDefaults.DefaultFontName, (DefaultFontSize / GoldenRatio) / GoldenRatio);
+                SmallestFont[LayoutSize] = GetScaledFont(control, ControlDefaults.DefaultFontName, (DefaultFontSize / GoldenRatio) / GoldenRatio);
             }
             return SmallestFont[LayoutSize];
         }
 
-        static Font GetScaledfont(Graphics g, string font, float size)
+        static Font GetScaledFont(Graphics g, string font, float size)
         {
             // Cancels the screen DPI, then applies the layout ratio. Example: 20 at DpiX 120 with
             // ratio 0.7 gives 20 * 96 / 120 * 0.7 = 11.2 pt.
             return new Font(font, size *96f/ g.DpiX * GetLayoutRatio(), FontStyle.Regular, GraphicsUnit.Point, (byte)238);
         }
 
-        static Font GetScaledfont(Control control, string font, float size)
+        static Font GetScaledFont(Control control, string font, float size)
         {
             Font scaledFont;
             // The Graphics is only needed for DpiX and is disposed straight after.
             using( Graphics g = control.CreateGraphics())
             {
-                scaledFont = GetScaledfont(g, font, size);
+                scaledFont = GetScaledFont(g, font, size);
             }
             return scaledFont;
         }
@@ -272,7 +272,7 @@ namespace QualeTro.Controls
 
             int newLeft = Convert.ToInt32(control.Left * scale);
             int newTop = Convert.ToInt32(control.Top * scale);
-            int newWitdh = Convert.ToInt32(control.Width * scale);
+            int newWidth = Convert.ToInt32(control.Width * scale);
             int newHeight = Convert.ToInt32(control.Height * scale);
 
             int newRight = Convert.ToInt32(control.Parent.Width - (control.Parent.Width - control.Right) * scale);
@@ -289,13 +289,13 @@ namespace QualeTro.Controls
             {
                 // Anchored right only, the control keeps the scaled width and hugs the scaled
                 // right edge.
-                control.Left = newRight - newWitdh;
-                control.Width = newWitdh;
+                control.Left = newRight - newWidth;
+                control.Width = newWidth;
             }
             else
             {
                 control.Left = newLeft;
-                control.Width = newWitdh;
+                control.Width = newWidth;
             }
 
 

@@ -25,16 +25,16 @@ namespace QualeTro.Controls
             {
                 // The glyph comes from the Wingdings character mapped to "7", drawn at the default
                 // font size and offset by the layout ratio so it scales with the layout.
-                using (Font enterfont = new Font("Wingdings", ControlDefaults.GetDefaultFont(this).Size))
-                    e.Graphics.DrawString("7", enterfont, brush, Convert.ToInt32(-2 * ratio), Convert.ToInt32(7 * ratio));
+                using (Font enterFont = new Font("Wingdings", ControlDefaults.GetDefaultFont(this).Size))
+                    e.Graphics.DrawString("7", enterFont, brush, Convert.ToInt32(-2 * ratio), Convert.ToInt32(7 * ratio));
                 // The F12 hint is drawn only on non-desktop layouts, right-aligned with a 5 pixel
                 // margin from the right edge.
                 if (ControlDefaults.LayoutSize != LayoutSize.Desktop)
                 {
                     Font smallest = ControlDefaults.GetSmallestFont(this);
-                    string F12 = "F12";
-                    SizeF tmp2 = e.Graphics.MeasureString(F12, smallest);
-                    e.Graphics.DrawString(F12, smallest, brush, new PointF(Width - 5 - tmp2.Width, -1));
+                    string hint = "F12";
+                    SizeF hintSize = e.Graphics.MeasureString(hint, smallest);
+                    e.Graphics.DrawString(hint, smallest, brush, new PointF(Width - 5 - hintSize.Width, -1));
                 }
             }
         }

@@ -122,10 +122,10 @@ namespace QualeTro.InputForms
             string lastformat = "";
             foreach (var character in dateFormat)
             {
-                var datePartChararacter = char.ToUpper(character);
-                if (new char[] { YEAR, MONTH, DAY }.Contains(datePartChararacter))
+                var datePartCharacter = char.ToUpper(character);
+                if (new char[] { YEAR, MONTH, DAY }.Contains(datePartCharacter))
                 {
-                    if (datePartChararacter == lastcharacter)
+                    if (datePartCharacter == lastcharacter)
                     {
                         // Do nothing, the dateformat has repeating characters for this date part: eg yyyy
                     }
@@ -148,18 +148,18 @@ namespace QualeTro.InputForms
                         // Tags such as "Y+" or "D-" replace the designer's plain "+" and "-".
                         // ButtonDatePartPressed reads the part from the first character and the
                         // direction from the last.
-                        increments[datePartIndex].Tag = datePartChararacter.ToString() + "+";
+                        increments[datePartIndex].Tag = datePartCharacter.ToString() + "+";
                         decrements[datePartIndex].Left = left;
-                        decrements[datePartIndex].Tag = datePartChararacter.ToString() + "-";
+                        decrements[datePartIndex].Tag = datePartCharacter.ToString() + "-";
                         // Position the value text on the same Left as the buttons
                         valueControls[datePartIndex].Left = left;
                         // A letter that comes back after another part, as in "yyyy-MM-y", throws
                         // here on the duplicate key.
-                        DatePartTexts.Add(datePartChararacter, valueControls[datePartIndex]);
+                        DatePartTexts.Add(datePartCharacter, valueControls[datePartIndex]);
                         // Intialize props for the new date part button
                         buttonWidth = 0;
                         lastformat = "";
-                        lastcharacter = datePartChararacter;
+                        lastcharacter = datePartCharacter;
                     }
                     buttonWidth += 25;
                     lastformat += "0";

@@ -60,7 +60,7 @@ namespace QualeTro.InputForms
         object DefaultValue { get; set; }
         bool ForceDeactivate { get; set; }
         bool Shift { get; set; }
-        bool Capslock { get; set; }
+        bool CapsLock { get; set; }
 
         int KeyBlock { get; set; }
         string KeySet { get; set; }
@@ -108,7 +108,7 @@ namespace QualeTro.InputForms
             if (System.Globalization.CultureInfo.CurrentCulture.Name == "de-DE")
                 KeySet=DEKEYS;
             KeyBlock = 0;
-            UpdateKeylayout();
+            UpdateKeyLayout();
             Show(textBox.ParentForm);
         }
 
@@ -191,25 +191,25 @@ namespace QualeTro.InputForms
         {
             if (Shift)
             {
-                Capslock = true;
+                CapsLock = true;
                 Shift = false;
             }
             else
             {
-                if (Capslock)
-                    Capslock = false;
+                if (CapsLock)
+                    CapsLock = false;
                 else
                     Shift = true;
             }
-            UpdateKeylayout();
+            UpdateKeyLayout();
         }
 
-        private void UpdateKeylayout()
+        private void UpdateKeyLayout()
         {
             for (int i = 0; i < 28; i++)
             {
                 string key = KeySet[i + KeyBlock * 28].ToString();
-                if (Shift || Capslock)
+                if (Shift || CapsLock)
                     key = key.ToUpper();
                 NormalButtons[i].Text = key;
             }
@@ -221,13 +221,13 @@ namespace QualeTro.InputForms
                 KeyBlock = 0;
             else
                 KeyBlock = 1;
-            UpdateKeylayout();
+            UpdateKeyLayout();
         }
 
         private void ButtonAlt_Click(object sender, EventArgs e)
         {
             KeyBlock = 2;
-            UpdateKeylayout();
+            UpdateKeyLayout();
         }
 
         private void ButtonSpace_Click(object sender, EventArgs e)
@@ -244,7 +244,7 @@ namespace QualeTro.InputForms
                 TextBox.Text += key;
                 TextBox.Select(TextBox.Text.Length, 0);
             Shift = false;
-            UpdateKeylayout();
+            UpdateKeyLayout();
         }
 
         private void ButtonClear_Click(object sender, EventArgs e)

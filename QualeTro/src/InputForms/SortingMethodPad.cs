@@ -70,13 +70,13 @@ namespace QualeTro.InputForms
         {
             // IndexFromPoint gives -1 below the last item, which clears the selection so a click
             // there picks nothing.
-            int Index = ListItems.IndexFromPoint(e.Location);
-            if (ListItems.SelectedIndex != Index)
+            int index = ListItems.IndexFromPoint(e.Location);
+            if (ListItems.SelectedIndex != index)
             {
-                if (Index < 0)
+                if (index < 0)
                     ListItems.SelectedItem = null;
                 else
-                    ListItems.SelectedIndex = Index;
+                    ListItems.SelectedIndex = index;
             }
         }
 

@@ -77,9 +77,9 @@ namespace QualeTro.InputForms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (var boderPen = new Pen(ControlDefaults.ControlBorder))
+            using (var borderPen = new Pen(ControlDefaults.ControlBorder))
             {
-                e.Graphics.DrawRectangle(boderPen, new Rectangle(0, 0, Width - 1, Height - 1));
+                e.Graphics.DrawRectangle(borderPen, new Rectangle(0, 0, Width - 1, Height - 1));
             }
         }
 

@@ -763,8 +763,8 @@ namespace QualeTro.Utilities
         {
             // Everything from the first " (" onward is dropped, so text that contains " (" itself
             // is cut there too.
-            string[] splitted = textWithDetails.Split(new string[] { " (" }, StringSplitOptions.None);
-            return splitted[0].Trim();
+            string[] parts = textWithDetails.Split(new string[] { " (" }, StringSplitOptions.None);
+            return parts[0].Trim();
         }
 
         public static void ShallowCopyProperties(object src, object dest)
