@@ -523,17 +523,17 @@ namespace QualeTro.Utilities
                     // Only the first three parts are used; further parts are ignored.
                     if (numbers.Count < 3)
                     {
-                        string touse = splitPart.Trim();
-                        touse = ResolveMonthNames(touse);
-                        bool isnum = true;
-                        try { int.Parse(touse); }
-                        catch { isnum = false; }
+                        string part = splitPart.Trim();
+                        part = ResolveMonthNames(part);
+                        bool isNumber = true;
+                        try { int.Parse(part); }
+                        catch { isNumber = false; }
                         // A non-numeric part fails the parse. Empty parts count as 0, so a
                         // missing day or month makes the DateTime constructor throw and the parse
                         // fail.
-                        if (touse != "" && !isnum) return false;
-                        if (touse == "") numbers.Add(0);
-                        else numbers.Add(int.Parse(touse));
+                        if (part != "" && !isNumber) return false;
+                        if (part == "") numbers.Add(0);
+                        else numbers.Add(int.Parse(part));
                     }
                 }
                 // A single number is a day in the current month and year; a lone 0 or empty part
@@ -546,33 +546,33 @@ namespace QualeTro.Utilities
                 }
                 if (numbers.Count == 2)
                 {
-                    int M = numbers[0];
-                    int D = numbers[1];
+                    int month = numbers[0];
+                    int day = numbers[1];
                     // Two numbers are day and month in the order of the date format, in the
                     // current year. Example: with "dd/MM/yyyy", "5/3" gives 5 March.
                     if (DateFormatString.ToUpper().IndexOf("M") > DateFormatString.ToUpper().IndexOf("D"))
                     {
-                        M = numbers[1];
-                        D = numbers[0];
+                        month = numbers[1];
+                        day = numbers[0];
                     }
-                    value = new DateTime(DateTime.Today.Year, M, D);
+                    value = new DateTime(DateTime.Today.Year, month, day);
                     return true;
                 }
 
-                string FS = DateFormatString.ToUpper();
+                string format = DateFormatString.ToUpper();
                 // Sorting the positions of D, M and Y in the format gives the index of each part
                 // in the input. Example: "MM/dd/yyyy" gives M=0, D=1, Y=2.
-                SortedList<int, string> Order = new SortedList<int, string>();
-                Order.Add(FS.IndexOf("D"), "D");
-                Order.Add(FS.IndexOf("M"), "M");
-                Order.Add(FS.IndexOf("Y"), "Y");
-                int Y = numbers[Order.Values.IndexOf("Y")];
-                int M1 = numbers[Order.Values.IndexOf("M")];
-                int D1 = numbers[Order.Values.IndexOf("D")];
+                SortedList<int, string> partOrder = new SortedList<int, string>();
+                partOrder.Add(format.IndexOf("D"), "D");
+                partOrder.Add(format.IndexOf("M"), "M");
+                partOrder.Add(format.IndexOf("Y"), "Y");
+                int year = numbers[partOrder.Values.IndexOf("Y")];
+                int monthPart = numbers[partOrder.Values.IndexOf("M")];
+                int dayPart = numbers[partOrder.Values.IndexOf("D")];
                 // A two-digit year goes into the current century. Example: in 2024, "7" becomes
                 // 2007 and "99" becomes 2099.
-                if (Y < 100) Y += (DateTime.Today.Year / 100) * 100;
-                value = new DateTime(Y, M1, D1);
+                if (year < 100) year += (DateTime.Today.Year / 100) * 100;
+                value = new DateTime(year, monthPart, dayPart);
                 return true;
             }
             catch
@@ -598,14 +598,14 @@ namespace QualeTro.Utilities
             return text;
         }
 
-        private static DateTime? ParseRelativeDate(string text, bool isMonth, int d)
+        private static DateTime? ParseRelativeDate(string text, bool isMonth, int sign)
         {
             text = text.Substring(1).Trim();
             if (text == "") return DateTime.Today;
             try
             {
-                if (isMonth) return DateTime.Today.AddMonths(d * int.Parse(text));
-                return DateTime.Today.AddDays(d * int.Parse(text));
+                if (isMonth) return DateTime.Today.AddMonths(sign * int.Parse(text));
+                return DateTime.Today.AddDays(sign * int.Parse(text));
             }
             catch { DateTime? dummy; dummy = null; return dummy; }
         }
@@ -633,28 +633,28 @@ namespace QualeTro.Utilities
                 }
                 catch
                 {
-                    bool AmPm = false;
-                    bool Pm = false;
+                    bool hasDesignator = false;
+                    bool isPm = false;
 
                     // AM/PM designators come from the current culture, not from the server
                     // settings.
-                    string AM = CultureInfo.CurrentCulture.DateTimeFormat.AMDesignator.ToUpper();
-                    string PM = CultureInfo.CurrentCulture.DateTimeFormat.PMDesignator.ToUpper();
-                    if (!string.IsNullOrEmpty(AM) && !string.IsNullOrEmpty(PM) && (text.EndsWith(AM) || text.EndsWith(PM)))
+                    string amDesignator = CultureInfo.CurrentCulture.DateTimeFormat.AMDesignator.ToUpper();
+                    string pmDesignator = CultureInfo.CurrentCulture.DateTimeFormat.PMDesignator.ToUpper();
+                    if (!string.IsNullOrEmpty(amDesignator) && !string.IsNullOrEmpty(pmDesignator) && (text.EndsWith(amDesignator) || text.EndsWith(pmDesignator)))
                     {
-                        AmPm = true;
-                        if (text.EndsWith(PM)) Pm = true;
-                        text = text.Replace(AM, "").Replace(PM, "").Trim();
+                        hasDesignator = true;
+                        if (text.EndsWith(pmDesignator)) isPm = true;
+                        text = text.Replace(amDesignator, "").Replace(pmDesignator, "").Trim();
                     }
                     string[] split = text.Split(TimeSeparator[0]);
                     hour = int.Parse(split[0]);
-                    if (AmPm)
+                    if (hasDesignator)
                     {
                         if (hour < 1 || hour > 12) return false;
                         // 12 AM is hour 0 and 12 PM is hour 12; hours outside 1 to 12 are rejected
                         // when a designator is present.
                         if (hour == 12) hour = 0;
-                        if (Pm) hour += 12;
+                        if (isPm) hour += 12;
                     }
                     // A time without a separator part throws here, and the outer catch turns that
                     // into false.
