@@ -97,7 +97,7 @@ namespace QualeTro.Controls
             // and ticks over them, because these methods may be called from worker threads.
             this.InvokeIfRequired(c => c.myElements.Add(id, new BXProgressBoxElement() { ID = id, Title = title, Details = "", State = ElementState.Stop }));
             this.InvokeIfRequired(c => c.SetupScrollBar());
-            this.InvokeIfRequired(c => c.CheckFocusedVisibility(id));
+            this.InvokeIfRequired(c => c.EnsureElementVisible(id));
             Invalidate();
         }
 
@@ -105,14 +105,14 @@ namespace QualeTro.Controls
         {
             // An unknown id throws KeyNotFoundException.
             myElements[id].Details = details;
-            this.InvokeIfRequired(c => c.CheckFocusedVisibility(id));
+            this.InvokeIfRequired(c => c.EnsureElementVisible(id));
             Invalidate();
         }
 
         public void SetState(int id, ElementState state)
         {
             myElements[id].State = state;
-            this.InvokeIfRequired(c => c.CheckFocusedVisibility(id));
+            this.InvokeIfRequired(c => c.EnsureElementVisible(id));
             Invalidate();
         }
 
@@ -226,12 +226,12 @@ namespace QualeTro.Controls
             ScrollBar.SmallChange = ElementHeight;
         }
 
-        protected void CheckFocusedVisibility(int elementId)
+        protected void EnsureElementVisible(int elementId)
         {
             if ((ScrollBar == null) || (!myElements.ContainsKey(elementId)))
                 return;
             // Make sure the element is visisble!
-            if (!IsFocusedItemVisible(elementId))
+            if (!IsElementVisible(elementId))
             {
                 int index = myElements.IndexOfKey(elementId);
                 int offset = index * ElementHeight;
@@ -241,7 +241,7 @@ namespace QualeTro.Controls
             }
         }
 
-        private bool IsFocusedItemVisible(int elementId)
+        private bool IsElementVisible(int elementId)
         {
             int index = myElements.IndexOfKey(elementId);
             int realY = index * ElementHeight - ScrollBar.Value;

@@ -418,14 +418,14 @@ namespace QualeTro.Controls
             {
                 if (c is BxDataRepeaterValueElement)
                 {
-                    BxDataRepeaterValueElement nextElement = c as BxDataRepeaterValueElement;
-                    myElements.Add(nextElement);
-                    if (nextElement.ValueType != Types.Image && nextElement.Visible)
+                    BxDataRepeaterValueElement element = c as BxDataRepeaterValueElement;
+                    myElements.Add(element);
+                    if (element.ValueType != Types.Image && element.Visible)
                     {
-                        if (nextElement.Left < minLeft) minLeft = nextElement.Left;
-                        if (nextElement.Right > maxRight) maxRight = nextElement.Right;
-                        if (labelValueElement == null || labelValueElement.Bottom < nextElement.Bottom)
-                            labelValueElement = nextElement;
+                        if (element.Left < minLeft) minLeft = element.Left;
+                        if (element.Right > maxRight) maxRight = element.Right;
+                        if (labelValueElement == null || labelValueElement.Bottom < element.Bottom)
+                            labelValueElement = element;
                     }
                 }
                 // The row size is taken from the template panel. It is reset on every parse, so

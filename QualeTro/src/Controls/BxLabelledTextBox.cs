@@ -309,52 +309,52 @@ namespace QualeTro.Controls
 
     /// <summary>
     /// Scales position and width by the layout ratio. Height uses the fixed labelled-item height.
-    /// With ratio 1.5, parent width 1000, Left 100 and Right 600, parentRight = 1000 - 400*1.5 =
+    /// With ratio 1.5, parent width 1000, Left 100 and Right 600, newRight = 1000 - 400*1.5 =
     /// 400. A control anchored left and right then gets Left 150 and Width 250.
     /// </summary>
     public void PerformLayoutChange()
     {
       float ratio = ControlDefaults.GetLayoutRatio();
-      int oldleft = Convert.ToInt32(this.Left * ratio);
-      int oldTop = Convert.ToInt32(this.Top * ratio);
-      int oldWidth = Convert.ToInt32(this.Width * ratio);
-      int oldHeight = ControlDefaults.GetLayoutHeightForLabelledItems();
-      int parentRight = Convert.ToInt32(this.Parent.Width - (this.Parent.Width - this.Right) * ratio);
-      int parentBottom = Convert.ToInt32(this.Parent.Height - (this.Parent.Height - this.Bottom) * ratio);
+      int newLeft = Convert.ToInt32(this.Left * ratio);
+      int newTop = Convert.ToInt32(this.Top * ratio);
+      int newWidth = Convert.ToInt32(this.Width * ratio);
+      int newHeight = ControlDefaults.GetLayoutHeightForLabelledItems();
+      int newRight = Convert.ToInt32(this.Parent.Width - (this.Parent.Width - this.Right) * ratio);
+      int newBottom = Convert.ToInt32(this.Parent.Height - (this.Parent.Height - this.Bottom) * ratio);
       if (((this.Anchor & AnchorStyles.Left) != 0) && ((this.Anchor & AnchorStyles.Right) != 0))
       {
-        this.Left = oldleft;
-        this.Width = parentRight - oldleft;
+        this.Left = newLeft;
+        this.Width = newRight - newLeft;
       }
       else
       {
         if ((this.Anchor & AnchorStyles.Right) != 0)
         {
-          this.Left = parentRight - oldWidth;
-          this.Width = oldWidth;
+          this.Left = newRight - newWidth;
+          this.Width = newWidth;
         }
         else
         {
-          this.Left = oldleft;
-          this.Width = oldWidth;
+          this.Left = newLeft;
+          this.Width = newWidth;
         }
       }
       if (((this.Anchor & AnchorStyles.Top) != 0) && ((this.Anchor & AnchorStyles.Bottom) != 0))
       {
-        this.Top = oldTop;
-        this.Height = parentBottom - oldTop;
+        this.Top = newTop;
+        this.Height = newBottom - newTop;
       }
       else
       {
         if ((this.Anchor & AnchorStyles.Bottom) != 0)
         {
-          this.Top = parentBottom - oldHeight;
-          this.Height = oldHeight;
+          this.Top = newBottom - newHeight;
+          this.Height = newHeight;
         }
         else
         {
-          this.Top = oldTop;
-          this.Height = oldHeight;
+          this.Top = newTop;
+          this.Height = newHeight;
         }
       }
       // Font does not overload ==, so this is a reference compare. A font inherited from the
@@ -364,7 +364,7 @@ namespace QualeTro.Controls
       this.LabelWidth = Convert.ToInt32(this.LabelWidth * ratio);
       // Buttons are squares 2 px shorter than the control, with the lookup button directly left of
       // the input button.
-      int buttonSize = oldHeight - 2;
+      int buttonSize = newHeight - 2;
       InnerCFLButton.Left = Width - buttonSize * 2 - 1;
       InnerCFLButton.Width = buttonSize;
       InnerCFLButton.Height = buttonSize;

@@ -98,13 +98,13 @@ namespace QualeTro.Controls
 			var backColor = this.Enabled ? this.BackColor : ControlDefaults.ButtonDisabledBackground;
 			var foreColor = this.Enabled ? this.ForeColor : ControlDefaults.ButtonDisabledForeground;
 			var borderColor = System.Drawing.Color.Black;
-			var borderWidth = 0;
+			var cornerRadius = 0;
 			var textOffsetX = TextOffset.X;
 			var textOffsetY = TextOffset.Y + (this.State == ButtonState.Pushed ? 1 : 0);
-			// A held button always gets the border offset, even when HasBorder is false.
-			var borderOffset = HasBorder || State == ButtonState.Pushed ? 1 : 0;
-			DrawHelper.DrawBarWithText(g, font, text, alignment, rect, backColor, foreColor, borderColor, borderWidth,
-				textOffsetX, textOffsetY, borderOffset);
+			// A held button always gets a border, even when HasBorder is false.
+			var borderPenWidth = HasBorder || State == ButtonState.Pushed ? 1 : 0;
+			DrawHelper.DrawBarWithText(g, font, text, alignment, rect, backColor, foreColor, borderColor, cornerRadius,
+				textOffsetX, textOffsetY, borderPenWidth);
 
             if (State == ButtonState.Pushed)
                 DrawHelper.DrawPushedRectangle(e.Graphics, ClientRectangle);

@@ -11,20 +11,20 @@ namespace QualeTro.Utilities
         /// <summary>
         /// Fills and outlines the bar first so the caption is drawn on top of it.
         /// </summary>
-        public static void DrawBarWithText(Graphics graphics, Font font, string caption, StringAlignment alignment, Rectangle region, Color backColor, Color foreColor, Color borderColor, int round = 0, int captionDeltaLeft = 0, int captionDeltaTop = 0, int penWidth = 1)
+        public static void DrawBarWithText(Graphics graphics, Font font, string caption, StringAlignment alignment, Rectangle region, Color backColor, Color foreColor, Color borderColor, int cornerRadius = 0, int captionDeltaLeft = 0, int captionDeltaTop = 0, int penWidth = 1)
         {
-            DrawBar(graphics, region, backColor, borderColor, penWidth, round);
+            DrawBar(graphics, region, backColor, borderColor, penWidth, cornerRadius);
             DrawText(graphics, font, caption, alignment, region, foreColor, captionDeltaLeft, captionDeltaTop);
         }
 
-        public static void DrawBar(Graphics graphics, Rectangle region, Color backColor, Color borderColor, int penWidth = 1, int round = 0)
+        public static void DrawBar(Graphics graphics, Rectangle region, Color backColor, Color borderColor, int penWidth = 1, int cornerRadius = 0)
         {
             // Shrinks by one pixel so a 1px border drawn on Right and Bottom stays inside the
             // region.
             region.Width--;
             region.Height--;
             // The same radius is used for every corner; zero gives square corners.
-            using (GraphicsPath gp = RoundRect(region, new Padding(round)))
+            using (GraphicsPath gp = RoundRect(region, new Padding(cornerRadius)))
             {
                 using (SolidBrush sb = new SolidBrush(backColor))
                 {
