@@ -136,7 +136,7 @@ namespace QualeTro.UI
             {
                 // The context menu is attached only once a cell is selected. It also records which
                 // grid Copy reads from.
-                GridParameters.ContextMenuStrip = ContextMenu;
+                GridParameters.ContextMenuStrip = GridContextMenu;
                 myGridForCopyPaste = GridParameters;
             }
         }
@@ -145,7 +145,7 @@ namespace QualeTro.UI
         {
             if (GridEvents.SelectedCells.Count > 0)
             {
-                GridEvents.ContextMenuStrip = ContextMenu;
+                GridEvents.ContextMenuStrip = GridContextMenu;
                 myGridForCopyPaste = GridEvents;
             }
         }
@@ -224,7 +224,7 @@ namespace QualeTro.UI
             this.GridEvents = new System.Windows.Forms.DataGridView();
             this.ColumnEventName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnExists = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.ContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.GridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.MenuCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.ButtonClose = new QualeTro.Controls.BxButton();
             this.TabPages = new System.Windows.Forms.TabControl();
@@ -235,7 +235,7 @@ namespace QualeTro.UI
             this.TitleClose = new QualeTro.Controls.BxTitleButton();
             ((System.ComponentModel.ISupportInitialize)(this.GridParameters)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.GridEvents)).BeginInit();
-            this.ContextMenu.SuspendLayout();
+            this.GridContextMenu.SuspendLayout();
             this.TabPages.SuspendLayout();
             this.TabParameters.SuspendLayout();
             this.PanelParameters.SuspendLayout();
@@ -369,12 +369,12 @@ namespace QualeTro.UI
             this.ColumnExists.ReadOnly = true;
             this.ColumnExists.Width = 60;
             // 
-            // ContextMenu
+            // GridContextMenu
             // 
-            this.ContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.GridContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuCopy});
-            this.ContextMenu.Name = "contextMenuStrip1";
-            this.ContextMenu.Size = new System.Drawing.Size(103, 26);
+            this.GridContextMenu.Name = "contextMenuStrip1";
+            this.GridContextMenu.Size = new System.Drawing.Size(103, 26);
             // 
             // MenuCopy
             // 
@@ -490,7 +490,7 @@ namespace QualeTro.UI
             this.Text = "Customization Info";
             ((System.ComponentModel.ISupportInitialize)(this.GridParameters)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.GridEvents)).EndInit();
-            this.ContextMenu.ResumeLayout(false);
+            this.GridContextMenu.ResumeLayout(false);
             this.TabPages.ResumeLayout(false);
             this.TabParameters.ResumeLayout(false);
             this.PanelParameters.ResumeLayout(false);
@@ -503,7 +503,7 @@ namespace QualeTro.UI
         private QualeTro.Controls.BxButton ButtonClose;
         private System.Windows.Forms.DataGridView GridParameters;
         private System.Windows.Forms.DataGridView GridEvents;
-        private System.Windows.Forms.ContextMenuStrip ContextMenu;
+        private System.Windows.Forms.ContextMenuStrip GridContextMenu;
         private System.Windows.Forms.ToolStripMenuItem MenuCopy;
         private System.Windows.Forms.TabControl TabPages;
         private System.Windows.Forms.TabPage TabParameters;

@@ -401,7 +401,7 @@ namespace QualeTro.UI
       ScreenTimeOut = screen.ScreenTimeoutInSeconds;
 
       UpdateScreenLabel();
-      UpdateCompanyName();
+      UpdateTitle();
 
       if (screen.HasExternalData)
       {
@@ -510,7 +510,7 @@ namespace QualeTro.UI
 
     }
 
-    private void UpdateCompanyName()
+    private void UpdateTitle()
     {
       // Company C, terminal 7 and employee E give "C (7) - E". Empty parts are left out.
       Text = Company + (string.IsNullOrEmpty(TerminalID) ? "" : " (" + TerminalID + ")")
@@ -635,7 +635,7 @@ namespace QualeTro.UI
     public void SetEmployeeName(string employeeName)
     {
       EmployeeName = employeeName;
-      UpdateCompanyName();
+      UpdateTitle();
     }
 
     void CustomizeButton_Click(object sender, EventArgs e)

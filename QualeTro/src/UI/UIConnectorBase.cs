@@ -19,7 +19,7 @@ namespace QualeTro.UI
         #endregion
 
         #region Constructors, destructors
-        public UIConnectorBase(bool testMode, bool customizationDebugMode, bool desktopMode, QualeTro.Controls.LayoutSize layoutSize, System.Drawing.Rectangle screenPosition, System.Drawing.Rectangle screenPositionNormal, bool isMaximized, EventHandler<FormBase.SaveScreenPositionEventArgs> saveScreenPositionEventHandler, string companyLogo)
+        public UIConnectorBase(bool testMode, bool customizationDebugMode, bool desktopMode, QualeTro.Controls.LayoutSize layoutSize, System.Drawing.Rectangle screenPosition, System.Drawing.Rectangle screenPositionNormal, bool isMaximized, EventHandler<FormBase.SaveScreenPositionEventArgs> saveScreenPositionEventHandler, string companyLogoPath)
         {
             // Init Token AccessToken.
             myAccessToken = System.Guid.NewGuid().ToString("N");
@@ -43,14 +43,14 @@ namespace QualeTro.UI
             this.MainForm.TerminalID = GetTerminalID();
 
             // if a specific logo is defined load it as CompanyLogo.
-            if (!string.IsNullOrEmpty(companyLogo) && File.Exists(companyLogo))
+            if (!string.IsNullOrEmpty(companyLogoPath) && File.Exists(companyLogoPath))
             {
                 // A logo that cannot be loaded is ignored and startup continues without it. An
                 // image that is not a bitmap, such as a metafile, gives null through the as cast.
                 try
                 {
                     // LOAD LOGO.
-                    this.MainForm.CompanyLogo = Image.FromFile(companyLogo) as Bitmap;
+                    this.MainForm.CompanyLogo = Image.FromFile(companyLogoPath) as Bitmap;
                 }
                 catch { }
             }
