@@ -46,7 +46,6 @@ namespace QualeTro.Controls
         private bool myShiftPressed;
 
         private BxVScrollBar myScrollBar;
-        public delegate void SelectedChangedEvent(object sender, SelectedChangedEventArgs e);
         private BxDataRepeaterHeader myHeader;
         private Image myDefaultImage;
         private bool myHasCustomExternalScreen;
@@ -215,7 +214,7 @@ namespace QualeTro.Controls
 
         #region events
 
-        public event SelectedChangedEvent SelectedChanged;
+        public event EventHandler<SelectedChangedEventArgs> SelectedChanged;
         public event EventHandler FocusedChanged;
 
         #endregion
