@@ -69,7 +69,7 @@ namespace QualeTro.Controls
         public int DetailsHeight
         {
             // Title height divided by the golden ratio, so 34 gives 21.
-            get { return Convert.ToInt32(TitleHeight / 1.618034f); }
+            get { return Convert.ToInt32(TitleHeight / ControlDefaults.GoldenRatio); }
         }
 
         public BXProgressBox()

@@ -130,7 +130,7 @@ namespace QualeTro.Controls
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             myState = ButtonState.Normal;
             myHotKey = Keys.None;
-            Size = new Size(200, 50);
+            Size = new Size(ControlDefaults.DefaultButtonWidth, ControlDefaults.DefaultButtonHeight);
             DoubleBuffered = true;
             Margin = ControlDefaults.DefaultButtonMargin;
         }

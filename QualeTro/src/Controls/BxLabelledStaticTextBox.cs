@@ -17,7 +17,7 @@ namespace QualeTro.Controls
         {
             // Set before InitializeComponent so that resizes raised while the designer code runs
             // lay out against 200 rather than 0.
-            this.myLabelWidth = 200;
+            this.myLabelWidth = ControlDefaults.DefaultLabelledControlLabelWidth;
 
             InitializeComponent();
 
@@ -91,7 +91,7 @@ namespace QualeTro.Controls
             }
         }
 
-        [System.ComponentModel.DefaultValue(200)]
+        [System.ComponentModel.DefaultValue(ControlDefaults.DefaultLabelledControlLabelWidth)]
         [System.ComponentModel.Category("Bx")]
         public int LabelWidth
         {

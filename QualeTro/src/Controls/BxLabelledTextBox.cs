@@ -19,7 +19,7 @@ namespace QualeTro.Controls
     {
       // Fields are set instead of properties because the setters lay out inner controls, which do
       // not exist until InitializeComponent.
-      myLabelWidth = 200;
+      myLabelWidth = ControlDefaults.DefaultLabelledControlLabelWidth;
       myValueType = Types.String;
       myDisplayType = DisplayTypes.None;
       myUoMAlignment = Utilities.UoMAlignment.None;
@@ -85,7 +85,7 @@ namespace QualeTro.Controls
     #region CustomProperties
 
     private int myLabelWidth;
-    [DefaultValue(200)]
+    [DefaultValue(ControlDefaults.DefaultLabelledControlLabelWidth)]
     [Category("Bx")]
     public int LabelWidth
     {
@@ -662,7 +662,7 @@ namespace QualeTro.Controls
       {
         // In a single-line box, Enter moves to the next control unless a subscriber handled the
         // key.
-        if ((e.KeyChar == (char)13) && !MultiLine)
+        if ((e.KeyChar == (char)Keys.Enter) && !MultiLine)
         {
           SendKeys.Send("{TAB}");
           e.Handled = true;

@@ -443,10 +443,10 @@ namespace QualeTro.UI
         int left = 0;
         Button button;
         var buttonControlNames = new List<string>();
-        buttonControlNames.Add("btDataRepeaterSelectFirst");
-        buttonControlNames.Add("btDataRepeaterSelectLast");
-        buttonControlNames.Add("btDataRepeaterMoveDown");
-        buttonControlNames.Add("btDataRepeaterMoveUp");
+        buttonControlNames.Add(ControlDefaults.TESTDATAREPEATERBUTTON_SELECTFIRST);
+        buttonControlNames.Add(ControlDefaults.TESTDATAREPEATERBUTTON_SELECTLAST);
+        buttonControlNames.Add(ControlDefaults.TESTDATAREPEATERBUTTON_MOVEDOWN);
+        buttonControlNames.Add(ControlDefaults.TESTDATAREPEATERBUTTON_MOVEUP);
         foreach (var buttonControlName in buttonControlNames)
         {
           button = new Button();
@@ -468,8 +468,8 @@ namespace QualeTro.UI
     {
       var button = sender as Button;
       
-      if(button.Name == "btDataRepeaterSelectFirst" || button.Name == "btDataRepeaterSelectLast" ||
-         button.Name == "btDataRepeaterMoveDown" || button.Name == "btDataRepeaterMoveUp")
+      if(button.Name == ControlDefaults.TESTDATAREPEATERBUTTON_SELECTFIRST || button.Name == ControlDefaults.TESTDATAREPEATERBUTTON_SELECTLAST ||
+         button.Name == ControlDefaults.TESTDATAREPEATERBUTTON_MOVEDOWN || button.Name == ControlDefaults.TESTDATAREPEATERBUTTON_MOVEUP)
       {
         foreach (Control screenControl in CurrentScreen.Controls)
         {
@@ -478,24 +478,24 @@ namespace QualeTro.UI
             var dataRepeater = (BxDataRepeater) screenControl;
             switch (button.Name)
             {
-              case "btDataRepeaterSelectFirst":
+              case ControlDefaults.TESTDATAREPEATERBUTTON_SELECTFIRST:
               {
                 dataRepeater.FocusedIndex = 0;
                 break;
               }
-              case "btDataRepeaterSelectLast":
+              case ControlDefaults.TESTDATAREPEATERBUTTON_SELECTLAST:
               {
                 if(dataRepeater.DataSource.Count > 0)
                   dataRepeater.FocusedIndex = dataRepeater.DataSource.Count -1;
                 break;
               }
-              case "btDataRepeaterMoveUp":
+              case ControlDefaults.TESTDATAREPEATERBUTTON_MOVEUP:
               {
                 if(dataRepeater.FocusedIndex > 0)
                   dataRepeater.FocusedIndex--;
                 break;
               }
-              case "btDataRepeaterMoveDown":
+              case ControlDefaults.TESTDATAREPEATERBUTTON_MOVEDOWN:
               {
                 if(dataRepeater.FocusedIndex < dataRepeater.DataSource.Count-1)
                   dataRepeater.FocusedIndex++;

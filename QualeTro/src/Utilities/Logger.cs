@@ -27,7 +27,7 @@ namespace QualeTro.Utilities
         /// </summary>
         public void Add(MessageItem mi, bool toUI)
         {
-            while (LogItems.Count >= MAX_LINES) LogItems.RemoveAt(99);
+            while (LogItems.Count >= MAX_LINES) LogItems.RemoveAt(MAX_LINES - 1);
             if (toUI) LogItems.Insert(0, mi);
             else try
                 {
