@@ -163,13 +163,11 @@ namespace QualeTro.Controls
 
         static Font GetScaledFont(Control control, string font, float size)
         {
-            Font scaledFont;
             // The Graphics is only needed for DpiX and is disposed straight after.
             using( Graphics g = control.CreateGraphics())
             {
-                scaledFont = GetScaledFont(g, font, size);
+                return GetScaledFont(g, font, size);
             }
-            return scaledFont;
         }
 
         static Type TranslatorType { get; set; }
@@ -317,7 +315,7 @@ namespace QualeTro.Controls
 
             // A font equal to the parent's is left alone so the control keeps inheriting it.
             if (control.Font != control.Parent.Font)
-                control.Font = new Font(control.Font.FontFamily, (float)(control.Font.Size*scale), control.Font.Style, control.Font.Unit);
+                control.Font = new Font(control.Font.FontFamily, control.Font.Size*scale, control.Font.Style, control.Font.Unit);
 
         }
 

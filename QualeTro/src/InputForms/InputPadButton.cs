@@ -92,8 +92,6 @@ namespace QualeTro.InputForms
             e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 
 
-            float ratio = ControlDefaults.GetLayoutRatio();
-
             DrawHelper.DrawBarWithText(e.Graphics, Font, Text, StringAlignment.Center, ClientRectangle,
                 State == ButtonState.Pushed ? ControlDefaults.ButtonPushedBackground : ControlDefaults.ButtonBackground,
                 State == ButtonState.Pushed ? ControlDefaults.ButtonPushedForeground : ControlDefaults.ButtonForeground,

@@ -52,8 +52,7 @@ namespace QualeTro.UI
                     string mainKeyName = (index == -1) ? kv.Key : kv.Key.Substring(0, index);
                     if (!valGroups.ContainsKey(mainKeyName))
                         valGroups.Add(mainKeyName, new SortedList<string, BxServiceCommon.Data.UserQueryNamedParameter>());
-                    var s = BxServiceCommon.Data.UserQueryNamedParameterUtil.Serialize(mainKeyName, kv.Value);
-                    valGroups[mainKeyName].Add(kv.Key, s);
+                    valGroups[mainKeyName].Add(kv.Key, BxServiceCommon.Data.UserQueryNamedParameterUtil.Serialize(mainKeyName, kv.Value));
                 }
 
                 foreach (var valGroup in valGroups)

@@ -628,8 +628,7 @@ namespace QualeTro.UI
 
     void ButtonLogs_Click(object sender, EventArgs e)
     {
-      var screen = new LogScreen();
-      RegisterScreen(screen);
+      RegisterScreen(new LogScreen());
     }
 
     public void SetEmployeeName(string employeeName)

@@ -607,7 +607,7 @@ namespace QualeTro.Utilities
                 if (isMonth) return DateTime.Today.AddMonths(sign * int.Parse(text));
                 return DateTime.Today.AddDays(sign * int.Parse(text));
             }
-            catch { DateTime? dummy; dummy = null; return dummy; }
+            catch { return null; }
         }
 
         /// <summary>
@@ -818,7 +818,7 @@ namespace QualeTro.Utilities
                     object childValue = prop.GetValue(o, null);
                     // Each property becomes a line "Name = value" with ToUIString formatting, so
                     // Initialize must have run for numbers and dates.
-                    res = res + indent + String.Format("{0} = {1}", prop.Name, ToUIString(prop.GetValue(o, null))) +  "\r\n";
+                    res = res + indent + String.Format("{0} = {1}", prop.Name, ToUIString(childValue)) +  "\r\n";
                 }
             }
 
