@@ -341,7 +341,7 @@ namespace QualeTro.Controls
         public void PerformClick()
         {
             Focus(); 
-            // changed, so PerformClick works like OnClick
+            // As in OnClick, the custom "_click" handler runs first and false cancels the click.
             if (CustomEventHandler != null && !CustomEventHandler(this, Name + EVENTSUFFIX_CLICK, ParentScreen)) return;
             // This goes straight to base.OnClick, skipping the Enabled and Pushed checks above,
             // and it does not raise the "_click_after" event.

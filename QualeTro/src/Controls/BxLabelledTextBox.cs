@@ -677,7 +677,7 @@ namespace QualeTro.Controls
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
       this.myTabPressedBefore = false;
-      //Handle autoclick with TAB part1
+      //Remember a Tab press; InnerTextBox_Validated then clicks AutoClickButtonOnTabPress
       if (keyData == Keys.Tab)
       {
         this.myTabPressedBefore = true;
