@@ -161,10 +161,7 @@ namespace NorreRio
         internal IStartBookScreen StartBookScreen { get; set; }
         internal bool RunningJobsForceStopScreen { get; set; }
         internal bool StartJobScreenComesFromRunningJobs { get; set; }
-        /// <summary>
-        /// The name is misspelled, but callers depend on it as it stands.
-        /// </summary>
-        internal BookingMode CurrenJobBookingMode { get; set; }
+        internal BookingMode CurrentJobBookingMode { get; set; }
         internal DateTime RunningJobsPostingDateTime { get; set; }
         [CustomExposedProperty("CurrentJob")]
         public BXMWData.Job CurrentJob { get; set; }
@@ -204,7 +201,7 @@ namespace NorreRio
         {
             return new Events.StartJobEvents(screen);
         }
-        public NorreRio.EventInterfaces.IStopJobEvents GetStopJobSEvents(NorreRio.Screens.IStopJobScreen screen)
+        public NorreRio.EventInterfaces.IStopJobEvents GetStopJobEvents(NorreRio.Screens.IStopJobScreen screen)
         {
             return new Events.StopJobEvents(screen);
         }

@@ -29,7 +29,7 @@ namespace RalbeRix.Screens
             InitializeComponent();
             // The events object is fetched here so it exists before any load, timeout or button
             // handler calls into it.
-            ScreenEvents = AppLogic.Me.GetStopJobSEvents(this);
+            ScreenEvents = AppLogic.Me.GetStopJobEvents(this);
         }
 
         #endregion

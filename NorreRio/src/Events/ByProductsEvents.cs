@@ -35,7 +35,7 @@ namespace NorreRio.Events
             try
             {
                 base.OnLoad();
-                if (AL.CurrenJobBookingMode == BookingMode.View)
+                if (AL.CurrentJobBookingMode == BookingMode.View)
                     Screen.DisableControlsInViewMode();
                 Screen.SetListDataSource(AL.CurrentJob.ByProducts);
                 Screen.SetInformationTextBoxes(AL.CurrentJob);

@@ -49,7 +49,7 @@ namespace NorreRio.Events
             {
                 base.OnLoad();
 
-                switch (AL.CurrenJobBookingMode)
+                switch (AL.CurrentJobBookingMode)
                 {
                     case BookingMode.Partial:
                         // The job type is matched by its name containing "Setup", so any type
@@ -132,7 +132,7 @@ namespace NorreRio.Events
             {
                 var dateTimeNow = AL.ServerTime;
 
-                switch (AL.CurrenJobBookingMode)
+                switch (AL.CurrentJobBookingMode)
                 {
                     case BookingMode.Partial:
                         OnProcessCreatedJob();

@@ -41,7 +41,7 @@ namespace NorreRio.Events
                 // together, so the screen can show both.
                 Screen.SetListDataSource(AL.SerialBatchItems, AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
                 Screen.SetInformationTextBoxes(AL.SerialBatchPickerCurrentMaterial);
-                if (AL.CurrenJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
+                if (AL.CurrentJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
             }
             catch (Exception ex)
             {
@@ -67,7 +67,7 @@ namespace NorreRio.Events
         {
             try
             {
-                if (AL.CurrenJobBookingMode != BookingMode.View)
+                if (AL.CurrentJobBookingMode != BookingMode.View)
                 {
                     // A required quantity of 0 accepts any total, and that total is then stored as
                     // the required quantity.

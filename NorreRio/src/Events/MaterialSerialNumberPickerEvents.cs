@@ -40,7 +40,7 @@ namespace NorreRio.Events
                 // The required quantity is truncated to int before display, so a required quantity
                 // of 2.5 shows as 2. Each serial counts as one unit.
                 Screen.UpdateQuantityFields(AL.SerialBatchItems.Count, (int)AL.SerialBatchPickerCurrentMaterial.Quantity, AL.SerialBatchPickerCurrentMaterial.InventoryUoM);
-                if (AL.CurrenJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
+                if (AL.CurrentJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
                 Screen.SetListDataSource(AL.SerialBatchItems);
                 Screen.SetInformationTextBoxes(AL.SerialBatchPickerCurrentMaterial);
             }
@@ -129,7 +129,7 @@ namespace NorreRio.Events
         {
             try
             {
-                if (AL.CurrenJobBookingMode != BookingMode.View)
+                if (AL.CurrentJobBookingMode != BookingMode.View)
                 {
                     // A required quantity of 0 means "not fixed". Any number of serials is then
                     // accepted, and that count becomes the quantity. For example, with 0 required

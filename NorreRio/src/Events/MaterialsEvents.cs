@@ -43,7 +43,7 @@ namespace NorreRio.Events
             {
                 base.OnLoad();
 
-                if (AL.CurrenJobBookingMode == BookingMode.View)
+                if (AL.CurrentJobBookingMode == BookingMode.View)
                 {
                     Screen.DisableControlsInViewMode();
                 }
@@ -272,7 +272,7 @@ namespace NorreRio.Events
             {
                 // Every material must match its serial/batch quantity before confirming, except in
                 // view mode or when serial/batch entry is turned off.
-                if (AL.CurrenJobBookingMode != BookingMode.View && !AL.Configuration.SkipMaterialSerialBatchQuantitiesScreen)
+                if (AL.CurrentJobBookingMode != BookingMode.View && !AL.Configuration.SkipMaterialSerialBatchQuantitiesScreen)
                 {
                     foreach (var material in AL.CurrentJob.Materials)
                     {

@@ -45,7 +45,7 @@ namespace NorreRio.Events
                 Product = AL.SerialBatchPickerCurrentProduct;
                 ProductQuantity = AL.SerialBatchPickerCurrentProductQuantity;
                 UpdateQuantities();
-                if (AL.CurrenJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
+                if (AL.CurrentJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
                 Screen.SetListDataSource(Product.SerialBatchNumbers);
                 Screen.SetInformationTextBoxes(AL.CurrentJob);
             }
@@ -230,7 +230,7 @@ namespace NorreRio.Events
         {
             try
             {
-                if (AL.CurrenJobBookingMode != BookingMode.View)
+                if (AL.CurrentJobBookingMode != BookingMode.View)
                 {
                     decimal totalQuantity = 0;
 

@@ -54,7 +54,7 @@ namespace NorreRio.Events
 
                 // In view mode the screen is read-only, but the list is still filled so existing
                 // serials can be seen.
-                if (AL.CurrenJobBookingMode == BookingMode.View)
+                if (AL.CurrentJobBookingMode == BookingMode.View)
                     Screen.DisableControlsInViewMode();
 
                 Screen.SetListDataSource(Product.SerialBatchNumbers);
@@ -178,7 +178,7 @@ namespace NorreRio.Events
             try
             {
                 // View mode skips all checks and goes straight to booking.
-                if (AL.CurrenJobBookingMode != BookingMode.View)
+                if (AL.CurrentJobBookingMode != BookingMode.View)
                 {
                     var count = Product.SerialBatchNumbers.Count;
                     // Serials were scanned but the expected quantity is zero. A Yes/No question is

@@ -185,7 +185,7 @@ namespace NorreRio.Events
                     return;
                 }
                 // Stop and pause share the stop screen and differ only in booking mode.
-                AL.CurrenJobBookingMode            = BookingMode.Stop;
+                AL.CurrentJobBookingMode            = BookingMode.Stop;
                 AL.RunningJobsPostingDateTime = AL.ServerTime;
                 UI.NewStopJobScreen();
             }
@@ -205,7 +205,7 @@ namespace NorreRio.Events
                     return;
                 }
                 // Partial mode books a pause of the selected job.
-                AL.CurrenJobBookingMode            = BookingMode.Partial;
+                AL.CurrentJobBookingMode            = BookingMode.Partial;
                 AL.RunningJobsPostingDateTime = AL.ServerTime;
                 UI.NewStopJobScreen();
             }

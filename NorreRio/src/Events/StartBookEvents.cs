@@ -453,7 +453,7 @@ namespace NorreRio.Events
 
                     // Puts the app into Stop mode so the booking screen opened below completes a
                     // job rather than a partial booking.
-                    AL.CurrenJobBookingMode = BookingMode.Stop;
+                    AL.CurrentJobBookingMode = BookingMode.Stop;
                     AL.CurrentJobType = JobTypes.Job;
                     AL.RunningJobsPostingDateTime = AL.ServerTime;
 

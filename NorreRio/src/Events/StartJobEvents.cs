@@ -388,7 +388,7 @@ namespace NorreRio.Events
                     #endregion
 
                     // Create a new start job
-                    AL.CurrenJobBookingMode = BookingMode.Start;
+                    AL.CurrentJobBookingMode = BookingMode.Start;
                     // Mode, type and posting time are recorded on AL as the current booking's
                     // state before the job is built.
                     AL.CurrentJobType = JobTypes.Start;

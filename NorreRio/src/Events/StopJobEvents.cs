@@ -32,7 +32,7 @@ namespace NorreRio.Events
                 if (AL.CurrentJob == null)
                     AL.CurrentJob = new Job();
 
-                switch (AL.CurrenJobBookingMode)
+                switch (AL.CurrentJobBookingMode)
                 {
                     case BookingMode.Partial:
                         // A resource whose last job was a setup, or which has no last job, gets a
@@ -181,8 +181,8 @@ namespace NorreRio.Events
         {
             try
             {
-                if (AL.CurrenJobBookingMode == BookingMode.Partial || 
-                    AL.CurrenJobBookingMode == BookingMode.Stop)
+                if (AL.CurrentJobBookingMode == BookingMode.Partial || 
+                    AL.CurrentJobBookingMode == BookingMode.Stop)
                 {
                     // The warning's answer comes back through OnCancelAnswered, where only button
                     // 1 closes the screen.
@@ -209,7 +209,7 @@ namespace NorreRio.Events
                     return;
                 }
 
-                if (AL.CurrenJobBookingMode == BookingMode.View)
+                if (AL.CurrentJobBookingMode == BookingMode.View)
                 {
                     // View mode books with a null product quantity and without rebuilding the
                     // current job.
