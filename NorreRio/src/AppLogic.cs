@@ -456,7 +456,7 @@ namespace NorreRio
                 newJob.LaborEmpNum = Employee.EmpNumber;
             newJob.TimePerResource = resource.TimePerResUnit;
             newJob.ResourcePerTime = resource.ResUnitPerTime;
-            newJob.ResoureUoM = resource.UoM;
+            newJob.ResourceUoM = resource.UoM;
             newJob.IsFinished = isFinished;
             newJob.IsSimpleWorkTimeMode = Configuration.SimpleWorkTimeMode;
             return newJob;

@@ -99,7 +99,7 @@ namespace ServiceBroker
                 ProductCode = resource.MainProductCode, ProductName = resource.MainProductName,
                 ProductionOrderDocEntry = resource.ProductionOrderDocEntry, ProductionOrderDocNum = resource.ProductionOrderDocNum,
                 ProductionOrderLineNum = resource.LineNum, ProductionOrderResourceID = resource.ID,
-                TimePerResource = resource.TimePerResUnit, ResourcePerTime = resource.ResUnitPerTime, ResoureUoM = resource.UoM,
+                TimePerResource = resource.TimePerResUnit, ResourcePerTime = resource.ResUnitPerTime, ResourceUoM = resource.UoM,
                 ByProducts = new List<JobProduct>(), Materials = new List<JobMaterial>(),
                 UserFields = new JobUserFields { Names = new List<string>(), Values = new List<object>() }
             };

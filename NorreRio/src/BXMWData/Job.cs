@@ -34,7 +34,7 @@ namespace BXMWData
         public int LaborEmpNum { get; set; }
         public int TimePerResource { get; set; }
         public int ResourcePerTime { get; set; }
-        public string ResoureUoM { get; set; }
+        public string ResourceUoM { get; set; }
         public bool IsFinished { get; set; }
         public bool IsSimpleWorkTimeMode { get; set; }
         public decimal CompletionRatio { get; set; }

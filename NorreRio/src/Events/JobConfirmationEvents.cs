@@ -209,7 +209,7 @@ namespace NorreRio.Events
                     newAccountawareJob.ProductionOrderResourceID = currentJob.ProductionOrderResourceID;
                     newAccountawareJob.MachineCode = currentJob.MachineCode;
                     newAccountawareJob.LaborEmpNum = currentJob.LaborEmpNum;
-                    newAccountawareJob.ResoureUoM = currentJob.ResoureUoM;
+                    newAccountawareJob.ResourceUoM = currentJob.ResourceUoM;
 
                     using (var service = new MWService())
                     {
@@ -294,7 +294,7 @@ namespace NorreRio.Events
                 {
                     try
                     {
-                        return AL.CurrentJob.ResoureUoM;
+                        return AL.CurrentJob.ResourceUoM;
                     }
                     catch
                     {
