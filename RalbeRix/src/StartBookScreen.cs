@@ -143,7 +143,7 @@ namespace RalbeRix.Screens
             // Store resources and unknown types hide it.
             switch (resType)
             {
-                case ResourceTypes.FixedAsset:
+                case ResourceTypes.MachineCenter:
                     TextAsset.Visible = true;
                     TextAssetDetails.Visible = true;
                     TextAsset.Caption = ElmeBex.L.Machine;
@@ -153,7 +153,7 @@ namespace RalbeRix.Screens
                     TextAssetDetails.Visible = true;
                     TextAsset.Caption = ElmeBex.L.Labor;
                     break;
-                case ResourceTypes.None:
+                case ResourceTypes.General:
                 default:
                     TextAsset.Visible = false;
                     TextAssetDetails.Visible = false;

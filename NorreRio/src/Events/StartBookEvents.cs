@@ -196,7 +196,7 @@ namespace NorreRio.Events
                                         ScannedResource.LaborEmpNum = AvailableLabors[0].EmpNumber;
                                     }
                                     break;
-                                case ResourceTypes.FixedAsset:
+                                case ResourceTypes.MachineCenter:
                                     // Same rule as for labor: enable on a positive count,
                                     // auto-select the machine only when it is the single one.
                                     var assetCount = mwService.Instance.GetFixedAssetsCount(BLRequestCtx, operationCode).Value;
@@ -210,7 +210,7 @@ namespace NorreRio.Events
                                         ScannedResource.MachineCode = AvailableAssets[0].Code;
                                     }
                                     break;
-                                case ResourceTypes.None:
+                                case ResourceTypes.General:
                                 // Resources with no resource type still get EnableAssetField
                                 // called, with the type passed so the screen can decide what to
                                 // show.
@@ -248,7 +248,7 @@ namespace NorreRio.Events
 
                     switch (ScannedResource.ResourceType)
                     {
-                        case ResourceTypes.FixedAsset:
+                        case ResourceTypes.MachineCenter:
                             if (mwService.Instance.GetFixedAssetsCount(BLRequestCtx, ScannedResource.ID).Value <= 0)
                                 return;
 
@@ -319,7 +319,7 @@ namespace NorreRio.Events
                             var isFound = false;
                             switch (ScannedResource.ResourceType)
                             {
-                                case ResourceTypes.FixedAsset:
+                                case ResourceTypes.MachineCenter:
                                     if (AvailableAssets == null)
                                     {
                                         AvailableAssets = mwService.Instance.QueryFixedAssetsForResource(BLRequestCtx, ScannedResource.ID);
@@ -378,7 +378,7 @@ namespace NorreRio.Events
                                         ShowErrorMessage("PleaseSelectAValidAssetCodeFirst");
                                     }
                                     break;
-                                // Types other than FixedAsset and Labor accept any scanned code
+                                // Types other than MachineCenter and Labor accept any scanned code
                                 // without validation or feedback.
                                 default://If resource do not have either machine or operators, do not open any chooser. 
                                     break;
