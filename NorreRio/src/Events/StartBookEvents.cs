@@ -103,11 +103,11 @@ namespace NorreRio.Events
                     // code as its third part; for example "10-20-7" yields activity 7, while
                     // "10-20" yields -1. A non-numeric third part makes Convert.ToInt32 throw,
                     // which lands in the catch below.
-                    var isActivityCodeAppended = operationCode.Split('-').Count() > 2 ? Convert.ToInt32(operationCode.Split('-')[2]) : -1;
+                    var activityCode = operationCode.Split('-').Count() > 2 ? Convert.ToInt32(operationCode.Split('-')[2]) : -1;
                     // Only a positive third part counts as an activity; "10-20-0" keeps the full
                     // string as the operation code and stores 0 as the activity code.
-                    var isJobForActivityCode = operationCode.Split('-').Count() > 2 && isActivityCodeAppended > 0;
-                    if (isJobForActivityCode)
+                    var hasActivityCode = operationCode.Split('-').Count() > 2 && activityCode > 0;
+                    if (hasActivityCode)
                         operationCode = operationCode.Substring(0, operationCode.LastIndexOf('-'));
 
                     using (MWService mwService = new MWService())
@@ -118,26 +118,26 @@ namespace NorreRio.Events
                             // Captured before ScannedResource is cleared so the message can tell a
                             // missing operation apart from one that exists but has job booking
                             // disabled.
-                            var isResourceExists = ScannedResource != null;
+                            var resourceExists = ScannedResource != null;
                             ScannedResource = null;
                             Screen.FillResourceField(null);
                             Screen.FillAssetField(null);
                             Screen.FocusOnResourceField();
-                            if (isResourceExists)
+                            if (resourceExists)
                                 ShowErrorMessage("BookingOnResourceIsNotAllowed", operationCode);
                             else
                                 ShowErrorMessage("NoOperationFound", operationCode);
                         }
                         else
                         {
-                            if (isJobForActivityCode)
+                            if (hasActivityCode)
                             {
                                 // The check passes the full scanned string, activity suffix
                                 // included, together with the logged-in employee, while the
                                 // resource lookup above used the stripped code.
                                 if (!mwService.Instance.HasPrecreatedJob(BLRequestCtx, operationID, AL.Employee.EmpNumber).Value)
                                 {
-                                    ShowErrorMessage("NoActivityFoundForKey", isActivityCodeAppended);
+                                    ShowErrorMessage("NoActivityFoundForKey", activityCode);
                                     ScannedResource = null;
                                     Screen.FillResourceField(null);
                                     Screen.FillAssetField(null);
@@ -148,7 +148,7 @@ namespace NorreRio.Events
 
                             // Stored even when no activity was scanned, so the -1 or 0 here later
                             // makes OnBookHoursPressed treat the booking as a new activity.
-                            ScannedResource.ActivityCode = isActivityCodeAppended;
+                            ScannedResource.ActivityCode = activityCode;
                             Screen.FillResourceField(ScannedResource);
                             // A new operation starts with no asset or labor; a single choice is
                             // preselected below.
@@ -158,8 +158,8 @@ namespace NorreRio.Events
                             // Comment; without one, or with a null from GetJobByCode, the notes
                             // stay as they were.
                             Job job = null;
-                            if (isJobForActivityCode)
-                                job = mwService.Instance.GetJobByCode(BLRequestCtx, isActivityCodeAppended);
+                            if (hasActivityCode)
+                                job = mwService.Instance.GetJobByCode(BLRequestCtx, activityCode);
 
                             if (job != null)
                                 ScannedResource.Notes = job.Comment;
@@ -459,11 +459,11 @@ namespace NorreRio.Events
 
 		    // ActivityCode is -1 or 0 when no activity was scanned, and both mean a new job is
 		    // created.
-		    bool acivityNotExists = ScannedResource.ActivityCode <= 0;
-                    AL.CurrentJob = AL.CreateNewJob(ScannedResource, 0, 0, true, 0, 0, acivityNotExists, false);
+		    bool isNew = ScannedResource.ActivityCode <= 0;
+                    AL.CurrentJob = AL.CreateNewJob(ScannedResource, 0, 0, true, 0, 0, isNew, false);
                     AL.SelectedResource = ScannedResource;
 
-                    if (acivityNotExists)
+                    if (isNew)
                     {
                         var now = AL.ServerTime;
                         // A new job starts and ends at the current server time; the server clock

@@ -123,10 +123,10 @@ namespace NorreRio.Events
                     int activityCode = operationCode.Split('-').Count() > 2 ? Convert.ToInt32(operationCode.Split('-')[2]) : -1;
                     // Only a positive activity code counts. For "A-B-0" the flag is false and the
                     // code stays unstripped.
-                    bool startWithActivitySetuped = operationCode.Split('-').Count() > 2 && activityCode > 0;
+                    bool hasActivityCode = operationCode.Split('-').Count() > 2 && activityCode > 0;
 
                     // Drops the last dash part, so "A-B-7" is looked up as "A-B".
-                    if (startWithActivitySetuped)
+                    if (hasActivityCode)
                         operationCode = operationCode.Substring(0, operationCode.LastIndexOf('-'));
 
                     using (MWService ws = new MWService())
@@ -138,20 +138,20 @@ namespace NorreRio.Events
                         if (ScannedResource == null || !ScannedResource.IsJobBookingEnabled)
                         {
                             // True here means the operation exists but does not allow job booking.
-                            bool isScanFailed = (ScannedResource != null);
+                            bool resourceExists = (ScannedResource != null);
                             ScannedResource = null;
                             Screen.FillResourceField(null);
                             Screen.FillAssetField(null);
                             Screen.FocusOnResourceField();
 
-                            if (isScanFailed)
+                            if (resourceExists)
                                 ShowErrorMessage("BookingOnResourceIsNotAllowed", operationCode);
                             else
                                 ShowErrorMessage("NoOperationFound", operationCode);
                         }
                         else
                         {
-                            if (startWithActivitySetuped)
+                            if (hasActivityCode)
                             {
                                 // The pre-created activity must exist for this employee. The check
                                 // uses the full scanned ID, including the activity suffix.
@@ -168,7 +168,7 @@ namespace NorreRio.Events
                                 }
                             }
 
-                            // Stored even when it is -1. The start actions derive isPrecreated
+                            // Stored even when it is -1. The start actions derive isNew
                             // from this value.
                             ScannedResource.ActivityCode = activityCode;
 
@@ -182,7 +182,7 @@ namespace NorreRio.Events
                             // stay as they were.
                             Job activityJob = null;
 
-                            if (startWithActivitySetuped)
+                            if (hasActivityCode)
                                 activityJob = ws.Instance.GetJobByCode(BLRequestCtx, activityCode);
 
                             if (activityJob != null)
@@ -225,13 +225,13 @@ namespace NorreRio.Events
                                     break;
 
                                 case ResourceTypes.MachineCenter:
-                                    int fAssetCount = ws.Instance.GetFixedAssetsCount(BLRequestCtx, operationCode).Value;
-                                    if (fAssetCount > 0)
+                                    int assetCount = ws.Instance.GetFixedAssetsCount(BLRequestCtx, operationCode).Value;
+                                    if (assetCount > 0)
                                     {
                                         Screen.EnableAssetField(ScannedResource.ResourceType);
                                     }
 
-                                    if (fAssetCount == 1)
+                                    if (assetCount == 1)
                                     {
                                         AvailableAssets = ws.Instance.QueryFixedAssetsForResource(BLRequestCtx, operationCode);
                                         Screen.FillAssetField(AvailableAssets[0]);
@@ -299,17 +299,17 @@ namespace NorreRio.Events
                     // Splits server time into date and time of day. For example, 14:30 gives
                     // midnight of that day plus a TimeSpan of 14:30:00.
                     var serverDate = serverTime.Date;
-                    var serverHours = serverTime - serverDate;
+                    var serverTimeOfDay = serverTime - serverDate;
 
                     // True when the scan had no positive activity suffix, that is, ActivityCode is
                     // -1 or 0.
-                    bool isPrecreated = ScannedResource.ActivityCode <= 0;
-                    var newSetupJob = AL.CreateNewJob(ScannedResource, 0, 0, false, 0, 0, isPrecreated, false);
+                    bool isNew = ScannedResource.ActivityCode <= 0;
+                    var newSetupJob = AL.CreateNewJob(ScannedResource, 0, 0, false, 0, 0, isNew, false);
                     newSetupJob.JobType = JobTypes.Setup;
 
                     newSetupJob.ProductionOrderResourceID = ScannedResource.ID;
                     newSetupJob.Date = serverDate;
-                    newSetupJob.Time = serverHours;
+                    newSetupJob.Time = serverTimeOfDay;
 
                     // A returned ID that differs from the local one means a new job was created.
                     // An equal ID means an existing job was updated.
@@ -393,8 +393,8 @@ namespace NorreRio.Events
                     // state before the job is built.
                     AL.CurrentJobType = JobTypes.Start;
                     AL.RunningJobsPostingDateTime = AL.ServerTime;
-                    bool isPrecreated = ScannedResource.ActivityCode <= 0;
-                    AL.CurrentJob = AL.CreateNewJob(ScannedResource, 0.0m, 0.0m, true, 0.0m, 0.0m, isPrecreated, false);
+                    bool isNew = ScannedResource.ActivityCode <= 0;
+                    AL.CurrentJob = AL.CreateNewJob(ScannedResource, 0.0m, 0.0m, true, 0.0m, 0.0m, isNew, false);
                     // A start booking reports no completed quantity.
                     AL.CurrentJob.MainProduct.CompletedQuantity = 0;
 
@@ -508,7 +508,7 @@ namespace NorreRio.Events
 
                         if (!String.IsNullOrEmpty(assetCode))
                         {
-                            bool assetFind = false;
+                            bool assetFound = false;
 
                             switch (ScannedResource.ResourceType)
                             {
@@ -525,14 +525,14 @@ namespace NorreRio.Events
                                             SelectedAsset = asset;
                                             ScannedResource.MachineCode = asset.Code;
                                             Screen.FillAssetField(asset);
-                                            assetFind = true;
+                                            assetFound = true;
                                             break;
                                         }
                                     }
 
                                     // An unknown code blanks the field, puts focus back on it and
                                     // reports the error.
-                                    if (!assetFind)
+                                    if (!assetFound)
                                     {
                                         Screen.FillAssetField(null);
                                         Screen.FocusOnAssetField();
@@ -554,11 +554,11 @@ namespace NorreRio.Events
                                             SelectedLabor = labor;
                                             ScannedResource.LaborEmpNum = labor.EmpNumber;
                                             Screen.FillAssetField(labor);
-                                            assetFind = true;
+                                            assetFound = true;
                                             break;
                                         }
                                     }
-                                    if (!assetFind)
+                                    if (!assetFound)
                                     {
                                         Screen.FillAssetField(null);
                                         Screen.FocusOnAssetField();
