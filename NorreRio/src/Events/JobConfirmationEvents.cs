@@ -190,30 +190,30 @@ namespace NorreRio.Events
                 if (button == 1)
                 {
                     var currentJob = AL.CurrentJob;
-                    var newAccountawareJob = new Job();
+                    var laborJob = new Job();
                     var now = AL.ServerTime;
-                    newAccountawareJob.Date = now.Date;
+                    laborJob.Date = now.Date;
                     // Time holds the time of day as an offset from midnight. For example, 14:30:05
                     // gives 14:30:05 from the start of the day.
-                    newAccountawareJob.Time = now - now.Date;
-                    newAccountawareJob.EmployeeID = AL.Employee.EmpNumber;
-                    newAccountawareJob.IsNew = true;
-                    newAccountawareJob.JobType = JobTypes.Labor;
-                    newAccountawareJob.ResourceCode = currentJob.ResourceCode;
-                    newAccountawareJob.ResourceName = currentJob.ResourceName;
+                    laborJob.Time = now - now.Date;
+                    laborJob.EmployeeID = AL.Employee.EmpNumber;
+                    laborJob.IsNew = true;
+                    laborJob.JobType = JobTypes.Labor;
+                    laborJob.ResourceCode = currentJob.ResourceCode;
+                    laborJob.ResourceName = currentJob.ResourceName;
 
-                    newAccountawareJob.ProductCode = currentJob.ProductCode;
-                    newAccountawareJob.ProductionOrderDocEntry = currentJob.ProductionOrderDocEntry;
-                    newAccountawareJob.ProductionOrderDocNum = currentJob.ProductionOrderDocNum;
-                    newAccountawareJob.ProductionOrderLineNum = currentJob.ProductionOrderLineNum;
-                    newAccountawareJob.ProductionOrderResourceID = currentJob.ProductionOrderResourceID;
-                    newAccountawareJob.MachineCode = currentJob.MachineCode;
-                    newAccountawareJob.LaborEmpNum = currentJob.LaborEmpNum;
-                    newAccountawareJob.ResourceUoM = currentJob.ResourceUoM;
+                    laborJob.ProductCode = currentJob.ProductCode;
+                    laborJob.ProductionOrderDocEntry = currentJob.ProductionOrderDocEntry;
+                    laborJob.ProductionOrderDocNum = currentJob.ProductionOrderDocNum;
+                    laborJob.ProductionOrderLineNum = currentJob.ProductionOrderLineNum;
+                    laborJob.ProductionOrderResourceID = currentJob.ProductionOrderResourceID;
+                    laborJob.MachineCode = currentJob.MachineCode;
+                    laborJob.LaborEmpNum = currentJob.LaborEmpNum;
+                    laborJob.ResourceUoM = currentJob.ResourceUoM;
 
                     using (var service = new MWService())
                     {
-                        service.Instance.CreateOrUpdateJob(BLRequestCtx, newAccountawareJob);
+                        service.Instance.CreateOrUpdateJob(BLRequestCtx, laborJob);
                     }
 
                     UI.GoBackToScreen(CallerScreen);

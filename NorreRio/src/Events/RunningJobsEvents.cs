@@ -78,7 +78,7 @@ namespace NorreRio.Events
                 // start-job opens instead and the flag stays set.
                 if (AL.RunningJobsForceStopScreen)
                 {
-                    if (!OnHandleIfNoResourceOnActivate())
+                    if (!OpenStartJobIfNoRunningJobs())
                     {
                         AL.RunningJobsForceStopScreen = false;
                         UI.NewStopJobScreen();
@@ -96,7 +96,7 @@ namespace NorreRio.Events
                     }
                     Screen.SetListDataSource(AL.RunningJobsResources);
                     // An empty list sends the employee to start-job.
-                    OnHandleIfNoResourceOnActivate();
+                    OpenStartJobIfNoRunningJobs();
                 }
             }
             catch(Exception ex)
@@ -221,7 +221,7 @@ namespace NorreRio.Events
         /// <summary>
         /// Returns true when it navigated to start-job because no jobs are running.
         /// </summary>
-        private bool OnHandleIfNoResourceOnActivate()
+        private bool OpenStartJobIfNoRunningJobs()
         {
             if(AL.RunningJobsResources.Count == 0)
             {
