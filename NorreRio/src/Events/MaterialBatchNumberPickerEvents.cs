@@ -36,7 +36,7 @@ namespace NorreRio.Events
             try
             {
                 base.OnLoad();
-                Screen.UpdateQuantityFields(this.OnSelectedBatchItemsQuantity, AL.SerialBatchPickerCurrentMaterial.Quantity, AL.SerialBatchPickerCurrentMaterial.InventoryUoM);
+                Screen.UpdateQuantityFields(this.SelectedBatchesQuantity, AL.SerialBatchPickerCurrentMaterial.Quantity, AL.SerialBatchPickerCurrentMaterial.InventoryUoM);
                 // The picker's batch list and the material's existing batch lines are handed over
                 // together, so the screen can show both.
                 Screen.SetListDataSource(AL.SerialBatchItems, AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
@@ -71,32 +71,32 @@ namespace NorreRio.Events
                 {
                     // A required quantity of 0 accepts any total, and that total is then stored as
                     // the required quantity.
-                    if (this.OnSelectedBatchItemsQuantity != AL.SerialBatchPickerCurrentMaterial.Quantity && AL.SerialBatchPickerCurrentMaterial.Quantity != 0)
+                    if (this.SelectedBatchesQuantity != AL.SerialBatchPickerCurrentMaterial.Quantity && AL.SerialBatchPickerCurrentMaterial.Quantity != 0)
                     {
                         ShowErrorMessage("SerialBatchQuantityError", AL.SerialBatchPickerCurrentMaterial.ItemCode);
                         return;
                     }
-                    if (AL.SerialBatchPickerCurrentMaterial.Quantity == 0) AL.SerialBatchPickerCurrentMaterial.Quantity = this.OnSelectedBatchItemsQuantity;
+                    if (AL.SerialBatchPickerCurrentMaterial.Quantity == 0) AL.SerialBatchPickerCurrentMaterial.Quantity = this.SelectedBatchesQuantity;
 
                     List<BXMWData.JobSerialBatch> itemsToRemove = new List<BXMWData.JobSerialBatch>(AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
-                    Dictionary<string, BXMWData.JobSerialBatch> allManualItems = new Dictionary<string, BXMWData.JobSerialBatch>();
+                    Dictionary<string, BXMWData.JobSerialBatch> existingLinesByNumber = new Dictionary<string, BXMWData.JobSerialBatch>();
                     foreach (var item in AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers)
                     {
                         // Duplicate batch numbers among the existing lines make Dictionary.Add
                         // throw, which aborts processing.
-                        allManualItems.Add(item.SerialBatchNumber, item);
+                        existingLinesByNumber.Add(item.SerialBatchNumber, item);
                     }
                     // Batches with a selected quantity of 0 are skipped. Their existing lines stay
                     // in itemsToRemove and are deleted.
                     foreach (BXMWData.SerialBatchNumber item in AL.SerialBatchItems)
                         if (item.SelectedQuantity > 0)
                         {
-                            if (allManualItems.ContainsKey(item.Number))
+                            if (existingLinesByNumber.ContainsKey(item.Number))
                             {
-                                itemsToRemove.Remove(allManualItems[item.Number]);
+                                itemsToRemove.Remove(existingLinesByNumber[item.Number]);
                                 // An existing line keeps its identity and only gets the new
                                 // quantity, so it is not recreated as new.
-                                allManualItems[item.Number].Quantity = item.SelectedQuantity;
+                                existingLinesByNumber[item.Number].Quantity = item.SelectedQuantity;
                             }
                             else
                                 AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers.Add(new BXMWData.JobSerialBatch { IsNew = true, Quantity = item.SelectedQuantity, IsSerial = false, SerialBatchNumber = item.Number });
@@ -119,13 +119,13 @@ namespace NorreRio.Events
             try
             {
                 if (string.IsNullOrEmpty(batchNumber)) return;
-                foreach (BXMWData.SerialBatchNumber serialEntity in AL.SerialBatchItems)
+                foreach (BXMWData.SerialBatchNumber batch in AL.SerialBatchItems)
                 {
                     // The comparison is exact and case-sensitive. Unlike the serial picker, an
                     // unknown batch is rejected and not looked up on the server.
-                    if (serialEntity.Number == batchNumber)
+                    if (batch.Number == batchNumber)
                     {
-                        Screen.SelectSerialBatchItem(serialEntity);                        
+                        Screen.SelectSerialBatchItem(batch);                        
                         Screen.ClearBatchNumberField();
                         Screen.ClearBatchQuantityField();
                         // Focus moves to the quantity field so the next entry applies to the batch
@@ -148,7 +148,7 @@ namespace NorreRio.Events
         /// <summary>
         /// Sum of SelectedQuantity over all picker batches. It is recomputed on every read.
         /// </summary>
-        private decimal OnSelectedBatchItemsQuantity
+        private decimal SelectedBatchesQuantity
         {
             get
             {
@@ -224,10 +224,10 @@ namespace NorreRio.Events
                 if (AL.SelectedSerialBatchItem.SelectedQuantity < 0) AL.SelectedSerialBatchItem.SelectedQuantity = 0;
                 // The selection is captured before the list is rebound, so it can be selected
                 // again afterwards.
-                BXMWData.SerialBatchNumber bn = AL.SelectedSerialBatchItem;
-                Screen.UpdateQuantityFields(this.OnSelectedBatchItemsQuantity, AL.SerialBatchPickerCurrentMaterial.Quantity, AL.SerialBatchPickerCurrentMaterial.InventoryUoM);
+                BXMWData.SerialBatchNumber selectedBatch = AL.SelectedSerialBatchItem;
+                Screen.UpdateQuantityFields(this.SelectedBatchesQuantity, AL.SerialBatchPickerCurrentMaterial.Quantity, AL.SerialBatchPickerCurrentMaterial.InventoryUoM);
                 Screen.SetListDataSource(AL.SerialBatchItems, AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
-                Screen.SelectSerialBatchItem(bn);
+                Screen.SelectSerialBatchItem(selectedBatch);
                 Screen.ClearBatchQuantityField();
                 Screen.FocusOnBatchNumberField();
             }

@@ -145,21 +145,21 @@ namespace NorreRio.Events
                     // picked list is then unmarked, so only the lines the user deleted are removed
                     // at the end.
                     List<BXMWData.JobSerialBatch> itemsToRemove = new List<BXMWData.JobSerialBatch>(AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers);
-                    Dictionary<string, BXMWData.JobSerialBatch> allManualItems = new Dictionary<string, BXMWData.JobSerialBatch>();
+                    Dictionary<string, BXMWData.JobSerialBatch> existingLinesByNumber = new Dictionary<string, BXMWData.JobSerialBatch>();
                     foreach (var item in AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers)
                     {
                         // Dictionary.Add throws on a duplicate number. Existing lines must
                         // therefore carry distinct SerialBatchNumber values, or the whole process
                         // ends in the exception handler.
-                        allManualItems.Add(item.SerialBatchNumber, item);
+                        existingLinesByNumber.Add(item.SerialBatchNumber, item);
                     }
                     foreach (var item in AL.SerialBatchItems)
                     {
                         // This lookup is case-sensitive, unlike the scan match. A serial that
                         // differs only in case from an existing line is added as a new line.
-                        if (allManualItems.ContainsKey(item.Number))
+                        if (existingLinesByNumber.ContainsKey(item.Number))
                         {
-                            itemsToRemove.Remove(allManualItems[item.Number]);
+                            itemsToRemove.Remove(existingLinesByNumber[item.Number]);
                         }
                         else
                         {

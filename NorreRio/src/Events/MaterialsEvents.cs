@@ -193,20 +193,20 @@ namespace NorreRio.Events
                 {
                     AL.SerialBatchItems = service.Instance.QueryBatchNumbersForItem(BLRequestCtx, AL.SerialBatchPickerCurrentMaterial.ItemCode, AL.SerialBatchPickerCurrentMaterial.WarehouseCode);
                     //Get all existing batch numbers to update with current quantity and set selected quantity
-                    var dict = new Dictionary<string, SerialBatchNumber>();
+                    var batchesByNumber = new Dictionary<string, SerialBatchNumber>();
                     // Dictionary.Add throws if the service returns the same batch number twice.
                     // The exception ends up in the caller's handler.
                     foreach (var item in AL.SerialBatchItems)
                     {
-                        dict.Add(item.Number, item);
+                        batchesByNumber.Add(item.Number, item);
                     }
                     foreach (var jobBatchNumber in AL.SerialBatchPickerCurrentMaterial.SerialBatchNumbers)
                     {
                         // Batches already on the job are given their booked quantity as the
                         // preselected amount. Job batches that the service does not return are
                         // ignored.
-                        if (dict.ContainsKey(jobBatchNumber.SerialBatchNumber))
-                            dict[jobBatchNumber.SerialBatchNumber].SelectedQuantity = jobBatchNumber.Quantity;
+                        if (batchesByNumber.ContainsKey(jobBatchNumber.SerialBatchNumber))
+                            batchesByNumber[jobBatchNumber.SerialBatchNumber].SelectedQuantity = jobBatchNumber.Quantity;
                     }
                     UI.NewMaterialBatchNumberPickerScreen();
                 }

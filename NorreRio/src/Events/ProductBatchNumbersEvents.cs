@@ -91,11 +91,11 @@ namespace NorreRio.Events
                 if (string.IsNullOrEmpty(batchNumber)) return;
                 // Scanning a number that already exists only selects it, so repeated scans never
                 // create duplicate lines.
-                foreach (BXMWData.JobSerialBatch serialEntity in Product.SerialBatchNumbers)
-                    if (serialEntity.SerialBatchNumber == batchNumber)
+                foreach (BXMWData.JobSerialBatch batch in Product.SerialBatchNumbers)
+                    if (batch.SerialBatchNumber == batchNumber)
                     {
                         Screen.ClearBatchNumberField();
-                        Screen.SelectSerialBatchItem(serialEntity);
+                        Screen.SelectSerialBatchItem(batch);
                         Screen.FocusOnBatchNumberField();
                         return;
                     }

@@ -106,14 +106,14 @@ namespace NorreRio.Events
                 }
 
                 // A new serial always has quantity 1, so the list count is the serial quantity.
-                var newJobSerialBatches = new JobSerialBatch();
-                newJobSerialBatches.IsNew = true;
-                newJobSerialBatches.IsSerial = true;
-                newJobSerialBatches.Quantity = 1;
-                newJobSerialBatches.SerialBatchNumber = serialNumber;
+                var newSerial = new JobSerialBatch();
+                newSerial.IsNew = true;
+                newSerial.IsSerial = true;
+                newSerial.Quantity = 1;
+                newSerial.SerialBatchNumber = serialNumber;
 
-                Product.SerialBatchNumbers.Add(newJobSerialBatches);
-                Screen.AddSerialNumberItem(newJobSerialBatches);
+                Product.SerialBatchNumbers.Add(newSerial);
+                Screen.AddSerialNumberItem(newSerial);
 
                 Screen.ClearSerialNumberField();
                 Screen.FocusOnSerialNumberField();
