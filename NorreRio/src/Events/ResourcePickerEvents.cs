@@ -79,7 +79,7 @@ namespace NorreRio.Events
 
         // Retrieves an updated set of ProductionOrderResource from Service
         // and refreshes the entire UI
-        private void RefreshResources(bool filterResult)
+        private void RefreshResources(bool applyFilter)
         {
             // Reloads from the service every time, so the picker always shows current resources.
             using (var service = new MWService())
@@ -91,7 +91,7 @@ namespace NorreRio.Events
 
             // On first load the list is shown unfiltered, even if a filter string was passed in at
             // setup.
-            if (filterResult)
+            if (applyFilter)
                 FilterResources();
         }
 
@@ -116,22 +116,23 @@ namespace NorreRio.Events
         }
 
         /// <summary>
-        /// Joins every non-null public property value, each with the divisor in front. The divisor
-        /// keeps one value's end and the next value's start from joining into a false match.
+        /// Joins every non-null public property value, each with the separator in front. The
+        /// separator keeps one value's end and the next value's start from joining into a false
+        /// match.
         /// </summary>
         private string GetProductionOrderResourceString(ProductionOrderResource resource)
         {
             PropertyInfo[] properties = resource.GetType().GetProperties();
-            string divisor = "@@@";
-            string str = "";
+            string separator = "@@@";
+            string text = "";
             foreach ( PropertyInfo property in properties)
             {
                 if (property.GetValue(resource, null) != null)
                 {
-                    str += divisor + property.GetValue(resource, null).ToString();
+                    text += separator + property.GetValue(resource, null).ToString();
                 }
             }
-            return str;
+            return text;
         }
 
         private void SaveFilters(bool today, bool myJobs, bool myTasks)
