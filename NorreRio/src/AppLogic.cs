@@ -505,7 +505,7 @@ namespace NorreRio
             }
         }
         #endregion
-        #region ICustomServiceNotification
+        #region IBLServerNotification Members
         public void Quit()
         {
             using (MWService MW = new MWService())
@@ -515,7 +515,7 @@ namespace NorreRio
         }
         #endregion
     }
-    #region BLServicesFactory as 'class' for SOAP URL
+    #region BLServicesFactory
     /// <summary>
     /// Builds services and request contexts from the server configuration. Demo mode yields no
     /// service.

@@ -252,7 +252,7 @@ namespace NorreRio.Events
             }
         }
 
-        #region Properties for json settings
+        #region Summary properties
 
             /// <summary>
             /// The summary properties below return 0 or an empty string if any value along the way

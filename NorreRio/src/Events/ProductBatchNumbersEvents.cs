@@ -312,9 +312,9 @@ namespace NorreRio.Events
             {
                 switch (button)
                 {
-                    case 0: //Yes
+                    case 0:
                         break;
-                    case 1: //No
+                    case 1: //Yes
                         // The sum of the lines' quantities becomes the new quantity.
                         decimal qty = 0;
                         foreach (var item in Product.SerialBatchNumbers) qty += item.Quantity;

@@ -31,7 +31,7 @@ namespace NorreRio.Events
 
         #region IStartBookEvents Members
 
-        #region IScreenEvents Members
+        #region EventsBase methods
 
         public override void OnLoad()
         {

@@ -18,7 +18,7 @@ namespace NorreRio.Events
 
         #region IStopJobEvents Members
 
-        #region IScreenEvents Members
+        #region EventsBase methods
 
         public override void OnLoad()
         {
