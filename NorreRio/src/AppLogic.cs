@@ -462,19 +462,17 @@ namespace NorreRio
             return newJob;
         }
         /// <summary>
-        /// Every read is a network round trip. The local time is only an initial value, because a
-        /// failed call throws rather than falling back.
+        /// Every read is a network round trip. A failed call throws rather than falling back to the
+        /// local time.
         /// </summary>
         internal DateTime ServerTime
         {
             get
             {
-                DateTime serverTime = DateTime.Now;
                 using (MWService MW = new MWService())
                 {
-                    serverTime = MW.Instance.GetServerTime(this.BLRequestCtx).Value;
+                    return MW.Instance.GetServerTime(this.BLRequestCtx).Value;
                 }
-                return serverTime;
             }
         }
         #endregion
@@ -488,12 +486,10 @@ namespace NorreRio
         }
         UserQueryResults ICustomServiceFunctions.ExecuteUserQuery(UserQueryRequest uqparams)
         {
-            UserQueryResults result = null;
             using (MWService MW = new MWService())
             {
-                result = MW.Instance.Customization_ExecuteUserQuery(BLRequestCtx, uqparams);
+                return MW.Instance.Customization_ExecuteUserQuery(BLRequestCtx, uqparams);
             }
-            return result;
         }
         #endregion
         #region ICustomServicePrinting Members
@@ -510,7 +506,7 @@ namespace NorreRio
         {
             using (MWService MW = new MWService())
             {
-                bool result = MW.Instance.Quit(BLRequestCtx);
+                MW.Instance.Quit(BLRequestCtx);
             }
         }
         #endregion
@@ -542,8 +538,7 @@ namespace NorreRio
         /// </summary>
         public static BLServicesBaseInterfaces.BLRequestContext GetRequestContext(BLServicesBaseInterfaces.BLServerConfiguration serverConfig)
         {
-            BLServicesBaseInterfaces.BLRequestContext result = new BLServicesBaseInterfaces.BLRequestContext();
-            return result;
+            return new BLServicesBaseInterfaces.BLRequestContext();
         }
         public static void Reset()
         {

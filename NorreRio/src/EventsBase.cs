@@ -15,8 +15,7 @@ namespace NorreRio
         public IBXMWScreenBase Screen { get; private set; }
         #region Construction
         /// <summary>
-        /// Screen must implement IMScreenServices. Construction errors go to the UI handler instead
-        /// of propagating.
+        /// Construction errors go to the UI handler instead of propagating.
         /// </summary>
         public EventsBase(IBXMWScreenBase screen)
         {
@@ -25,13 +24,13 @@ namespace NorreRio
                 this.Screen = screen;
                 if (TimeOutEnabled)
                 {
-                    ((AppLogicBaseInterfaces.IMScreenServices)Screen).IdleTimeoutInSeconds = AL.Configuration.GlobalIdleTimeout;
-                    ((AppLogicBaseInterfaces.IMScreenServices)Screen).ScreenTimeoutInSeconds = AL.Configuration.GlobalScreenTimeout;
+                    Screen.IdleTimeoutInSeconds = AL.Configuration.GlobalIdleTimeout;
+                    Screen.ScreenTimeoutInSeconds = AL.Configuration.GlobalScreenTimeout;
                 }
                 else
                 {
-                    ((AppLogicBaseInterfaces.IMScreenServices)Screen).IdleTimeoutInSeconds = 0;
-                    ((AppLogicBaseInterfaces.IMScreenServices)Screen).ScreenTimeoutInSeconds = 0;
+                    Screen.IdleTimeoutInSeconds = 0;
+                    Screen.ScreenTimeoutInSeconds = 0;
                 }
             }
             catch (Exception ex)

@@ -134,8 +134,7 @@ namespace NorreRio.Events
         /// </summary>
         private void UpdateQuantities()
         {
-            var serialNmbCount = Product.SerialBatchNumbers.Count;
-            Screen.UpdateQuantityFields(serialNmbCount, (int)ProductQuantity, Product.InventoryUoM);
+            Screen.UpdateQuantityFields(Product.SerialBatchNumbers.Count, (int)ProductQuantity, Product.InventoryUoM);
         }
 
         public void OnSelectedSerialNumberChanged(JobSerialBatch serialItem)

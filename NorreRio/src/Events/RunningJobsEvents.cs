@@ -113,11 +113,8 @@ namespace NorreRio.Events
                 // ignored without a message.
                 if (!String.IsNullOrEmpty(resourceID))
                 {
-                    int index = -1;
-
                     foreach(ProductionOrderResource resource in AL.RunningJobsResources)
                     {
-                        ++index;
                         if (resource.ID == resourceID)
                         {
                             Screen.SelectResource(resource);

@@ -397,7 +397,7 @@ namespace NorreRio.Events
         {
             try
             {
-                UI.NewResourcePickerScreen(Screen, ScannedResource == null ? null : ScannedResource, "");
+                UI.NewResourcePickerScreen(Screen, ScannedResource, "");
             }
             catch (Exception exp)
             {

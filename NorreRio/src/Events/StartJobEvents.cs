@@ -588,7 +588,7 @@ namespace NorreRio.Events
             {
                 // Opens the picker with the current operation, or null, and an empty filter. The
                 // pick comes back to this screen.
-                UI.NewResourcePickerScreen(Screen, ScannedResource == null ? null : ScannedResource, "");
+                UI.NewResourcePickerScreen(Screen, ScannedResource, "");
             }
             catch (Exception ex)
             {
