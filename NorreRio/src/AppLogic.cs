@@ -161,10 +161,7 @@ namespace NorreRio
         internal IStartBookScreen StartBookScreen { get; set; }
         internal bool RunningJobsForceStopScreen { get; set; }
         internal bool StartJobScreenComesFromRunningJobs { get; set; }
-        /// <summary>
-        /// The name is misspelled, but callers depend on it as it stands.
-        /// </summary>
-        internal BookingMode CurrenJobBookingMode { get; set; }
+        internal BookingMode CurrentJobBookingMode { get; set; }
         internal DateTime RunningJobsPostingDateTime { get; set; }
         [CustomExposedProperty("CurrentJob")]
         public BXMWData.Job CurrentJob { get; set; }
@@ -204,7 +201,7 @@ namespace NorreRio
         {
             return new Events.StartJobEvents(screen);
         }
-        public NorreRio.EventInterfaces.IStopJobEvents GetStopJobSEvents(NorreRio.Screens.IStopJobScreen screen)
+        public NorreRio.EventInterfaces.IStopJobEvents GetStopJobEvents(NorreRio.Screens.IStopJobScreen screen)
         {
             return new Events.StopJobEvents(screen);
         }
@@ -459,25 +456,23 @@ namespace NorreRio
                 newJob.LaborEmpNum = Employee.EmpNumber;
             newJob.TimePerResource = resource.TimePerResUnit;
             newJob.ResourcePerTime = resource.ResUnitPerTime;
-            newJob.ResoureUoM = resource.UoM;
+            newJob.ResourceUoM = resource.UoM;
             newJob.IsFinished = isFinished;
             newJob.IsSimpleWorkTimeMode = Configuration.SimpleWorkTimeMode;
             return newJob;
         }
         /// <summary>
-        /// Every read is a network round trip. The local time is only an initial value, because a
-        /// failed call throws rather than falling back.
+        /// Every read is a network round trip. A failed call throws rather than falling back to the
+        /// local time.
         /// </summary>
         internal DateTime ServerTime
         {
             get
             {
-                DateTime serverTime = DateTime.Now;
                 using (MWService MW = new MWService())
                 {
-                    serverTime = MW.Instance.GetServerTime(this.BLRequestCtx).Value;
+                    return MW.Instance.GetServerTime(this.BLRequestCtx).Value;
                 }
-                return serverTime;
             }
         }
         #endregion
@@ -491,12 +486,10 @@ namespace NorreRio
         }
         UserQueryResults ICustomServiceFunctions.ExecuteUserQuery(UserQueryRequest uqparams)
         {
-            UserQueryResults result = null;
             using (MWService MW = new MWService())
             {
-                result = MW.Instance.Customization_ExecuteUserQuery(BLRequestCtx, uqparams);
+                return MW.Instance.Customization_ExecuteUserQuery(BLRequestCtx, uqparams);
             }
-            return result;
         }
         #endregion
         #region ICustomServicePrinting Members
@@ -508,17 +501,17 @@ namespace NorreRio
             }
         }
         #endregion
-        #region ICustomServiceNotification
+        #region IBLServerNotification Members
         public void Quit()
         {
             using (MWService MW = new MWService())
             {
-                bool result = MW.Instance.Quit(BLRequestCtx);
+                MW.Instance.Quit(BLRequestCtx);
             }
         }
         #endregion
     }
-    #region BLServicesFactory as 'class' for SOAP URL
+    #region BLServicesFactory
     /// <summary>
     /// Builds services and request contexts from the server configuration. Demo mode yields no
     /// service.
@@ -545,8 +538,7 @@ namespace NorreRio
         /// </summary>
         public static BLServicesBaseInterfaces.BLRequestContext GetRequestContext(BLServicesBaseInterfaces.BLServerConfiguration serverConfig)
         {
-            BLServicesBaseInterfaces.BLRequestContext result = new BLServicesBaseInterfaces.BLRequestContext();
-            return result;
+            return new BLServicesBaseInterfaces.BLRequestContext();
         }
         public static void Reset()
         {

@@ -45,7 +45,7 @@ namespace NorreRio.Events
                 Product = AL.SerialBatchPickerCurrentProduct;
                 ProductQuantity = AL.SerialBatchPickerCurrentProductQuantity;
                 UpdateQuantities();
-                if (AL.CurrenJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
+                if (AL.CurrentJobBookingMode == BookingMode.View) Screen.DisableControlsInViewMode();
                 Screen.SetListDataSource(Product.SerialBatchNumbers);
                 Screen.SetInformationTextBoxes(AL.CurrentJob);
             }
@@ -91,11 +91,11 @@ namespace NorreRio.Events
                 if (string.IsNullOrEmpty(batchNumber)) return;
                 // Scanning a number that already exists only selects it, so repeated scans never
                 // create duplicate lines.
-                foreach (BXMWData.JobSerialBatch serialEntity in Product.SerialBatchNumbers)
-                    if (serialEntity.SerialBatchNumber == batchNumber)
+                foreach (BXMWData.JobSerialBatch batch in Product.SerialBatchNumbers)
+                    if (batch.SerialBatchNumber == batchNumber)
                     {
                         Screen.ClearBatchNumberField();
-                        Screen.SelectSerialBatchItem(serialEntity);
+                        Screen.SelectSerialBatchItem(batch);
                         Screen.FocusOnBatchNumberField();
                         return;
                     }
@@ -230,7 +230,7 @@ namespace NorreRio.Events
         {
             try
             {
-                if (AL.CurrenJobBookingMode != BookingMode.View)
+                if (AL.CurrentJobBookingMode != BookingMode.View)
                 {
                     decimal totalQuantity = 0;
 
@@ -312,9 +312,9 @@ namespace NorreRio.Events
             {
                 switch (button)
                 {
-                    case 0: //Yes
+                    case 0:
                         break;
-                    case 1: //No
+                    case 1: //Yes
                         // The sum of the lines' quantities becomes the new quantity.
                         decimal qty = 0;
                         foreach (var item in Product.SerialBatchNumbers) qty += item.Quantity;

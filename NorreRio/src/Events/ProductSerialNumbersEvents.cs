@@ -54,7 +54,7 @@ namespace NorreRio.Events
 
                 // In view mode the screen is read-only, but the list is still filled so existing
                 // serials can be seen.
-                if (AL.CurrenJobBookingMode == BookingMode.View)
+                if (AL.CurrentJobBookingMode == BookingMode.View)
                     Screen.DisableControlsInViewMode();
 
                 Screen.SetListDataSource(Product.SerialBatchNumbers);
@@ -106,14 +106,14 @@ namespace NorreRio.Events
                 }
 
                 // A new serial always has quantity 1, so the list count is the serial quantity.
-                var newJobSerialBatches = new JobSerialBatch();
-                newJobSerialBatches.IsNew = true;
-                newJobSerialBatches.IsSerial = true;
-                newJobSerialBatches.Quantity = 1;
-                newJobSerialBatches.SerialBatchNumber = serialNumber;
+                var newSerial = new JobSerialBatch();
+                newSerial.IsNew = true;
+                newSerial.IsSerial = true;
+                newSerial.Quantity = 1;
+                newSerial.SerialBatchNumber = serialNumber;
 
-                Product.SerialBatchNumbers.Add(newJobSerialBatches);
-                Screen.AddSerialNumberItem(newJobSerialBatches);
+                Product.SerialBatchNumbers.Add(newSerial);
+                Screen.AddSerialNumberItem(newSerial);
 
                 Screen.ClearSerialNumberField();
                 Screen.FocusOnSerialNumberField();
@@ -134,8 +134,7 @@ namespace NorreRio.Events
         /// </summary>
         private void UpdateQuantities()
         {
-            var serialNmbCount = Product.SerialBatchNumbers.Count;
-            Screen.UpdateQuantityFields(serialNmbCount, (int)ProductQuantity, Product.InventoryUoM);
+            Screen.UpdateQuantityFields(Product.SerialBatchNumbers.Count, (int)ProductQuantity, Product.InventoryUoM);
         }
 
         public void OnSelectedSerialNumberChanged(JobSerialBatch serialItem)
@@ -178,7 +177,7 @@ namespace NorreRio.Events
             try
             {
                 // View mode skips all checks and goes straight to booking.
-                if (AL.CurrenJobBookingMode != BookingMode.View)
+                if (AL.CurrentJobBookingMode != BookingMode.View)
                 {
                     var count = Product.SerialBatchNumbers.Count;
                     // Serials were scanned but the expected quantity is zero. A Yes/No question is

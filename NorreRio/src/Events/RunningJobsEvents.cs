@@ -78,7 +78,7 @@ namespace NorreRio.Events
                 // start-job opens instead and the flag stays set.
                 if (AL.RunningJobsForceStopScreen)
                 {
-                    if (!OnHandleIfNoResourceOnActivate())
+                    if (!OpenStartJobIfNoRunningJobs())
                     {
                         AL.RunningJobsForceStopScreen = false;
                         UI.NewStopJobScreen();
@@ -96,7 +96,7 @@ namespace NorreRio.Events
                     }
                     Screen.SetListDataSource(AL.RunningJobsResources);
                     // An empty list sends the employee to start-job.
-                    OnHandleIfNoResourceOnActivate();
+                    OpenStartJobIfNoRunningJobs();
                 }
             }
             catch(Exception ex)
@@ -113,11 +113,8 @@ namespace NorreRio.Events
                 // ignored without a message.
                 if (!String.IsNullOrEmpty(resourceID))
                 {
-                    int index = -1;
-
                     foreach(ProductionOrderResource resource in AL.RunningJobsResources)
                     {
-                        ++index;
                         if (resource.ID == resourceID)
                         {
                             Screen.SelectResource(resource);
@@ -185,7 +182,7 @@ namespace NorreRio.Events
                     return;
                 }
                 // Stop and pause share the stop screen and differ only in booking mode.
-                AL.CurrenJobBookingMode            = BookingMode.Stop;
+                AL.CurrentJobBookingMode            = BookingMode.Stop;
                 AL.RunningJobsPostingDateTime = AL.ServerTime;
                 UI.NewStopJobScreen();
             }
@@ -205,7 +202,7 @@ namespace NorreRio.Events
                     return;
                 }
                 // Partial mode books a pause of the selected job.
-                AL.CurrenJobBookingMode            = BookingMode.Partial;
+                AL.CurrentJobBookingMode            = BookingMode.Partial;
                 AL.RunningJobsPostingDateTime = AL.ServerTime;
                 UI.NewStopJobScreen();
             }
@@ -221,7 +218,7 @@ namespace NorreRio.Events
         /// <summary>
         /// Returns true when it navigated to start-job because no jobs are running.
         /// </summary>
-        private bool OnHandleIfNoResourceOnActivate()
+        private bool OpenStartJobIfNoRunningJobs()
         {
             if(AL.RunningJobsResources.Count == 0)
             {

@@ -31,7 +31,7 @@ namespace NorreRio.Events
 
         #region IStartBookEvents Members
 
-        #region IScreenEvents Members
+        #region EventsBase methods
 
         public override void OnLoad()
         {
@@ -103,11 +103,11 @@ namespace NorreRio.Events
                     // code as its third part; for example "10-20-7" yields activity 7, while
                     // "10-20" yields -1. A non-numeric third part makes Convert.ToInt32 throw,
                     // which lands in the catch below.
-                    var isActivityCodeAppended = operationCode.Split('-').Count() > 2 ? Convert.ToInt32(operationCode.Split('-')[2]) : -1;
+                    var activityCode = operationCode.Split('-').Count() > 2 ? Convert.ToInt32(operationCode.Split('-')[2]) : -1;
                     // Only a positive third part counts as an activity; "10-20-0" keeps the full
                     // string as the operation code and stores 0 as the activity code.
-                    var isJobForActivityCode = operationCode.Split('-').Count() > 2 && isActivityCodeAppended > 0;
-                    if (isJobForActivityCode)
+                    var hasActivityCode = operationCode.Split('-').Count() > 2 && activityCode > 0;
+                    if (hasActivityCode)
                         operationCode = operationCode.Substring(0, operationCode.LastIndexOf('-'));
 
                     using (MWService mwService = new MWService())
@@ -118,26 +118,26 @@ namespace NorreRio.Events
                             // Captured before ScannedResource is cleared so the message can tell a
                             // missing operation apart from one that exists but has job booking
                             // disabled.
-                            var isResourceExists = ScannedResource != null;
+                            var resourceExists = ScannedResource != null;
                             ScannedResource = null;
                             Screen.FillResourceField(null);
                             Screen.FillAssetField(null);
                             Screen.FocusOnResourceField();
-                            if (isResourceExists)
+                            if (resourceExists)
                                 ShowErrorMessage("BookingOnResourceIsNotAllowed", operationCode);
                             else
                                 ShowErrorMessage("NoOperationFound", operationCode);
                         }
                         else
                         {
-                            if (isJobForActivityCode)
+                            if (hasActivityCode)
                             {
                                 // The check passes the full scanned string, activity suffix
                                 // included, together with the logged-in employee, while the
                                 // resource lookup above used the stripped code.
                                 if (!mwService.Instance.HasPrecreatedJob(BLRequestCtx, operationID, AL.Employee.EmpNumber).Value)
                                 {
-                                    ShowErrorMessage("NoActivityFoundForKey", isActivityCodeAppended);
+                                    ShowErrorMessage("NoActivityFoundForKey", activityCode);
                                     ScannedResource = null;
                                     Screen.FillResourceField(null);
                                     Screen.FillAssetField(null);
@@ -148,7 +148,7 @@ namespace NorreRio.Events
 
                             // Stored even when no activity was scanned, so the -1 or 0 here later
                             // makes OnBookHoursPressed treat the booking as a new activity.
-                            ScannedResource.ActivityCode = isActivityCodeAppended;
+                            ScannedResource.ActivityCode = activityCode;
                             Screen.FillResourceField(ScannedResource);
                             // A new operation starts with no asset or labor; a single choice is
                             // preselected below.
@@ -158,8 +158,8 @@ namespace NorreRio.Events
                             // Comment; without one, or with a null from GetJobByCode, the notes
                             // stay as they were.
                             Job job = null;
-                            if (isJobForActivityCode)
-                                job = mwService.Instance.GetJobByCode(BLRequestCtx, isActivityCodeAppended);
+                            if (hasActivityCode)
+                                job = mwService.Instance.GetJobByCode(BLRequestCtx, activityCode);
 
                             if (job != null)
                                 ScannedResource.Notes = job.Comment;
@@ -196,7 +196,7 @@ namespace NorreRio.Events
                                         ScannedResource.LaborEmpNum = AvailableLabors[0].EmpNumber;
                                     }
                                     break;
-                                case ResourceTypes.FixedAsset:
+                                case ResourceTypes.MachineCenter:
                                     // Same rule as for labor: enable on a positive count,
                                     // auto-select the machine only when it is the single one.
                                     var assetCount = mwService.Instance.GetFixedAssetsCount(BLRequestCtx, operationCode).Value;
@@ -210,7 +210,7 @@ namespace NorreRio.Events
                                         ScannedResource.MachineCode = AvailableAssets[0].Code;
                                     }
                                     break;
-                                case ResourceTypes.None:
+                                case ResourceTypes.General:
                                 // Resources with no resource type still get EnableAssetField
                                 // called, with the type passed so the screen can decide what to
                                 // show.
@@ -248,7 +248,7 @@ namespace NorreRio.Events
 
                     switch (ScannedResource.ResourceType)
                     {
-                        case ResourceTypes.FixedAsset:
+                        case ResourceTypes.MachineCenter:
                             if (mwService.Instance.GetFixedAssetsCount(BLRequestCtx, ScannedResource.ID).Value <= 0)
                                 return;
 
@@ -319,7 +319,7 @@ namespace NorreRio.Events
                             var isFound = false;
                             switch (ScannedResource.ResourceType)
                             {
-                                case ResourceTypes.FixedAsset:
+                                case ResourceTypes.MachineCenter:
                                     if (AvailableAssets == null)
                                     {
                                         AvailableAssets = mwService.Instance.QueryFixedAssetsForResource(BLRequestCtx, ScannedResource.ID);
@@ -378,7 +378,7 @@ namespace NorreRio.Events
                                         ShowErrorMessage("PleaseSelectAValidAssetCodeFirst");
                                     }
                                     break;
-                                // Types other than FixedAsset and Labor accept any scanned code
+                                // Types other than MachineCenter and Labor accept any scanned code
                                 // without validation or feedback.
                                 default://If resource do not have either machine or operators, do not open any chooser. 
                                     break;
@@ -397,7 +397,7 @@ namespace NorreRio.Events
         {
             try
             {
-                UI.NewResourcePickerScreen(Screen, ScannedResource == null ? null : ScannedResource, "");
+                UI.NewResourcePickerScreen(Screen, ScannedResource, "");
             }
             catch (Exception exp)
             {
@@ -453,17 +453,17 @@ namespace NorreRio.Events
 
                     // Puts the app into Stop mode so the booking screen opened below completes a
                     // job rather than a partial booking.
-                    AL.CurrenJobBookingMode = BookingMode.Stop;
+                    AL.CurrentJobBookingMode = BookingMode.Stop;
                     AL.CurrentJobType = JobTypes.Job;
                     AL.RunningJobsPostingDateTime = AL.ServerTime;
 
 		    // ActivityCode is -1 or 0 when no activity was scanned, and both mean a new job is
 		    // created.
-		    bool acivityNotExists = ScannedResource.ActivityCode <= 0;
-                    AL.CurrentJob = AL.CreateNewJob(ScannedResource, 0, 0, true, 0, 0, acivityNotExists, false);
+		    bool isNew = ScannedResource.ActivityCode <= 0;
+                    AL.CurrentJob = AL.CreateNewJob(ScannedResource, 0, 0, true, 0, 0, isNew, false);
                     AL.SelectedResource = ScannedResource;
 
-                    if (acivityNotExists)
+                    if (isNew)
                     {
                         var now = AL.ServerTime;
                         // A new job starts and ends at the current server time; the server clock
