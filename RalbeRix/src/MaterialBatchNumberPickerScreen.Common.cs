@@ -1,8 +1,6 @@
 namespace RalbeRix.Screens
 {
     using System.Collections.Generic;
-    using AppLogicBaseCustomization;
-    using AppLogicBaseInterfaces;
     using NorreRio;
     using NorreRio.EventInterfaces;
     using NorreRio.Screens;
@@ -12,7 +10,7 @@ namespace RalbeRix.Screens
     using System.ComponentModel;
     using System;
 
-    public partial class MaterialBatchNumberPickerScreen : ScreenBase, IMaterialBatchNumberPickerScreen, IBXMWScreenBase, IMScreenServices, IMScreenCustomizationServices
+    public partial class MaterialBatchNumberPickerScreen : ScreenBase, IMaterialBatchNumberPickerScreen
     {
         private IMaterialBatchNumberPickerEvents ScreenEvents { get; set; }
         private Dictionary<string, SerialBatchNumber> BatchItems { get; set; }

@@ -1,9 +1,7 @@
-using System;
 using System.Windows.Forms;
 using AppLogicBaseInterfaces;
 using QualeTro.Controls;
 using QualeTro.Utilities;
-using NorreRio.Screens;
 using BXMWData;
 
 namespace RalbeRix.Screens
@@ -302,29 +300,5 @@ namespace RalbeRix.Screens
         private BxLabelledStaticTextBox TextTotalQuantity;
         private BxDataRepeaterValueElement bxDataRepeaterValueElement5;
         private BxDataRepeaterHeader DataSerialsHeader;
-
-        #region IBXMWScreenBase Members
-        /// <summary>
-        /// Closes the screen
-        /// </summary>
-        void IBXMWScreenBase.Close() => base.Close();
-
-        /// <summary>
-        /// Gets the screens Type
-        /// </summary>
-        Type IBXMWScreenBase.GetType() => base.GetType();
-        #endregion
-
-        #region IMScreen Members
-
-        ScreenMode IMScreenServices.ScreenMode { get => base.ScreenMode; set => base.ScreenMode = value; }
-
-        ScreenState IMScreenServices.ScreenState { get => base.ScreenState; set => base.ScreenState = value; }
-
-        int IMScreenServices.IdleTimeoutInSeconds { get => base.IdleTimeoutInSeconds; set => base.IdleTimeoutInSeconds = value; }
-
-        int IMScreenServices.ScreenTimeoutInSeconds { get => base.ScreenTimeoutInSeconds; set => base.ScreenTimeoutInSeconds = value; }
-
-        #endregion
     }
 }

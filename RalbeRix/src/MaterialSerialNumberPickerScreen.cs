@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AppLogicBaseCustomization;
-using AppLogicBaseInterfaces;
 using QualeTro.Controls;
 using QualeTro.UI;
 using QualeTro.Utilities;
@@ -13,7 +11,7 @@ using BXMWData;
 
 namespace RalbeRix.Screens
 {
-    public partial class MaterialSerialNumberPickerScreen : ScreenBase, IMaterialSerialNumberPickerScreen, IBXMWScreenBase, IMScreenServices, IMScreenCustomizationServices
+    public partial class MaterialSerialNumberPickerScreen : ScreenBase, IMaterialSerialNumberPickerScreen
     {
         #region Variables
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AppLogicBaseCustomization;
-using AppLogicBaseInterfaces;
 using QualeTro.Controls;
 using NorreRio;
 using NorreRio.EventInterfaces;
@@ -104,22 +103,6 @@ namespace RalbeRix.Screens
         {
             ScreenEvents.OnButtonPressed(3);
         }
-
-        #endregion
-
-        #region IMScreenServices Members
-
-        void NorreRio.Screens.IBXMWScreenBase.Close() => base.Close();
-
-        Type NorreRio.Screens.IBXMWScreenBase.GetType() => base.GetType();
-
-        ScreenMode IMScreenServices.ScreenMode { get => base.ScreenMode; set => base.ScreenMode = value; }
-
-        ScreenState IMScreenServices.ScreenState { get => base.ScreenState; set => base.ScreenState = value; }
-
-        int IMScreenServices.IdleTimeoutInSeconds { get => base.IdleTimeoutInSeconds; set => base.IdleTimeoutInSeconds = value; }
-
-        int IMScreenServices.ScreenTimeoutInSeconds { get => base.ScreenTimeoutInSeconds; set => base.ScreenTimeoutInSeconds = value; }
 
         #endregion
     }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using AppLogicBaseCustomization;
-using AppLogicBaseInterfaces;
 using QualeTro.Controls;
 using QualeTro.Utilities;
 using NorreRio;
@@ -14,7 +12,7 @@ using ScreenBase = QualeTro.UI.ScreenBase;
 
 namespace RalbeRix.Screens
 {
-    public partial class ProductSerialNumbersScreen : ScreenBase, IProductSerialNumbersScreen, IBXMWScreenBase, IMScreenServices, IMScreenCustomizationServices
+    public partial class ProductSerialNumbersScreen : ScreenBase, IProductSerialNumbersScreen
     {
         #region Private fields
 
@@ -177,22 +175,6 @@ namespace RalbeRix.Screens
         {
             ScreenEvents.OnCancelPressed();
         }
-
-        #endregion
-
-        #region IMScreenServices Members
-
-        void IBXMWScreenBase.Close() => base.Close();
-
-        Type IBXMWScreenBase.GetType() => base.GetType();
-
-        ScreenMode IMScreenServices.ScreenMode { get => base.ScreenMode; set => base.ScreenMode = value; }
-
-        ScreenState IMScreenServices.ScreenState { get => base.ScreenState; set => base.ScreenState = value; }
-
-        int IMScreenServices.IdleTimeoutInSeconds { get => base.IdleTimeoutInSeconds; set => base.IdleTimeoutInSeconds = value; }
-
-        int IMScreenServices.ScreenTimeoutInSeconds { get => base.ScreenTimeoutInSeconds; set => base.ScreenTimeoutInSeconds = value; }
 
         #endregion
     }

@@ -17,7 +17,7 @@ using RalbeRix.Properties;
 
 namespace RalbeRix.Screens
 {
-    public class ResourcePickerScreen : ScreenBase, IResourcePickerScreen, IBXMWScreenBase, AppLogicBaseInterfaces.IMScreenServices, AppLogicBaseCustomization.IMScreenCustomizationServices
+    public class ResourcePickerScreen : ScreenBase, IResourcePickerScreen
     {
         private BxDataRepeaterHeader HeaderResourcePicker;
         private BxButton ButtonBack;
@@ -482,19 +482,5 @@ namespace RalbeRix.Screens
 
 
         #endregion
-
-        /// <summary>
-        /// These explicit interface members forward to the base screen, so the interface and the
-        /// class share one state.
-        /// </summary>
-        void IBXMWScreenBase.Close() => base.Close();
-        Type IBXMWScreenBase.GetType() => base.GetType();
-
-        AppLogicBaseInterfaces.ScreenMode AppLogicBaseInterfaces.IMScreenServices.ScreenMode { get => this.ScreenMode; set => this.ScreenMode = value; }
-        AppLogicBaseInterfaces.ScreenState AppLogicBaseInterfaces.IMScreenServices.ScreenState { get => this.ScreenState; set => this.ScreenState = value; }
-
-        int AppLogicBaseInterfaces.IMScreenServices.IdleTimeoutInSeconds { get=> this.IdleTimeoutInSeconds; set=> this.IdleTimeoutInSeconds =value; }
-
-        int AppLogicBaseInterfaces.IMScreenServices.ScreenTimeoutInSeconds { get => this.ScreenTimeoutInSeconds; set => this.ScreenTimeoutInSeconds = value; }
     }
 }

@@ -1,5 +1,3 @@
-using AppLogicBaseCustomization;
-using AppLogicBaseInterfaces;
 using NorreRio;
 using NorreRio.Screens;
 using NorreRio.EventInterfaces;
@@ -9,7 +7,7 @@ using System.Collections;
 
 namespace RalbeRix.Screens
 {
-    public partial class SimpleChooserScreen : ScreenBase, ISimpleChooserScreen, IBXMWScreenBase, IMScreenServices, IMScreenCustomizationServices
+    public partial class SimpleChooserScreen : ScreenBase, ISimpleChooserScreen
     {
         private ISimpleChooserEvents ScreenEvents { get; set; }
         protected SimpleChooserKind Kind { get; set; }

@@ -1,5 +1,3 @@
-using AppLogicBaseCustomization;
-using AppLogicBaseInterfaces;
 using NorreRio;
 using NorreRio.Screens;
 using NorreRio.EventInterfaces;
@@ -7,7 +5,7 @@ using QualeTro.UI;
 
 namespace RalbeRix.Screens
 {
-    public partial class SplashScreen : ScreenBase, ISplashScreen, IBXMWScreenBase, IMScreenServices, IMScreenCustomizationServices
+    public partial class SplashScreen : ScreenBase, ISplashScreen
     {
         #region Managed Objects & Instances
         private System.Windows.Forms.Timer SplashTimer { get; set; }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,6 +9,5 @@ namespace NorreRio.Screens
     public interface IBXMWScreenBase : AppLogicBaseInterfaces.IMScreenServices
     {
         void Close();
-        Type GetType();
     }
 }
