@@ -9,7 +9,7 @@ using NorreRio.EventInterfaces;
 using NorreRio.Screens;
 using BXMWData;
 using ElmeBex;
-using ScreenBase = QualeTro.UI.ScreenBase;
+using QualeTro.UI;
 
 namespace RalbeRix.Screens
 {

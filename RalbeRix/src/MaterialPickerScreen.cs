@@ -8,7 +8,7 @@ using NorreRio;
 using NorreRio.EventInterfaces;
 using NorreRio.Screens;
 using BXMWData;
-using ScreenBase = QualeTro.UI.ScreenBase;
+using QualeTro.UI;
 
 namespace RalbeRix.Screens
 {

@@ -5,7 +5,7 @@ using QualeTro.Controls;
 using NorreRio;
 using NorreRio.EventInterfaces;
 using NorreRio.Screens;
-using ScreenBase = QualeTro.UI.ScreenBase;
+using QualeTro.UI;
 
 namespace RalbeRix.Screens
 {

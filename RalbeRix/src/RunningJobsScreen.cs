@@ -10,7 +10,7 @@ using NorreRio.EventInterfaces;
 using NorreRio.Screens;
 using BXMWData;
 using RalbeRix.UIDataClasses;
-using ScreenBase = QualeTro.UI.ScreenBase;
+using QualeTro.UI;
 
 namespace RalbeRix.Screens
 {
