@@ -114,7 +114,7 @@ namespace RalbeRix.Screens
             this.TextTimeFrom.UoM = null;
             this.TextTimeFrom.Value = null;
             this.TextTimeFrom.ValueType = QualeTro.Utilities.Types.Time;
-            this.TextTimeFrom.TextBoxValidating += new System.ComponentModel.CancelEventHandler(this.TextFrom_TextBoxValidating);
+            this.TextTimeFrom.TextBoxValidating += new System.ComponentModel.CancelEventHandler(this.TextTimeFrom_TextBoxValidating);
             // 
             // TextTimeTo
             // 
@@ -138,7 +138,7 @@ namespace RalbeRix.Screens
             this.TextTimeTo.UoM = null;
             this.TextTimeTo.Value = null;
             this.TextTimeTo.ValueType = QualeTro.Utilities.Types.Time;
-            this.TextTimeTo.TextBoxValidating += new System.ComponentModel.CancelEventHandler(this.TextTo_TextBoxValidating);
+            this.TextTimeTo.TextBoxValidating += new System.ComponentModel.CancelEventHandler(this.TextTimeTo_TextBoxValidating);
             // 
             // TextJobTime
             // 

@@ -148,7 +148,7 @@ namespace RalbeRix.Screens
             TextComment.Text = comment;
         }
 
-        private void TextFrom_TextBoxValidating(object sender, CancelEventArgs e)
+        private void TextTimeFrom_TextBoxValidating(object sender, CancelEventArgs e)
         {
             // The start date, end date and time fields share this check, so a change to any one of
             // them rechecks the whole span.
@@ -158,7 +158,7 @@ namespace RalbeRix.Screens
                     (TimeSpan)(TextTimeTo.Value ?? TimeSpan.Zero));
         }
 
-        private void TextTo_TextBoxValidating(object sender, CancelEventArgs e)
+        private void TextTimeTo_TextBoxValidating(object sender, CancelEventArgs e)
         {
             this.ScreenEvents.OnDateTimeValidating((DateTime)(TextDateFrom.Value ?? DateTime.Today),
                     (DateTime)(TextDateTo.Value ?? DateTime.Today),

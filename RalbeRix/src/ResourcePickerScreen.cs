@@ -41,7 +41,6 @@ namespace RalbeRix.Screens
 
         private IResourcePickerEvents ScreenEvents { get; set; }
         private List<PickingResource> Resources { get; set; }
-        private bool CheckedModifiedProgramatically { get; set; }
 
         private System.ComponentModel.IContainer components = null;
 

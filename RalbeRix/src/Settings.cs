@@ -113,9 +113,9 @@ namespace RalbeRix
 
         static Rectangle ParseRectangle(string value)
         {
-            int[] n = Array.ConvertAll(value.Split(','), s => int.Parse(s, CultureInfo.InvariantCulture));
-            if (n.Length != 4) throw new FormatException();
-            return new Rectangle(n[0], n[1], n[2], n[3]);
+            int[] parts = Array.ConvertAll(value.Split(','), s => int.Parse(s, CultureInfo.InvariantCulture));
+            if (parts.Length != 4) throw new FormatException();
+            return new Rectangle(parts[0], parts[1], parts[2], parts[3]);
         }
         #endregion
     }

@@ -155,7 +155,7 @@ namespace RalbeRix.Screens
 			}
 		}
 
-		private void TextAsset_CFLClicked(object sender, EventArgs e)
+		private void TextAsset_CFLClick(object sender, EventArgs e)
 		{
 			ScreenEvents.OnAssetCFLClicked();
 		}
@@ -375,7 +375,7 @@ namespace RalbeRix.Screens
 			TextAsset.UoM = null;
 			TextAsset.Value = null;
 			TextAsset.Visible = false;
-			TextAsset.CFLClick += new EventHandler(TextAsset_CFLClicked);
+			TextAsset.CFLClick += new EventHandler(TextAsset_CFLClick);
 			TextAsset.TextBoxValidating += new System.ComponentModel.CancelEventHandler(TextAsset_TextBoxValidating);
 			// 
 			// TextAssetDetails

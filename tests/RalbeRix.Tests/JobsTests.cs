@@ -102,7 +102,7 @@ namespace RalbeRix.Tests
                 Assert.Equal("The setup must be started before the job can be started.", t.LastMessage);
 
                 t.Type(start, "TextResource", "1250-1");
-                t.Click(start, "TextAsset_CFLClicked");
+                t.Click(start, "TextAsset_CFLClick");
                 var chooser = t.Current<SimpleChooserScreen>();
                 var assets = Terminal.Get<BxDataRepeater>(chooser, "DataItems");
                 Assert.Equal(new[] { "FA-CNC1", "FA-CNC2" }, assets.DataSource.Cast<Item>().Select(a => a.Code));

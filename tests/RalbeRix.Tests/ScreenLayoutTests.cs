@@ -38,7 +38,7 @@ namespace RalbeRix.Tests
             {
                 var start = t.Current<StartJobScreen>();
                 t.Type(start, "TextResource", "1250-1");
-                t.Click(start, "TextAsset_CFLClicked");
+                t.Click(start, "TextAsset_CFLClick");
                 var chooser = t.Current<SimpleChooserScreen>();
                 var list = Terminal.Get<BxDataRepeater>(chooser, "DataItems");
                 list.FocusedItem = ((IList)list.DataSource)[1];

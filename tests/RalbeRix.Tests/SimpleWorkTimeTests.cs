@@ -44,7 +44,7 @@ namespace RalbeRix.Tests
                 Assert.Equal(2m, Box(hours, "TextJobTime").Value);
                 Assert.Equal("Deburr the first 20 shafts", Box(hours, "TextComment").Text);
 
-                Enter(t, hours, "TextTimeTo", new TimeSpan(7, 0, 0), "TextTo_TextBoxValidating");
+                Enter(t, hours, "TextTimeTo", new TimeSpan(7, 0, 0));
                 Assert.Equal("The job minutes must not be negative.", t.LastMessage);
                 Enter(t, hours, "TextJobTime", -1m);
                 Assert.Equal("The job minutes must not be negative.", t.LastMessage);
