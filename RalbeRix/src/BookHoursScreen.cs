@@ -79,7 +79,7 @@ namespace RalbeRix.Screens
 
             // TimePerResUnit is taken as seconds and split into hour, minute and second parts for
             // the format. For example, 5400 becomes 1, 30, 0.
-            TimeSpan ts = TimeSpan.FromSeconds((double)resource.TimePerResUnit);
+            TimeSpan ts = TimeSpan.FromSeconds(resource.TimePerResUnit);
             TextTimePerResource.Value = string.Format(L.TimePerResourceUnit, ts.Hours, ts.Minutes, ts.Seconds);
             TextResourcePerTime.Value = Utility.IntToUIString(resource.ResUnitPerTime, UoMAlignment.End, resource.UoM);
             TextBasePerPlannedQty.Value = string.Format(L.BasePerPlannedQuantityFormat, resource.BaseQuantity.ToUIString(), resource.UoM, resource.PlannedQuantity.ToUIString(), resource.UoM);
@@ -133,7 +133,7 @@ namespace RalbeRix.Screens
                     (TimeSpan)(TextTimeFrom.Value ?? TimeSpan.Zero),
                     Convert.ToInt32(((decimal?)TextJobTime.Value ?? 0.0m) * 60),
                     (decimal)(TextCompletion.Value ?? 0.0m),
-                    (bool)CheckFinished.Value,
+                    CheckFinished.Value,
                     TextComment.Text);
         }
 

@@ -120,13 +120,13 @@ namespace RalbeRix.Screens
         /// <param name="uom"></param>
         public void UpdateQuantityFields(int selectedQuantity, int totalQuantity, string uom)
         {
-            // Both values are boxed because Value is an object. With 3 selected out of 10 and uom
-            // "pcs", the screen shows "3 pcs" in Quantity and "10 pcs" in Of.
-            this.TextQuantity.Value = (object)selectedQuantity;
-            this.TextTotalQuantity.Value = (object)totalQuantity;
+            // With 3 selected out of 10 and uom "pcs", the screen shows "3 pcs" in Quantity and
+            // "10 pcs" in Of.
+            this.TextQuantity.Value = selectedQuantity;
+            this.TextTotalQuantity.Value = totalQuantity;
             // Selected and total quantities always share the same unit of measure.
-            this.TextQuantity.UoM = (string)uom;
-            this.TextTotalQuantity.UoM = (string)uom;
+            this.TextQuantity.UoM = uom;
+            this.TextTotalQuantity.UoM = uom;
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ using QualeTro.UI;
 using QualeTro.Controls;
 using RalbeRix.UIDataClasses;
 using NorreRio.EventInterfaces;
+using NorreRio.Events;
 using BXMWData;
 using NorreRio;
 using NorreRio.Screens;
@@ -76,7 +77,7 @@ namespace RalbeRix.Screens
             base.SetupCustomEvents();
             // The name is built from UserQueryPrefix, so it changes if the prefix changes. Base
             // events are registered first.
-            myCustomEvents.Add(UserQueryPrefix + "_FilteredResources");
+            myCustomEvents.Add(UserQueryPrefix + "_" + ResourcePickerEvents.QUERY_FILTERED_RESOURCES);
         }
 
         public void CloseScreen()

@@ -18,7 +18,7 @@ namespace RalbeRix.Screens
             InitializeComponent();
             // Events are fetched only after InitializeComponent, so the handlers wired in the
             // designer never run against a null ScreenEvents.
-            ScreenEvents = AppLogic.Me.GetSimpleChooserEvents((ISimpleChooserScreen)this);
+            ScreenEvents = AppLogic.Me.GetSimpleChooserEvents(this);
         }
 
         #region Screen events

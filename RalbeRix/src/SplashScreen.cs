@@ -16,7 +16,7 @@ namespace RalbeRix.Screens
             : base()
         {
             InitializeComponent();
-            ScreenEvents = AppLogic.Me.GetSplashEvents((ISplashScreen)this);
+            ScreenEvents = AppLogic.Me.GetSplashEvents(this);
             // A shorter wait of 1000 ms when a debugger is attached, 2500 ms otherwise.
             SplashTimer = new System.Windows.Forms.Timer()
             {

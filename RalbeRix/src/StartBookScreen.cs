@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using NorreRio;
 using NorreRio.Screens;
 using NorreRio.EventInterfaces;
+using NorreRio.Events;
 using BXMWData;
 using BXMWServices;
 
@@ -116,12 +117,12 @@ namespace RalbeRix.Screens
         {
             // Null falls through to the last branch and clears both fields. Any other type leaves
             // the fields as they were.
-            if (asset is Item && asset != null)
+            if (asset is Item)
             {
                 TextAsset.Text = (asset as Item).Code;
                 TextAssetDetails.Text = (asset as Item).Name;
             }
-            else if (asset is Employee && asset != null)
+            else if (asset is Employee)
             {
                 TextAsset.Text = (asset as Employee).UICode;
                 TextAssetDetails.Text = (asset as Employee).UIName;
@@ -173,12 +174,12 @@ namespace RalbeRix.Screens
         /// </summary>
         public void OnItemReceivedFromChooser(string id, object item)
         {
-            if (id == "Resource")
+            if (id == ResourcePickerEvents.CHOOSER_ID)
             {
                 ScreenEvents.OnResourceIDScanned(
-                    (item as BXMWData.ProductionOrderResource).ProductionOrderDocEntry.ToString() + "-" +
-                    (item as BXMWData.ProductionOrderResource).LineNum.ToString() + "-" +
-                    (item as BXMWData.ProductionOrderResource).ActivityCode.ToString());
+                    (item as BXMWData.ProductionOrderResource).ProductionOrderDocEntry + "-" +
+                    (item as BXMWData.ProductionOrderResource).LineNum + "-" +
+                    (item as BXMWData.ProductionOrderResource).ActivityCode);
             }
 
             // Item and Employee are checked separately from the "Resource" id, so any chooser

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using AppLogicBaseInterfaces;
 using NorreRio;
 using NorreRio.EventInterfaces;
+using NorreRio.Events;
 using NorreRio.Screens;
 using BXMWData;
 using ElmeBex;
@@ -138,12 +139,12 @@ namespace RalbeRix.Screens
 		public void FillAssetField(object asset)
 		{
 			// Any other non-null type matches no branch and leaves both fields unchanged.
-			if (asset is Item && asset != null)
+			if (asset is Item)
 			{
 				TextAsset.Text = (asset as Item).Code;
 				TextAssetDetails.Text = (asset as Item).Name;
 			}
-			else if (asset is Employee && asset != null)
+			else if (asset is Employee)
 			{
 				TextAsset.Text = (asset as Employee).UICode;
 				TextAssetDetails.Text = (asset as Employee).UIName;
@@ -162,7 +163,7 @@ namespace RalbeRix.Screens
 
 		public void OnItemReceivedFromChooser(string id, object item)
 		{
-			if (id == "Resource")
+			if (id == ResourcePickerEvents.CHOOSER_ID)
 			{
 				// The chooser result is turned into the scanned form
 				// "DocEntry-LineNum-ActivityCode", e.g. 1250-3-2, so picking and scanning take the
