@@ -79,7 +79,7 @@ namespace RalbeRix.Screens
 
             // TimePerResUnit is taken as seconds and split into hour, minute and second parts for
             // the format. For example, 5400 becomes 1, 30, 0.
-            TimeSpan ts = TimeSpan.FromSeconds((double)resource.TimePerResUnit);
+            TimeSpan ts = TimeSpan.FromSeconds(resource.TimePerResUnit);
             TextTimePerResource.Value = string.Format(L.TimePerResourceUnit, ts.Hours, ts.Minutes, ts.Seconds);
             TextResourcePerTime.Value = Utility.IntToUIString(resource.ResUnitPerTime, UoMAlignment.PostFixWithSpace, resource.UoM);
             TextBasePerPlannedQty.Value = string.Format(L.BasePerPlannedQuantityFormat, resource.BaseQuantity.ToUIString(), resource.UoM, resource.PlannedQuantity.ToUIString(), resource.UoM);
@@ -133,7 +133,7 @@ namespace RalbeRix.Screens
                     (TimeSpan)(TextTimeFrom.Value ?? TimeSpan.Zero),
                     Convert.ToInt32(((decimal?)TextJobTime.Value ?? 0.0m) * 60),
                     (decimal)(TextCompletion.Value ?? 0.0m),
-                    (bool)CheckFinished.Value,
+                    CheckFinished.Value,
                     TextComment.Text);
         }
 
@@ -148,7 +148,7 @@ namespace RalbeRix.Screens
             TextComment.Text = comment;
         }
 
-        private void TextFrom_TextBoxValidating(object sender, CancelEventArgs e)
+        private void TextTimeFrom_TextBoxValidating(object sender, CancelEventArgs e)
         {
             // The start date, end date and time fields share this check, so a change to any one of
             // them rechecks the whole span.
@@ -158,7 +158,7 @@ namespace RalbeRix.Screens
                     (TimeSpan)(TextTimeTo.Value ?? TimeSpan.Zero));
         }
 
-        private void TextTo_TextBoxValidating(object sender, CancelEventArgs e)
+        private void TextTimeTo_TextBoxValidating(object sender, CancelEventArgs e)
         {
             this.ScreenEvents.OnDateTimeValidating((DateTime)(TextDateFrom.Value ?? DateTime.Today),
                     (DateTime)(TextDateTo.Value ?? DateTime.Today),

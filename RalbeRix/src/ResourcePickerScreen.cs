@@ -9,6 +9,7 @@ using QualeTro.UI;
 using QualeTro.Controls;
 using RalbeRix.UIDataClasses;
 using NorreRio.EventInterfaces;
+using NorreRio.Events;
 using BXMWData;
 using NorreRio;
 using NorreRio.Screens;
@@ -17,7 +18,7 @@ using RalbeRix.Properties;
 
 namespace RalbeRix.Screens
 {
-    public class ResourcePickerScreen : ScreenBase, IResourcePickerScreen, IBXMWScreenBase, AppLogicBaseInterfaces.IMScreenServices, AppLogicBaseCustomization.IMScreenCustomizationServices
+    public class ResourcePickerScreen : ScreenBase, IResourcePickerScreen
     {
         private BxDataRepeaterHeader HeaderResourcePicker;
         private BxButton ButtonBack;
@@ -41,7 +42,6 @@ namespace RalbeRix.Screens
 
         private IResourcePickerEvents ScreenEvents { get; set; }
         private List<PickingResource> Resources { get; set; }
-        private bool CheckedModifiedProgramatically { get; set; }
 
         private System.ComponentModel.IContainer components = null;
 
@@ -77,7 +77,7 @@ namespace RalbeRix.Screens
             base.SetupCustomEvents();
             // The name is built from UserQueryPrefix, so it changes if the prefix changes. Base
             // events are registered first.
-            myCustomEvents.Add(UserQueryPrefix + "_FilteredResources");
+            myCustomEvents.Add(UserQueryPrefix + "_" + ResourcePickerEvents.QUERY_FILTERED_RESOURCES);
         }
 
         public void CloseScreen()
@@ -482,19 +482,5 @@ namespace RalbeRix.Screens
 
 
         #endregion
-
-        /// <summary>
-        /// These explicit interface members forward to the base screen, so the interface and the
-        /// class share one state.
-        /// </summary>
-        void IBXMWScreenBase.Close() => base.Close();
-        Type IBXMWScreenBase.GetType() => base.GetType();
-
-        AppLogicBaseInterfaces.ScreenMode AppLogicBaseInterfaces.IMScreenServices.ScreenMode { get => this.ScreenMode; set => this.ScreenMode = value; }
-        AppLogicBaseInterfaces.ScreenState AppLogicBaseInterfaces.IMScreenServices.ScreenState { get => this.ScreenState; set => this.ScreenState = value; }
-
-        int AppLogicBaseInterfaces.IMScreenServices.IdleTimeoutInSeconds { get=> this.IdleTimeoutInSeconds; set=> this.IdleTimeoutInSeconds =value; }
-
-        int AppLogicBaseInterfaces.IMScreenServices.ScreenTimeoutInSeconds { get => this.ScreenTimeoutInSeconds; set => this.ScreenTimeoutInSeconds = value; }
     }
 }

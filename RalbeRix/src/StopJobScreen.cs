@@ -10,7 +10,7 @@ using NorreRio.EventInterfaces;
 using NorreRio.Screens;
 using BXMWData;
 using ElmeBex;
-using ScreenBase = QualeTro.UI.ScreenBase;
+using QualeTro.UI;
 
 namespace RalbeRix.Screens
 {
@@ -187,71 +187,5 @@ namespace RalbeRix.Screens
         }
 
         # endregion
-
-#region IMScreenServices Members
-
-/// <summary>
-/// The explicit interface members forward to ScreenBase, so calls made through the app-logic
-/// interfaces reach the same form state.
-/// </summary>
-void NorreRio.Screens.IBXMWScreenBase.Close()
-{
-    base.Close();
-}
-
-System.Type NorreRio.Screens.IBXMWScreenBase.GetType()
-{
-    return base.GetType();
-}
-
-AppLogicBaseInterfaces.ScreenMode AppLogicBaseInterfaces.IMScreenServices.ScreenMode
-{
-    get
-    {
-        return base.ScreenMode;
-    }
-    set
-    {
-        base.ScreenMode = value;
-    }
-}
-
-AppLogicBaseInterfaces.ScreenState AppLogicBaseInterfaces.IMScreenServices.ScreenState
-{
-    get
-    {
-        return base.ScreenState;
-    }
-    set
-    {
-        base.ScreenState = value;
-    }
-}
-
-int AppLogicBaseInterfaces.IMScreenServices.IdleTimeoutInSeconds
-{
-    get
-    {
-        return base.IdleTimeoutInSeconds;
-    }
-    set
-    {
-        base.IdleTimeoutInSeconds = value;
-    }
-}
-
-int AppLogicBaseInterfaces.IMScreenServices.ScreenTimeoutInSeconds
-{
-    get
-    {
-        return base.ScreenTimeoutInSeconds;
-    }
-    set
-    {
-        base.ScreenTimeoutInSeconds = value;
-    }
-}
-
-#endregion
     }
 }
