@@ -141,7 +141,7 @@ namespace RalbeRix.Screens
             TextAssetDetails.Top = TextAsset.Top;
 
             // Only machine and employee resources show the asset field, with a caption to match.
-            // Store resources and unknown types hide it.
+            // General resources and unknown types hide it.
             switch (resType)
             {
                 case ResourceTypes.MachineCenter:
